@@ -1,0 +1,669 @@
+/*
+ * Handles per-frame mouse and touch input for the top-down map view, and lets towns grow.
+ * touchKezelesFelulrol turns the raw pointer into GUI units. While a press or a two-finger touch
+ * is held, it drags kovetkezoMapScroll and pinch-scales ujZoomNumber. On release it calls
+ * recalculateAfterScrolling once. A single press is tested against on-screen hot zones in a fixed
+ * order, and a handled toggle sets the static suppression flag so that nothing more is read until
+ * every button and touch is up. A second tap close to the first moves mapscroll to that spot,
+ * leaves the top-down view and resets the zoom. varosFejlodes lets each town expand and rebuilds
+ * the mesh at most once.
+ */
+using UnityEngine;
+
+public partial class NewBehaviourScript : MonoBehaviour {
+    //MAINMAPPAL KAPCSOLATOS VALTOZOK
+	public GUITexture nyilkibekapcsolo;
+	/// <summary>
+	/// Indexed with arrowsOn ? 1 : 0, so it needs at least two entries; the town-text and legend
+	/// arrays below use the reverse order, index 0 when on.
+	/// </summary>
+	public Texture[] nyilkibekapcsoloTexture;
+	/// <summary>
+	/// Sizes epitettSin and bounds the loop that clears it at the first frame of every press.
+	/// </summary>
+	private const int RAKODOADD = 20;
+    /// <summary>
+    /// Set to true by the double-tap zoom; nothing shown here reads it.
+    /// </summary>
+    private bool textsOn = false;
+	/// <summary>
+	/// Entries may be null; varosFejlodes skips them.
+	/// </summary>
+	public static VelroVex.Town[] varosokTombje;
+
+	public GUITexture keret0FentTextrue,keret1LentTextrue,keret2BalTextrue,keret3JobbTextrue,keret4Textrue,keret5Textrue,keret6Textrue,keret7Textrue,pauseTexture, minimepenKijeloloNyil;
+	public GUITexture legendkibekapcsolo;
+	public Texture[] legendkibekapcsoloTexture;
+	/// <summary>
+	/// heig, sinek, kieEzASzarItt and epuletek are handed together to VelroVex.Town.terjeszkedes
+	/// for each town.
+	/// </summary>
+	public static float[][] heig;
+    public static int[][] sinek;
+    public static short[][] kieEzASzarItt;
+	public static int[][] epuletek;
+	public GameObject map1, map2, rightBar, downBar;
+    /// <summary>
+    /// Assigned here only when a double-tap zoom commits the clamped kovetkezoMapScroll; that zoom
+    /// also adds its offset to this value.
+    /// </summary>
+    public static Vector2 mapscroll;
+	public GUITexture mapgomb,mmapZoomBtn,mmapCenterBtn;
+    /// <summary>
+    /// True when a press was already held on the previous frame, so a held frame either starts a
+    /// drag (reset) or continues one (apply the delta).
+    /// </summary>
+    private bool vanDuplaTap = false;
+    /// <summary>
+    /// Negated pointer position from the previous held frame; every drag delta is measured against
+    /// it.
+    /// </summary>
+    private Vector2 DuplaTapHelye;
+    /// <summary>
+    /// Current and reference distance between two fingers in GUI units; the reference is reset
+    /// after each zoom step, so each step is incremental.
+    /// </summary>
+    private float ujjakTavolsaga, ujjakEredetiTavolsaga;
+    public float elkhy;
+    /// <summary>
+    /// touchnoiw latches once a press has been handled and is cleared on release, so each toggle
+    /// fires once per press.
+    /// </summary>
+    private bool vantriplaTap, touchnoiw, jobboldaltscrollozza;
+    /// <summary>
+    /// Pointer in GUI units, shared as a static and rewritten every frame unless input is
+    /// suppressed.
+    /// </summary>
+    public static Vector2 MOUSEPOSITION;
+    private float touchozTempErtek1, touchozTempErtek2;
+    /// <summary>
+    /// When non-null, a double-tap zoom uses it in the vW calls.
+    /// </summary>
+    private VelroVex.vechile zoomolasElottVotJarmuKijelolve;
+    /// <summary>
+    /// Touch count from the previous frame; drag deltas are applied only while it is unchanged, so
+    /// adding or lifting a finger does not make the view jump.
+    /// </summary>
+    private int elozoTouchSzam;
+    public Texture[] maponmapoff;
+    public static bool pauseOn = false;
+    /// <summary>
+    /// Drag length summed since the press began: over 20 it sets scrollozunkEppen, and any positive
+    /// value cancels a pending double-tap.
+    /// </summary>
+    private float dthElmozdulas;
+	/// <summary>
+	/// zoomolunkEppen stays false until a pinch passes its start threshold, then stays true until
+	/// release.
+	/// </summary>
+	private bool zoomolunkEppen, scrollozunkEppen;
+    private int sizeeSzorSizee;
+    public GUITexture towntextkibekapcsolo;
+    public Texture[] towntextkibekapcsoloTexture;
+    private bool doubleTap = false;
+    /// <summary>
+    /// Pending scroll target, clamped before use; drags and minimap taps write it, and a double-tap
+    /// copies it into mapscroll.
+    /// </summary>
+    private Vector2 kovetkezoMapScroll;
+    private bool alsoIkonFolottVanValtozo = false;
+    private Quaternion kovetkezoRotation;
+    private int epitettSini;
+	public static vehicleWindow vW;
+    /// <summary>
+    /// The pause toggle forces it back to 1; the fast-forward toggle switches between 1 and 5 and
+    /// clears pause.
+    /// </summary>
+    private int idoGyorsitas = 1; //Ezzel állítjuk gyorsabbra a es lassumra az időt, alapból 1, 5 kell leggyorsabbra állítani
+    /// <summary>
+    /// GUIszorzo divides raw pixel positions, so it must not be zero; mapsize scales minimap taps
+    /// and bounds the double-tap clamp.
+    /// </summary>
+    public static int mapsize,  GUIszorzo;
+    private int sizee;
+	/// <summary>
+	/// Zoom value that is pinched and then eased back toward 5.8 when fewer or more than two
+	/// fingers touch.
+	/// </summary>
+	private float ujZoomNumber;
+    public bool mapon,mmapZoom;
+    /// <summary>
+    /// Objects here are passed to strangeDestroy at the start of each press.
+    /// </summary>
+    private GameObject[] epitettSin = new GameObject[RAKODOADD];
+	/// <summary>
+	/// Offsets and scales used only by the minimap mapping for deviceType 5 and above.
+	/// </summary>
+	public float khx, khy, elkhx;
+	private bool arrowsOn = false;
+    private bool legendOn = false, townTextOn = false;
+	/// <summary>
+	/// Time of the first tap; writing 1000f means "no pending tap", because the double-tap test
+	/// needs Time.time - dtTime in [0, 1).
+	/// </summary>
+	private float dtTime;
+	/// <summary>
+	/// Negated first-tap position; (-1000, -1000) is written with the 1000f time so the 20-unit
+	/// distance test cannot match.
+	/// </summary>
+	private Vector2 myDuplaTapHelye;
+    public static bool felulrolNezzuk = true;
+    /// <summary>
+    /// While true, touchKezelesFelulrol returns at once; every handled toggle sets it.
+    /// </summary>
+    public static bool neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = false;
+
+    //MAINMAPRA KAPCSOLODO FUGGVENYEK
+    void touchKezelesFelulrol()
+    {
+        // Input stays ignored until all three mouse buttons are up and no touch remains, so the
+        // press that hit a button cannot also drag or tap.
+        if (neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives)
+        {
+            // Clearing the latches here lets the next press start as a new gesture.
+            if (!Input.GetMouseButton(1) && !Input.GetMouseButton(0) && !Input.GetMouseButton(2) && Input.touchCount == 0)
+            {
+                neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = false;
+                vantriplaTap = false;
+                vanDuplaTap = false;
+                touchnoiw = false;
+            }
+            return;
+        }
+		MOUSEPOSITION = (Vector2) Input.mousePosition / GUIszorzo;
+        alsoIkonFolottVanValtozo = alsoIkonFolottVan(MOUSEPOSITION);
+        sizeeSzorSizee = sizee * sizee;
+        // Drag or pinch runs for the right button, exactly two touches, or the left button with
+        // fewer than two touches; the middle button or three touches alone do not drag.
+        if ( Input.GetMouseButton(1) || Input.touchCount == 2 || ( Input.GetMouseButton(0) && Input.touchCount < 2) ) {
+            // With the position negated, moving the pointer right by 50 gives a delta x of -50, so
+            // scroll x falls by 1 and scroll y rises by 1 at factor 1.
+            Vector2 MOUSEPOSITION2 = -MOUSEPOSITION;
+            if (vanDuplaTap) {
+                if (elozoTouchSzam == Input.touchCount) {
+                    // The screen delta goes into both map axes as a sum and a difference, like a
+                    // 45-degree turn. The factor (ujZoomNumber - 5.8 + 10) / 10 is 1 at 5.8 and 2
+                    // at 15.8, so zoomed-out views scroll faster.
+                    kovetkezoMapScroll.x += (MOUSEPOSITION2.x - DuplaTapHelye.x + MOUSEPOSITION2.y - DuplaTapHelye.y) / 50 * (ujZoomNumber - 5.8f + 10) / 10;
+                    kovetkezoMapScroll.y += (-MOUSEPOSITION2.x + DuplaTapHelye.x + MOUSEPOSITION2.y - DuplaTapHelye.y) / 50 * (ujZoomNumber - 5.8f + 10) / 10;
+                }
+
+                // The length is summed even on frames whose delta was skipped because the touch
+                // count changed.
+                dthElmozdulas += (MOUSEPOSITION2 - DuplaTapHelye).magnitude;
+                if (dthElmozdulas > 20f) {
+                    scrollozunkEppen = true;
+                }
+
+                // The drag clamp is the fixed range 1..408; the double-tap clamp further down
+                // depends on mapsize and sizee.
+                if (kovetkezoMapScroll.x < 1)
+                {
+                    kovetkezoMapScroll.x = 1;
+                }
+                if (kovetkezoMapScroll.y < 1)
+                {
+                    kovetkezoMapScroll.y = 1;
+                }
+                if (kovetkezoMapScroll.x > 408f)
+                {
+                    kovetkezoMapScroll.x = 408f;
+                }
+                if (kovetkezoMapScroll.y > 408f)
+                {
+                    kovetkezoMapScroll.y = 408f;
+                }
+                keretelhelyezes(true);
+
+                // Any motion at all, even below the 20-unit scroll threshold, cancels a pending
+                // double-tap for the rest of the press.
+                if (dthElmozdulas > 0) {
+                    dtTime = 1000f;
+                    doubleTap = false;
+                }
+
+                if (Input.touchCount == 2) {
+                    ujjakTavolsaga = (Input.touches[0].position / GUIszorzo - Input.touches[1].position / GUIszorzo).magnitude;
+                    if (!zoomolunkEppen) {
+                        // A pinch starts when the distance has changed by more than 100 units, or
+                        // at once if already zoomed past 5.9. The reference is rebased so the
+                        // first step has no effect.
+                        if (Mathf.Abs(ujjakTavolsaga - ujjakEredetiTavolsaga) > 100 || ujZoomNumber > 5.9f) {
+                            zoomolunkEppen = true;
+                            ujjakEredetiTavolsaga = ujjakTavolsaga;
+                        }
+                    }
+                    if (zoomolunkEppen) {
+                        // Spreading the fingers gives a ratio below 1 and lowers ujZoomNumber:
+                        // from 100 to 125 units the ratio is 0.8, so 5 becomes 4.75 at quarter
+                        // rate while 10 becomes 8 at full rate. Pinching in from 125 to 100 gives
+                        // ratio 1.25, and the half-rate step multiplies by 1.125.
+                        if (ujjakEredetiTavolsaga < ujjakTavolsaga && ujZoomNumber < 5.8f) {
+                            ujZoomNumber *= (1 + (ujjakEredetiTavolsaga / ujjakTavolsaga - 1) / 4);
+                        }
+                        else if (ujjakEredetiTavolsaga < ujjakTavolsaga) {
+                            ujZoomNumber *= 1 + (ujjakEredetiTavolsaga / ujjakTavolsaga - 1);
+                        }
+                        else {
+                            ujZoomNumber *= (1 + (ujjakEredetiTavolsaga / ujjakTavolsaga - 1) / 2);
+                        }
+                        ujZoom();
+                        // Rebasing makes the next frame measure only the new change, so the steps
+                        // compound.
+                        ujjakEredetiTavolsaga = ujjakTavolsaga;
+                    }
+                }
+            }
+            else {
+                // Runs only on the first frame of a press; the loop index is a field.
+                for (epitettSini = 0; epitettSini < RAKODOADD; epitettSini++)
+                {
+                    if (epitettSin[epitettSini] != null)
+                    {
+                        strangeDestroy(ref epitettSin[epitettSini]);
+                    }
+                }
+                // The drag length restarts, and with two fingers the pinch baseline is taken so
+                // the first pinch frame has no jump.
+                dthElmozdulas = 0;
+                if (Input.touchCount == 2) {
+                    ujjakEredetiTavolsaga = ujjakTavolsaga = (Input.touches[0].position / GUIszorzo - Input.touches[1].position / GUIszorzo).magnitude;
+                }
+            }
+            // Set after both branches so the next held frame takes the delta path.
+            vanDuplaTap = true;
+            DuplaTapHelye = MOUSEPOSITION2;
+        }
+		else {
+            // recalculateAfterScrolling is called once, on the first frame after a held press
+            // ends.
+            if (vanDuplaTap) {
+                recalculateAfterScrolling();
+            }
+			vanDuplaTap = false;
+			zoomolunkEppen = false;
+		}
+		
+        // Without a two-finger touch, values between 5.9 and 7.8 shrink by 0.9 per frame and
+        // values below 5.8 grow by 1.5 capped at 5.8. For example, 7.0 goes to 6.3, then 5.67,
+        // then 8.5, which is capped to 5.8. Values in (5.8, 5.9] and from 7.8 up are left alone.
+        if (Input.touchCount != 2 && ujZoomNumber > 5.9f && ujZoomNumber < 7.8f) {
+            ujZoomNumber *= 0.9f;
+            ujZoom();
+        }
+        if (Input.touchCount != 2 && ujZoomNumber < 5.8f)
+        {
+            ujZoomNumber *= 1.5f;
+            if (ujZoomNumber > 5.8f)
+            {
+                ujZoomNumber = 5.8f;
+            }
+            ujZoom();
+        }
+		
+        // Stored after the drag logic so the next frame compares against this frame's count.
+        elozoTouchSzam = Input.touchCount;
+
+        // The tap hot zones need the left button alone with fewer than two touches; this also runs
+        // on drag frames, and touchnoiw limits most zones to the first frame.
+        if ( !Input.GetMouseButton(1) && Input.GetMouseButton(0) && Input.touchCount < 2 ) {
+			
+			// The arrow, town-text and legend toggles respond only at ujZoomNumber 29 or more.
+			if (ujZoomNumber >= 29) {
+                // A 64 by 64 square at the GUI origin.
+                if (!touchnoiw && MOUSEPOSITION.x < 64 && MOUSEPOSITION.y < 64) {
+		            arrowsOn = !arrowsOn;
+                    nyilkibekapcsolo.texture = nyilkibekapcsoloTexture[arrowsOn ? 1 : 0];
+                    arrowsOnOff(arrowsOn);
+                    touchnoiw = true;
+                    doubleTap = false;
+		            dtTime = 1000f;
+		            myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+		        }
+                else if (!touchnoiw && MOUSEPOSITION.x < 128 && MOUSEPOSITION.x > 64 && MOUSEPOSITION.y < 64) {
+                    townTextOn = !townTextOn;
+                    towntextkibekapcsolo.texture = towntextkibekapcsoloTexture[townTextOn ? 0 : 1];
+                    maximapTextsOnOff(townTextOn);
+                    touchnoiw = true;
+                    doubleTap = false;
+                    dtTime = 1000f;
+                    myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+                else if (!touchnoiw && mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.lowerright) > 960f && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.lowerright) < 64) {
+                    legendOn = !legendOn;
+                    legendkibekapcsolo.texture = legendkibekapcsoloTexture[legendOn ? 0 : 1];
+                    legendaryShow(legendOn);
+                    touchnoiw = true;
+                    doubleTap = false;
+                    dtTime = 1000f;
+                    myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+            }
+            // This right-side strip has no touchnoiw guard and no return, so the minimap test
+            // below still runs on the same frame.
+            if (mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperright) > 977f && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperright) > 133 && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperright) < 685f) {
+                jobboldaltscrollozza = true;
+                doubleTap = false;
+                dtTime = 1000f;
+                myDuplaTapHelye = new Vector2(-1000, -1000);
+                neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+            }
+            if (!touchnoiw && terkepenVanTouch(MOUSEPOSITION.x, MOUSEPOSITION.y, false) && mapon) {
+                // Each device branch maps the tap to two fractions of mapsize: touchozTempErtek1
+                // from y and touchozTempErtek2 from x. For deviceType 2 with mmapZoom, a tap at
+                // (400, 442.5) with mapsize 400 gives 196 and 204.44.
+                if (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5)
+                {
+                    if (mmapZoom)
+                    {
+                        touchozTempErtek1 = (1 - (585f - MOUSEPOSITION.y) / 285 - 0.01f) * mapsize;
+                        touchozTempErtek2 = ((MOUSEPOSITION.x - 200f) / 400 + 0.01111f) * mapsize;
+                    }
+                    else
+                    {
+                        touchozTempErtek1 = (1 - (608f - MOUSEPOSITION.y) / 563 - 0.01f) * mapsize;
+                        touchozTempErtek2 = ((MOUSEPOSITION.x - 85f - 400) / 800 + 0.01111f) * mapsize;
+                    }
+                }
+                else if (mainMenuScript.deviceType >= 5)
+                {
+                    if (mmapZoom)
+                    {
+                        touchozTempErtek1 = (1 - (800f - MOUSEPOSITION.y - elkhy) / khy) * mapsize;
+                        touchozTempErtek2 = ((MOUSEPOSITION.x) - elkhx) / khx * mapsize;
+                    }
+                    else
+                    {
+                        if (mainMenuScript.deviceType == 7)
+                        {
+                            touchozTempErtek1 = (1 - (800f - MOUSEPOSITION.y - (elkhy-40)) / (khy+10)) * mapsize;
+                            touchozTempErtek2 = ((MOUSEPOSITION.x) - (elkhx + 5)) / khx * mapsize;
+                        }
+                        else if (mainMenuScript.deviceType == 6)
+                        {
+                            touchozTempErtek1 = (1 - (800f - MOUSEPOSITION.y - (elkhy + 10 - 40)) / (khy + 5 + 10)) * mapsize;
+                            touchozTempErtek2 = ((MOUSEPOSITION.x) - (elkhx -2 + 5 )) / (khx+12) * mapsize;
+                        }
+                        else if (mainMenuScript.deviceType == 5)
+                        {
+                            touchozTempErtek1 = (1 - (800f - MOUSEPOSITION.y - (elkhy - 13)) / (khy -4)) * mapsize;
+                            touchozTempErtek2 = ((MOUSEPOSITION.x) - (elkhx+4)) / (khx-10) * mapsize;
+                        }
+                    }
+                }
+                else {
+                    touchozTempErtek1 = (1 - (778f - mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperleft)) / 338 - 0.01f) * mapsize;
+                    touchozTempErtek2 = ((mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperleft) - 235f) / 450 + 0.01111f) * mapsize;
+                }
+                // The sum and difference use the same 45-degree mix as dragging: the example gives
+                // x 400.44 and y -8.44, which the clamp raises to 1.
+                kovetkezoMapScroll.x = touchozTempErtek1 + touchozTempErtek2;
+                kovetkezoMapScroll.y = touchozTempErtek1 - touchozTempErtek2;
+                if (kovetkezoMapScroll.x < 1)
+                    kovetkezoMapScroll.x = 1;
+                if (kovetkezoMapScroll.y < 1)
+                    kovetkezoMapScroll.y = 1;
+                if (kovetkezoMapScroll.x > 408f)
+                    kovetkezoMapScroll.x = 408f;
+                if (kovetkezoMapScroll.y > 408f)
+                    kovetkezoMapScroll.y = 408f;
+                // touchnoiw is not set on this path, so holding and moving over the minimap
+                // repeats the jump each frame.
+                keretelhelyezes(true);
+                recalculateAfterScrolling();
+                doubleTap = false;
+			    dtTime = 1000f;
+			    myDuplaTapHelye = new Vector2(-1000, -1000);
+                return;
+            }
+            else if (!touchnoiw) {
+                // deviceType below 2 tests transformed coordinates; types 2 to 4 and 5 to 7 test
+                // raw GUI units against fixed edges or GenerateLevel.kutyuMagassag.
+                if (mainMenuScript.deviceType < 2 && mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperleft) < 60f && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperleft) > 720)
+                {
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    // Pausing also drops the time speed to 1; the texture is loaded from Resources
+                    // on each toggle.
+                    pauseOn = !pauseOn;
+					if (pauseOn) {
+                        idoGyorsitas = 1;
+						pauseTexture.texture = (Texture) Resources.Load("Paus_B");
+					}
+					else {
+						pauseTexture.texture = (Texture) Resources.Load("Paus");
+					}
+                    touchnoiw = true;
+                    doubleTap = false;
+			        dtTime = 1000f;
+			        myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+                else if ((mainMenuScript.deviceType >= 5 && mainMenuScript.deviceType <= 7 && MOUSEPOSITION.x < 57 && MOUSEPOSITION.y > GenerateLevel.kutyuMagassag - 45)
+                || (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5 && MOUSEPOSITION.x < 75 && MOUSEPOSITION.y > 580)) {
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    pauseOn = !pauseOn;
+                    if (pauseOn) {
+                        idoGyorsitas = 1;
+                        pauseTexture.texture = (Texture) Resources.Load("Paus_B");
+                    }
+                    else {
+                        pauseTexture.texture = (Texture) Resources.Load("Paus");
+                    }
+                    touchnoiw = true;
+                    doubleTap = false;
+			        dtTime = 1000f;
+			        myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+            }
+            if (!touchnoiw) {
+                // The fast-forward toggle sends any speed other than 1 back to 1 and 1 to 5;
+                // turning it on clears pause, and it shares pauseTexture with the pause toggle.
+                if (mainMenuScript.deviceType < 2 && mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperleft) > 60f && mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperleft) < 126f && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperleft) > 720)
+                {
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    idoGyorsitas = idoGyorsitas != 1 ? 1 : 5;
+					if (idoGyorsitas == 5) {
+						pauseOn = false;
+						pauseTexture.texture = (Texture) Resources.Load("Paus_A");
+					}
+					else {
+						pauseTexture.texture = (Texture) Resources.Load("Paus");
+					}
+                    touchnoiw = true;
+                    doubleTap = false;
+			        dtTime = 1000f;
+			        myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+                else if ((mainMenuScript.deviceType >= 5 && mainMenuScript.deviceType <= 7 && MOUSEPOSITION.x > 57 && MOUSEPOSITION.x < 115 && MOUSEPOSITION.y > GenerateLevel.kutyuMagassag - 45)
+                || (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5 && MOUSEPOSITION.x > 75 && MOUSEPOSITION.x < (75 * 2) && MOUSEPOSITION.y > 580)) {
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    idoGyorsitas = idoGyorsitas != 1 ? 1 : 5;
+                    if (idoGyorsitas == 5) {
+                        pauseOn = false;
+                        pauseTexture.texture = (Texture) Resources.Load("Paus_A");
+                    }
+                    else {
+                        pauseTexture.texture = (Texture) Resources.Load("Paus");
+                    }
+                    touchnoiw = true;
+                    doubleTap = false;
+			        dtTime = 1000f;
+			        myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+            }
+            if (!touchnoiw) {
+                // Minimap toggle zones: a transformed rectangle for deviceType below 2, a 64-unit
+                // band above kutyuMagassag for 5 to 7, and a circle of radius 46 around (47, 528)
+                // for 2 to 4.
+                if ((mainMenuScript.deviceType < 2 && mainMenuScript.transformBACK2015X(MOUSEPOSITION.x, mainMenuScript.Anchor.upperleft) < 75f && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperleft) > 775-200f + 75 && mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y, mainMenuScript.Anchor.upperleft) < 775-135f + 75)
+                    || (mainMenuScript.deviceType >= 5 && mainMenuScript.deviceType <= 7 && MOUSEPOSITION.x < 75f && MOUSEPOSITION.y > (GenerateLevel.kutyuMagassag - 100) - 15 && MOUSEPOSITION.y < (GenerateLevel.kutyuMagassag - 100) - 15 + 64)
+                    || (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5 && Vector2.Distance(MOUSEPOSITION, new Vector2(25 + 22, 600 - 72)) < 46))
+                {
+                    GUITexture gt = keret7Textrue.GetComponent<GUITexture>();
+					
+					mapon = !mapon;
+                    // Every frame texture and both map renderers follow the new mapon value.
+                    mmapZoomBtn.enabled = keret3JobbTextrue.enabled = keret2BalTextrue.enabled = keret1LentTextrue.enabled = keret0FentTextrue.enabled = keret6Textrue.GetComponent<GUITexture>().enabled = keret5Textrue.GetComponent<GUITexture>().enabled = keret4Textrue.GetComponent<GUITexture>().enabled = gt.enabled = mapon;
+                    map2.GetComponent<Renderer>().enabled = map1.GetComponent<Renderer>().enabled = mapon;
+					// On deviceType below 2, turning the map on in the top-down view forces
+					// mmapZoom off before zoom1x2x runs.
+					if (mapon && felulrolNezzuk && mainMenuScript.deviceType < 2) {
+						mmapZoom = false;
+					}
+					zoom1x2x();
+
+                    if (mapon) {
+                        keretelhelyezes(true);
+                    }
+
+					// Final state of the zoom and center buttons: shown only with the map on, and
+					// either outside the top-down view or on deviceType 2 or above.
+					mmapZoomBtn.enabled = mmapCenterBtn.enabled = mapon && (!felulrolNezzuk || ! (mainMenuScript.deviceType < 2) );
+                    if (mainMenuScript.deviceType >= 2)
+                        legendkibekapcsolo.enabled = mmapCenterBtn.enabled;
+
+                    downBar.GetComponent<Renderer>().enabled = rightBar.GetComponent<Renderer>().enabled = mapon && (mmapZoom || ! (mainMenuScript.deviceType < 2) );
+
+					mapgomb.texture = maponmapoff[mapon ? 1 : 0];
+					// A zero-size inset at (-100, -100) hides the marker.
+					minimepenKijeloloNyil.GetComponent<GUITexture>().pixelInset = new Rect(-100, -100, 0, 0);
+                    touchnoiw = true;
+                    doubleTap = false;
+			        dtTime = 1000f;
+			        myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                    return;
+                }
+            }
+
+            if (!touchnoiw) {
+                // DuplaTap beállítása
+                Vector2 MOUSEPOSITION2 = -MOUSEPOSITION;
+                // A tap within one second and 20 units of the first one is a double-tap; any other
+                // tap becomes the new first tap.
+                if (Time.time - dtTime < 1 && Time.time - dtTime >= 0) {
+                    if ( (myDuplaTapHelye - MOUSEPOSITION2).magnitude < 20f) {
+                        doubleTap = true;
+                    }
+                    else {
+                        dtTime = Time.time;
+                        doubleTap = false;
+                        myDuplaTapHelye = MOUSEPOSITION2;
+                    }
+                }
+                else {
+                    dtTime = Time.time;
+                    doubleTap = false;
+                    myDuplaTapHelye = MOUSEPOSITION2;
+                }
+
+                touchnoiw = true;
+                if (doubleTap) {
+                    // The position is mapped with the middle anchor and negated again for the
+                    // offset formulas.
+                    MOUSEPOSITION2 = -mainMenuScript.transformBACK2015Vector2(-MOUSEPOSITION2, mainMenuScript.Anchor.middle);
+
+                    // Each device type uses its own divisors, and all subtract 7. In the default
+                    // branch a mapped tap at (512, 384) gives zero in both brackets, so the target
+                    // is mapscroll minus 7 on each axis.
+                    if (mainMenuScript.deviceType == 5) {
+                        kovetkezoMapScroll.x = mapscroll.x + (- Screen.height / 2 - MOUSEPOSITION2.x - Screen.width/2 - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 9.6f - 7.0f;
+                        kovetkezoMapScroll.y = mapscroll.y + (- Screen.height / 2 + MOUSEPOSITION2.x + Screen.width/2 - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 9.6f - 7.0f;
+                    }
+                    else if (mainMenuScript.deviceType == 6) {
+                        kovetkezoMapScroll.x = mapscroll.x + (-Screen.height / 2 - MOUSEPOSITION2.x - Screen.width/2 - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 12.0f - 7.0f;
+                        kovetkezoMapScroll.y = mapscroll.y + (-Screen.height / 2 + MOUSEPOSITION2.x + Screen.width/2 - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 12.0f - 7.0f;
+                    }
+                    else if (mainMenuScript.deviceType == 7) {
+                        kovetkezoMapScroll.x = mapscroll.x + (-Screen.height / 2 - MOUSEPOSITION2.x - Screen.width/2 - MOUSEPOSITION2.y) / 60 * (ujZoomNumber + 5.8f) / 15.0f - 7.0f;
+                        kovetkezoMapScroll.y = mapscroll.y + (-Screen.height / 2 + MOUSEPOSITION2.x + Screen.width/2 - MOUSEPOSITION2.y) / 60 * (ujZoomNumber + 5.8f) / 15.0f - 7.0f;
+                    }
+                    else {
+                        kovetkezoMapScroll.x = mapscroll.x + (-384f - MOUSEPOSITION2.x - 512f - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 11.6f - 7.0f;
+                        kovetkezoMapScroll.y = mapscroll.y + (-384f + MOUSEPOSITION2.x + 512f - MOUSEPOSITION2.y) / 50 * (ujZoomNumber + 5.8f) / 11.6f - 7.0f;
+                    }
+                    if (kovetkezoMapScroll.x < 1) {
+                        kovetkezoMapScroll.x = 1;
+                    }
+                    if (kovetkezoMapScroll.y < 1) {
+                        kovetkezoMapScroll.y = 1;
+                    }
+                    // The upper bound is mapsize - sizee - 36, unlike the fixed 408 of the drag
+                    // clamp.
+                    if (kovetkezoMapScroll.x > mapsize - sizee - 1 - 35) {
+                        kovetkezoMapScroll.x = mapsize - sizee - 1 - 35;
+                    }
+                    if (kovetkezoMapScroll.y > mapsize - sizee - 1 - 35) {
+                        kovetkezoMapScroll.y = mapsize - sizee - 1 - 35;
+                    }
+                    // Commits the target, leaves the top-down view and sets
+                    // GenerateLevel.feliratKiirasLegyene.
+                    mapscroll = kovetkezoMapScroll;
+                    felulrolNezzuk = false;
+                    textsOn = true;
+                    GenerateLevel.feliratKiirasLegyene = true;
+
+                    if (zoomolasElottVotJarmuKijelolve != null) {
+                        vW.showHide(false, true);
+                        vW.createWindow(40, 1, 34, zoomolasElottVotJarmuKijelolve, false);
+                        vW.createTexts("Description");
+                    }
+
+                    // keretelhelyezes is called with false here, and with true everywhere else in
+                    // this method.
+                    keretelhelyezes(false);
+                    recalculateAfterScrolling();
+
+                    // Resets the zoom to 5.8, the value the ease-back settles on.
+                    ujZoomNumber = 5.8f;
+                    ujZoom();
+
+					transform.rotation = kovetkezoRotation;
+
+					dtTime = 1000f;
+					myDuplaTapHelye = new Vector2(-1000, -1000);
+                    neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+
+                    return;
+                }
+            }
+        }
+        else {
+            // Release clears only touchnoiw; vanDuplaTap is cleared in the release branch above.
+            touchnoiw = false;
+        }
+    }
+
+    /// <summary>
+    /// Calls VelroVex.Town.terjeszkedes for each non-null town with the shared grids, and calls
+    /// meshing(true) if any call returns true.
+    /// </summary>
+    void varosFejlodes() {
+        bool kellMeshingelni = false;
+        //AVAROS FEJLODESLEGINT
+        for (int i = 0; i < varosokTombje.Length; i++) {
+            if (varosokTombje[i] != null) {
+                // Because || short-circuits, once one town returns true the remaining towns are
+                // not called in this pass.
+                kellMeshingelni = kellMeshingelni || VelroVex.Town.terjeszkedes(varosokTombje[i], epuletek, sinek, heig, kieEzASzarItt);
+            }
+        }
+        // The mesh is rebuilt at most once per call, however many towns changed.
+        if (kellMeshingelni) {
+			meshing(true);
+		}
+    }
+}
