@@ -286,10 +286,17 @@ public class AiPlayer {
             return false;
         }
 
+        // Every search starts from an empty grid and empty lists, so nothing from a failed or
+        // cut-off search is left behind.
+        for (int i = 0; i < NewBehaviourScript.mapsize; i++) {
+            for (int j = 0; j < NewBehaviourScript.mapsize; j++) {
+                nodeA[i][j] = null;
+            }
+        }
+        openL.Clear();
+        closedL.Clear();
         Node a = new Node();
         a.setParams(startA, 0, 0);
-        // The node grid persists between calls. Callers must set it to null after a build or a
-        // failed price check, or old closed flags would block the next search.
         nodeA[(int)startA.x][(int)startA.y] = a;
         openL.Add(a);
         a.setOpened(true);
@@ -1223,7 +1230,8 @@ public class AiPlayer {
                 }
 
                 // Neighbours already tried in earlier calls are skipped. wasClosest has 32
-                // entries, and nextClosest goes up by one per call until it is reset below.
+                // entries, and nextClosest goes up by one per call until it is reset below or
+                // the list is full.
                 for (xy = 0; xy <= nextClosest; xy++) {
                     if (wasClosest[xy] == i) {
                         alreadyChecked = true;
@@ -1241,6 +1249,9 @@ public class AiPlayer {
                 }
             }
             i++;
+        }
+        if (nextClosest == wasClosest.Length - 1) {
+            nextClosest = -1;
         }
         nextClosest++;
         wasClosest[nextClosest] = closest;
@@ -1269,7 +1280,7 @@ public class AiPlayer {
                 if (checkFreeTile(new Vector2((int)p1.x - 1, (int)p1.y), 0, 0)) {
                     //valtoztathato
                     if (checkFreeTile(new Vector2((int)p1.x - 1, (int)p1.y + 1), 0, 0) ||
-                    checkFreeTile(new Vector2((int)p1.x - 1, (int)p1.y + 1), 0, 0)) {
+                    checkFreeTile(new Vector2((int)p1.x - 1, (int)p1.y - 1), 0, 0)) {
                         randomCheckerH2 = 2;
                     }
                 }
@@ -1312,7 +1323,7 @@ public class AiPlayer {
                         randomCheckerH = 0;
                         if (checkFreeTile(new Vector2((int)p2.x + 1, (int)p2.y), 0, 0)) {
                             if (checkFreeTile(new Vector2((int)p2.x + 1, (int)p2.y + 1), 0, 0) ||
-                            checkFreeTile(new Vector2((int)p2.x + 1, (int)p2.y + 1), 0, 0)) {
+                            checkFreeTile(new Vector2((int)p2.x + 1, (int)p2.y - 1), 0, 0)) {
                                 randomCheckerH2 = 0;
                             }
                         }
@@ -1909,6 +1920,7 @@ public class AiPlayer {
                 if (buszaim[i] == -1) {
                     buszaim[i] = newbe.ujJarmuvetHozzaAd(ba, 1);
                     yes = true;
+                    break;
                 }
             }
             if (!yes) {
@@ -1941,6 +1953,7 @@ public class AiPlayer {
                 if (buszaim[i] == -1) {
                     buszaim[i] = newbe.ujJarmuvetHozzaAd(ba, 1);
                     yes = true;
+                    break;
                 }
             }
             if (!yes) {
@@ -1963,7 +1976,8 @@ public class AiPlayer {
     /// <summary>
     /// Scores each bus type available this year as (columns 0 + 1 + 2 + 6) divided by price (column
     /// 3), and keeps the highest. A year counts as available from column 4 up to, but not
-    /// including, column 2. Types with no price are skipped, and 0 is returned when none qualify.
+    /// including, the last year (column 2 of buszTipusPluszTulajdonsagai). Types with no price are
+    /// skipped, and 0 is returned when none qualify.
     /// </summary>
     public int selectTheBestBus() {
         float first = 0;
@@ -1971,7 +1985,7 @@ public class AiPlayer {
         int minTav = 0;
         float index;
         for (int i = 0; i < VelroVex.Bus.buszTipusTulajdonsagai.Length; i++) {
-            if (NewBehaviourScript.ev + 1900 >= VelroVex.Bus.buszTipusTulajdonsagai[i][4] && NewBehaviourScript.ev + 1900 < VelroVex.Bus.buszTipusTulajdonsagai[i][2]) {
+            if (NewBehaviourScript.ev + 1900 >= VelroVex.Bus.buszTipusTulajdonsagai[i][4] && NewBehaviourScript.ev + 1900 < VelroVex.Bus.buszTipusPluszTulajdonsagai[i][2]) {
                 if (VelroVex.Bus.buszTipusTulajdonsagai[i][3] > 0) {
                     index = (float)(VelroVex.Bus.buszTipusTulajdonsagai[i][0] + VelroVex.Bus.buszTipusTulajdonsagai[i][1] + VelroVex.Bus.buszTipusTulajdonsagai[i][2] + VelroVex.Bus.buszTipusTulajdonsagai[i][6]) / (float) VelroVex.Bus.buszTipusTulajdonsagai[i][3];
                     if (index > second) {
@@ -2075,6 +2089,7 @@ public class AiPlayer {
                 if (vonataim[i] == -1) {
                     vonataim[i] = newbe.ujJarmuvetHozzaAd(ba, 0);
                     yes = true;
+                    break;
                 }
             }
             if (!yes) {
@@ -2630,6 +2645,7 @@ public class AiPlayer {
                 if (hajoim[i] == -1) {
                     hajoim[i] = newbe.ujJarmuvetHozzaAd(ba, kikototarolotMagassan);
                     yes = true;
+                    break;
                 }
             }
             if (!yes) {
@@ -2904,6 +2920,7 @@ public class AiPlayer {
                 if (repcsijeim[i] == -1) {
                     repcsijeim[i] = newbe.ujJarmuvetHozzaAd(ba, kikototarolotMagassan);
                     yes = true;
+                    break;
                 }
             }
             if (!yes) {

@@ -36,6 +36,7 @@ public partial class DepoScript : MonoBehaviour {
 		// Turns the preview of the current depot type by 2 degrees about Y each step, so one full
 		// turn takes 180 steps. Type codes used across this screen: 0 train, 1 road, 2 ship, 3
 		// plane.
+		if (aktualisDepo == null) return;
 		switch (aktualisDepo.type) {
 			case 1: buszP.transform.rotation = Quaternion.Euler(0, 2, 0) * buszP.transform.rotation; break;
 			case 0: vonatP.transform.rotation = Quaternion.Euler(0, 2, 0) * vonatP.transform.rotation; break;
@@ -43,8 +44,6 @@ public partial class DepoScript : MonoBehaviour {
 			case 3: repuloP.transform.rotation = Quaternion.Euler(0, 2, 0) * repuloP.transform.rotation; break;
 			default: break;
 		}
-
-		if (aktualisDepo == null) return;
 
 		// Tutorial timing runs before any input handling, so the tutorial keeps moving even when a
 		// tap is rejected later.
@@ -283,6 +282,7 @@ public partial class DepoScript : MonoBehaviour {
 						// Button 3 buys a copy of the selected vehicle. With nothing selected it
 						// shows error 3.
 						if (kivalasztottJarmuIndex != -1) {
+							int elozoDarab = jarmuvekListaja.Count;
 							if (aktualisDepo.type == 1) {
 								// The check is strictly greater, so a player who has exactly the
 								// price cannot buy. The build limit comes next and shows error 2
@@ -385,13 +385,13 @@ public partial class DepoScript : MonoBehaviour {
 							}
 
 
-							// After a copy, the newest vehicle is selected. For trains that is
+							// After a successful copy, the newest vehicle is selected. For trains that is
 							// slot 0 of the last train, and the screen goes straight into upgrade
 							// mode with the type choice and the train preview cleared.
-							if (aktualisDepo.type != 0) {
+							if (jarmuvekListaja.Count > elozoDarab && aktualisDepo.type != 0) {
 								kivalasztottJarmuIndex = jarmuvekListaja.Count - 1;
 								upgradelhet = false;
-							} else {
+							} else if (jarmuvekListaja.Count > elozoDarab) {
 								kivalasztottJarmuIndex = (jarmuvekListaja.Count - 1) * maximalisVonatHossz;
 								upgradelhet = true;
 								upgradehezSzures();

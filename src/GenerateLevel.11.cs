@@ -116,10 +116,10 @@ public partial class GenerateLevel : MonoBehaviour {
                 // train, 1 or 2 a bus, 3 a ship, and 4 or 5 a plane.
                 if (int.Parse(aktHirAdatai[5]) == 0) {
                     goHirSzoveg[1].GetComponent<GUIText>().text = languageJajNeMa.strHirekUjjarmu[nyelv][1] + " " + vonat.Types[int.Parse(aktHirAdatai[4])];
-                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiVonatKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
+                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorVonatKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
                 } else if (int.Parse(aktHirAdatai[5]) == 1 || int.Parse(aktHirAdatai[5]) == 2) {
                     goHirSzoveg[1].GetComponent<GUIText>().text = languageJajNeMa.strHirekUjjarmu[nyelv][1] + " " + Bus.Types[int.Parse(aktHirAdatai[4])];
-                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
+                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
                     //technikusokra stb.
                     if (int.Parse(aktHirAdatai[4]) != (int)eszkozok.jarmuvek.buszMaintana && int.Parse(aktHirAdatai[4]) != (int)eszkozok.jarmuvek.busscut && int.Parse(aktHirAdatai[4]) != (int)eszkozok.jarmuvek.buszkosar) {
                         // Some bus types get a second picture in the same rect as the main one:
@@ -128,23 +128,23 @@ public partial class GenerateLevel : MonoBehaviour {
                         // excluded above get none.
                         if ((int.Parse(aktHirAdatai[4]) > 0 && int.Parse(aktHirAdatai[4]) < 11) || int.Parse(aktHirAdatai[4]) == (int)eszkozok.jarmuvek.busrchs) {
                             goHirKozepsFoKepek[1].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 350, csusziY + 25, 46, 21);
-                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(133);
+                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(133);
                         }
                         if ((int.Parse(aktHirAdatai[4]) > 10 && int.Parse(aktHirAdatai[4]) < 21) || int.Parse(aktHirAdatai[4]) == (int)eszkozok.jarmuvek.busug) {
                             goHirKozepsFoKepek[1].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 350, csusziY + 25, 46, 21);
-                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(134);
+                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(134);
                         }
                         if ((int.Parse(aktHirAdatai[4]) > 20 && int.Parse(aktHirAdatai[4]) < 31) || int.Parse(aktHirAdatai[4]) == (int)eszkozok.jarmuvek.busbr) {
                             goHirKozepsFoKepek[1].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 350, csusziY + 25, 46, 21);
-                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(135);
+                            goHirKozepsFoKepek[1].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(135);
                         }
                     }
                 } else if (int.Parse(aktHirAdatai[5]) == 3) {
                     goHirSzoveg[1].GetComponent<GUIText>().text = languageJajNeMa.strHirekUjjarmu[nyelv][1] + " " + Hajo.Types[int.Parse(aktHirAdatai[4])];
-                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiHajoKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
+                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorHajoKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
                 } else if (int.Parse(aktHirAdatai[5]) == 4 || int.Parse(aktHirAdatai[5]) == 5) {
                     goHirSzoveg[1].GetComponent<GUIText>().text = languageJajNeMa.strHirekUjjarmu[nyelv][1] + " " + AirPlane.Types[int.Parse(aktHirAdatai[4])];
-                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.andiRepuloKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
+                    goHirKozepsFoKepek[0].GetComponent<GUITexture>().texture = NewBehaviourScript.vW.prinotorRepuloKisKepVisszaadasTexturekent(int.Parse(aktHirAdatai[4]));
                 }
             } else if (aktHirTipusa == (int)eszkozok.HirekHirTipusa.mst) {
                 goHirKekPirosCsik.GetComponent<GUITexture>().texture = texKekPirosCsik[1];

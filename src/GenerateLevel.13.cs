@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using mapscript;
-using viewModel;
 
 
 public partial class GenerateLevel : MonoBehaviour

@@ -14,7 +14,7 @@ public partial class GenerateLevel : MonoBehaviour
 			//Ha épp kedvenceket mutatunk, akkor a mutatás dinamikus, tehát a lista törlődik.. ki kell választanunk a legelsőt
 			if (NewBehaviourScript.kedvenceketJelenitunkMegMost == true)
 			{
-				NewBehaviourScript.jobbZoliKijelolo = 0;
+				NewBehaviourScript.jobbWelvazoKijelolo = 0;
 			}
 		}
 		else
@@ -23,7 +23,7 @@ public partial class GenerateLevel : MonoBehaviour
 
             if (NewBehaviourScript.kedvenceketJelenitunkMegMost == true)
 			{
-                NewBehaviourScript.jobbOldalZoliKijeloloEltunteto();
+                NewBehaviourScript.jobbOldalWelvazoKijeloloEltunteto();
 			}
 		}
 	}

@@ -72,6 +72,8 @@ public partial class GenerateLevel : MonoBehaviour
             {
                 value = true;
                 value2 = true;
+                lastXC = 0;
+                LastYC = 0;
                 // Integer Range excludes the top value: for a mapsize of 99 this gives 10 to 48
                 // new cells per channel.
                 mounts = UnityEngine.Random.Range(10, GenerateLevel.mapsize / 2);
@@ -126,7 +128,7 @@ public partial class GenerateLevel : MonoBehaviour
                         YChanger = UnityEngine.Random.Range(-1, 2);
                     }
 
-                    if (lastXC == -XChanger && XChanger != 0 && value == false)
+                    if (lastXC == -XChanger && XChanger != 0 && value)
                     {
                         XChanger *= -1;
                     }

@@ -9,7 +9,7 @@ using ICSharpCode.SharpZipLib.Zip;
 /// <summary>
 /// All state is static, so only one map and minimap pair exists at a time.
 /// </summary>
-public class GenerateLevel : MonoBehaviour
+public partial class GenerateLevel : MonoBehaviour
 {
 	public static NewBehaviourScript newBe;
 	public static int maxOceanSize;
@@ -23,6 +23,115 @@ public class GenerateLevel : MonoBehaviour
 	public static int[] waterIn2;
 	public static float[][] heighMain;
 	public static int mapsize, waterPercent, mountainPercent, maxMountain;
+
+	// Screen and shared values, set by betoltNevek and hirekBetoltese.
+	public static int guiszorzo = 1, nyelv, kutyuSzelesseg = 1024, kutyuMagassag = 768;
+	public static Font myFont12, myFont14, myFont16;
+	public static GameObject mcamera;
+	public static float anglee;
+	public static int szamlalo, lakeSize, uccsoEpulet, buszAllomasVaroshozTulajdonjog, tapiVolt;
+	// Goods field 15 of the news record, sound 15 and factory types 0 to 14 (GL.12, GL.10, GL.5).
+	public const int parTav = 15;
+	// Corner steps by direction code: 0 is -y, 1 is +x, 2 is +y and 3 is -x (NB.9 bridge and tunnel codes).
+	public static int[] pontyXxx = new int[] { 0, 1, 0, -1 }, pontyYyy = new int[] { -1, 0, 1, 0 };
+
+	// Settings panel. The stops of the scaled layout are the fixed-pixel ones times 383/607.
+	public static bool beallitasokVanE;
+	public static int beallx, beally, milyenHang;
+	public static int[] optHangx = new int[3] { 105, 175, 250 }, optHangy = new int[3] { 98, 98, 98 };
+	public static int[] optKijHangx = new int[3] { 93, 167, 240 }, optKijHangy = new int[3] { 126, 126, 126 };
+	public static Texture2D[] texBeallitasok = new Texture2D[10];
+	public static GameObject[] goBeallitasokKep = new GameObject[10], goBeallitasokSzoveg = new GameObject[10];
+	public static Vector2 dth;
+	public static bool nyomi, pressed, csusziVanE;
+	public static int sliderButtonNyomi = -1, windowTouch = -1, lastscrolly, scrolly;
+
+	// Station panel.
+	public static GameObject goKedvencCsillag, goAllomasFejlecText, goAllomasLablecText;
+	public static GameObject[] goAllomasInfoBalTextek = new GameObject[6], goAllomasInfoJobbTextek = new GameObject[20], goAllomasInfoKepecskek = new GameObject[20];
+	public static Texture2D[] texAllomasInfoHatter = new Texture2D[2];
+	public static bool allomasInfoVanE, allomasBalOldaliAblak;
+	public static int allomasInfoUtolsoMegnyitottMimiElmentve = -1, allomasInfokElmenteniDb, allTavSor, allTavLefele, allTapiGomb, andiTexEltolasy;
+	public static int szovegdb, kepdb, szelesseg, magassag, kezdetx, kezdety, hovaNeTapizzunkX, hovaNeTapizzunkY, hovaNeTapizzunkSzel, hovaNeTapizzunkMag;
+	public static float[] elmenteniNyamvadtYilonokatKep = new float[20], elmenteniNyamvadtYilonokatSzoveg = new float[20];
+	public static Vector2[] elmenteniJarmuOdaUgrashozDolgokat = new Vector2[20];
+
+	// Factory and town panels.
+	public static Texture2D[] texGyarInfoHatterFelso = new Texture2D[3], texGyarInfoHatterAlso = new Texture2D[3], texGyarInfoHatterKozepso = new Texture2D[4];
+	public static Texture2D[] texGyarInfoGyarKepecskek = new Texture2D[15], texGyarInfoGyarAruKepecskek = new Texture2D[11];
+	public static GameObject[] goGyarInfoHatter = new GameObject[10], goGyarInfoKepecskek = new GameObject[30], goGyarInfoTextek = new GameObject[20];
+	public static bool gyarInfoVanE, varosInfoVanE;
+	public static int gyarInfoUtolsoMegnyitottMimiElmentve = -1, varosInfoUtolsoMegnyitottMimiElmentve = -1, gyarInfoHanyadikSzovegDbtKellFrissiteni;
+	public static int tip, termeldb, termelgyardb, fogaddb, fogadgyardb, kepecskekdb, gyarEgyBigyuszMag, pluszx, pluszy;
+	public static int[] mittermel = new int[11], mitfogad = new int[11], termelgyar = new int[11 * parTav], fogadgyar = new int[11 * parTav];
+
+	// Name tags on the map and their object pools.
+	public static bool feliratKiirasLegyene;
+	public static int kiscicaVaros, kiscicaGyar, kiscicaAllomas, kiscicaDepo, mapx, mapy, xw, yw, mimi, posHossz, gyarhozTermekSzamlalo;
+	public static int[] hasznaltKiirasosCuccokVaros = new int[100], hasznaltKiirasosCuccokGyar = new int[100], hasznaltKiirasosCuccokAllomas = new int[100], hasznaltKiirasosCuccokDepo = new int[100];
+	public static float bubu, mix, miy, posHosszSzorzo;
+	public static Vector2 felPos;
+	public static Vector3 felPos2;
+	public static GameObject[] guitextek = new GameObject[400], guitextureHatterek = new GameObject[400];
+	public static GameObject[] guitextureGyarNyilacska = new GameObject[20], guitextureGyarEgyeb = new GameObject[50], guitextureGyarTermek = new GameObject[40];
+	public static int guitextdarab, guitexturedarab, guitexturegyarnyilacskadarab, guitexturegyaregyebdarab, guitexturegyartermekdarab;
+	public static int elkeszultGuitext, elkeszultGuitexture, elkeszultGuitextureGyarNyilacska, elkeszultGuitextureGyarEgyeb, elkeszultGuitextureGyarTermek;
+	public static Texture2D[] texFeliratHatter = new Texture2D[4], texFeliratGyarNyilacska = new Texture2D[8], texFeliratZaszlocska = new Texture2D[5];
+	public static Texture2D texFeliratGyarEgyebHatter;
+	public static int[][] gyarakhozKozeliekTombje, gyarakhozKozeliekTombIndex, gyarakhozKozeliekSzinek;
+
+	// Floating money, vehicle load labels and the cost preview.
+	public static int[] felszalloBigyoIdozito = new int[30], felszalloBigyoPx = new int[30], felszalloBigyoPy = new int[30];
+	public static GameObject[] goFelszalloBigyoText = new GameObject[30];
+	public static int felszalloBigyoDb, mapixxx, mapiyyy;
+	public static bool joefelszallobigyo;
+	public static float bubuar;
+	public static int[] jarmuPakolasMelyik = new int[30];
+	public static GameObject[] goJarmuPakolasText = new GameObject[30], goJarmuPakolasHatterKep = new GameObject[30];
+	public static GameObject goEpitesElottArHatterKep, goEpitesElottArText;
+	public static int utolsoTorlesAra;
+
+	// Names. Town and factory names are put together from the two rows of nameTomb.
+	public static int bojakSzama, pusztakSzama, velszamnevhez, osszesVarosNevekDb, hasznaltVarosNevekDb, osszesGyarNevekDb, hasznaltGyarNevekDb;
+	public static bool varosnakSpeckoNevVoltE;
+	public static string[] osszesVarosNevekTomb, osszesGyarNevekTomb;
+	public static int[] hasznaltVarosNevekTomb = new int[100], hasznaltGyarNevekTomb = new int[100];
+	public static string allomasNev;
+	public static int maxSugar, ujx, ujy;
+	public static float minTav;
+	public static Vector2 temp1, temp2;
+	public static string[,] nameTomb = new string[2, 10] {
+		{ "Kis", "Nagy", "Felső", "Alsó", "Új", "Ó", "Szent", "Hideg", "Meleg", "Vörös" },
+		{ "falu", "vár", "hegy", "halom", "háza", "telek", "mező", "kút", "liget", "rév" } };
+
+	// News ticker.
+	public static System.Collections.ArrayList tombEddigiHirek = new System.Collections.ArrayList();
+	public static string[] aktHirAdatai;
+	public static int aktHirTipusa, hanyadikHir, holTartkHir, uccsohirMentes;
+	// ccMozgas is the step of the slide; the scaled layout sets it from 10 reference units.
+	public static int mehetCsuszi, ccCsuszi = -1, csusszMeddig, ccMozgas = 10, csusziX, csusziY, csusziSzel, csusziMag, pluszMagassagCsuszi, pluszSzellessegCsuszi;
+	public static bool csusziKinne, csusziKinnMarade;
+	public static GameObject goHirAlso, goHirKozepso, goHirKekPirosCsik, goHirIkonKijelolo;
+	public static GameObject[] goHirMiniKekNyilacskak, goHirSzem, goHirVonalak, goHirKozepsFoKepek, goHirSzoveg;
+	public static Texture2D[] texKekPirosCsik = new Texture2D[2], texFoKepecskek = new Texture2D[12], texHirUgro = new Texture2D[2], texHirMiniKekNyilacskak = new Texture2D[2];
+
+	// Error box.
+	public static GameObject goHibaUzenetHatter, goHibaUzenetSzoveg, goHibaUzenetFejlec;
+	public static int hibaUziKezdetX, hibaUziKezdetY, hibahovaNeTapizzunkX, hibahovaNeTapizzunkY, hibahovaNeTapizzunkSzel, hibahovaNeTapizzunkMag;
+	public static int hibaUzenetKilepesX, hibaUzenetKilepesY, hibaUzenetKinnSzamlalo, tutorialIPhoneHossz;
+	public static bool hibaUzenetKinnVane;
+
+	// Explosions and cleared ground that grows back (GL.15), one step every kesleltetes ticks.
+	public static System.Collections.ArrayList bummElemek = new System.Collections.ArrayList(), bummSzamlalo = new System.Collections.ArrayList(), bummXY = new System.Collections.ArrayList();
+	public static System.Collections.ArrayList toroltElemek = new System.Collections.ArrayList();
+	public static Texture2D[] texBumm = new Texture2D[10];
+	public static int mixxx, miyyy, bummxw, bummyw, cc, kesleltetes = 100;
+	public static float bummbubu;
+	public static bool fuNovesztesValasz;
+
+	// Corners moved by the terraforming step, and their heights before it.
+	static System.Collections.Generic.List<Vector2> talajLepesPontok = new System.Collections.Generic.List<Vector2>();
+	static System.Collections.Generic.List<Vector3> talajValtozasok = new System.Collections.Generic.List<Vector3>();
 
 	/// <summary>
 	/// Recolours one minimap cell in both textures, and the first matching rule wins. The order is:
@@ -436,8 +545,8 @@ public class GenerateLevel : MonoBehaviour
 					if (q > 0) q--;
 					else
 					{
-						waterIn2[MathfAbs((int)heigh[(y1 + 1)][z])] = 0;
-						waterIn2[MathfAbs((int)heigh[(y1)][z])] = 1;
+						waterIn2[MathfAbs((int)heigh[(y1)][z])] = 0;
+						waterIn2[MathfAbs((int)heigh[(y1 - 1)][z])] = 1;
 						waterCount++;
 					}
 				}
@@ -459,7 +568,7 @@ public class GenerateLevel : MonoBehaviour
 					if (q > 0) q--;
 					else
 					{
-						waterIn2[MathfAbs((int)heigh[(y1 - 1)][z])] = 0;
+						waterIn2[MathfAbs((int)heigh[(y1 + 1)][z])] = 0;
 						waterIn2[MathfAbs((int)heigh[(y1)][z])] = 1;
 						waterCount++;
 					}
@@ -659,6 +768,283 @@ public class GenerateLevel : MonoBehaviour
 	private static float MathfAbs2(float i)
 	{
 		return (i < 0) ? -i : i;
+	}
+
+	public static Rect newRect(float x, float y, float w, float h)
+	{
+		return NewBehaviourScript.newRect(x, y, w, h);
+	}
+
+	public static Vector2 newVector2(float x, float y)
+	{
+		return NewBehaviourScript.newVector2(x, y);
+	}
+
+	public static string visszaadMegfeleloKmhVagyMph(int sebesseg)
+	{
+		return NewBehaviourScript.kmhToMph(sebesseg) + (NewBehaviourScript.mertekSet != 1 ? " mph" : " km/h");
+	}
+
+	/// <summary>
+	/// Runs once per game start (NB.36 Startutan10): takes the fonts and the game script, builds
+	/// the name tables and every overlay object, and resets the panel state of an earlier game.
+	/// hirekBetoltese has to come before hibaUzenetBetoltese, and feliratKezdok before the labels
+	/// below, which use its textures.
+	/// </summary>
+	public static void betoltNevek(Font f12, Font f14, Font f16, NewBehaviourScript nb)
+	{
+		myFont12 = f12;
+		myFont14 = f14;
+		myFont16 = f16;
+		newBe = nb;
+		guiszorzo = NewBehaviourScript.GUIszorzo;
+		nyelv = NewBehaviourScript.nyelvSet;
+		mcamera = GameObject.Find("Main Camera");
+
+		osszesVarosNevekTomb = new string[100];
+		osszesGyarNevekTomb = new string[100];
+		osszesVarosNevekDb = 0;
+		osszesGyarNevekDb = 0;
+		for (int i = 0; i < 10; i++)
+		{
+			for (int j = 0; j < 10; j++)
+			{
+				osszesVarosNevekTomb[osszesVarosNevekDb++] = nameTomb[0, i] + nameTomb[1, j];
+				osszesGyarNevekTomb[osszesGyarNevekDb++] = nameTomb[0, i] + nameTomb[1, j] + "i";
+			}
+		}
+		hasznaltVarosNevekDb = 0;
+		hasznaltGyarNevekDb = 0;
+		varosnakSpeckoNevVoltE = false;
+
+		beallitasokVanE = allomasInfoVanE = gyarInfoVanE = varosInfoVanE = false;
+		csusziKinne = csusziKinnMarade = hibaUzenetKinnVane = false;
+		nyomi = pressed = csusziVanE = false;
+		mehetCsuszi = 0;
+		ccCsuszi = -1;
+
+		hirekBetoltese();
+		hibaUzenetBetoltese();
+		allomasInfokBetoltese();
+		gyarInfokBetoltese();
+		feliratKezdok();
+
+		for (int i = 0; i < 30; i++)
+		{
+			jarmuPakolasMelyik[i] = -1;
+			felszalloBigyoIdozito[i] = 0;
+
+			goJarmuPakolasHatterKep[i] = new GameObject();
+			goJarmuPakolasHatterKep[i].AddComponent<GUITexture>();
+			goJarmuPakolasHatterKep[i].GetComponent<GUITexture>().pixelInset = new Rect(10000f, 10000f, 0f, 0f);
+			goJarmuPakolasHatterKep[i].GetComponent<GUITexture>().texture = texFeliratGyarEgyebHatter;
+			goJarmuPakolasHatterKep[i].transform.localScale = new Vector3(0f, 0f, 1f);
+			goJarmuPakolasHatterKep[i].transform.position = new Vector3(0f, 0f, 4f);
+			goJarmuPakolasHatterKep[i].name = "goJarmuPakolasHatterKep" + i;
+
+			goJarmuPakolasText[i] = new GameObject();
+			goJarmuPakolasText[i].AddComponent<GUIText>();
+			goJarmuPakolasText[i].GetComponent<GUIText>().pixelOffset = newVector2(10000f, 10000f);
+			goJarmuPakolasText[i].transform.localScale = new Vector3(0f, 0f, 1f);
+			goJarmuPakolasText[i].transform.position = new Vector3(0f, 0f, 4.1f);
+			goJarmuPakolasText[i].GetComponent<GUIText>().alignment = TextAlignment.Center;
+			goJarmuPakolasText[i].GetComponent<GUIText>().anchor = TextAnchor.MiddleCenter;
+			goJarmuPakolasText[i].GetComponent<GUIText>().font = myFont12;
+			goJarmuPakolasText[i].GetComponent<GUIText>().fontSize = mainMenuScript.transform2015Font(myFont12.fontSize);
+			goJarmuPakolasText[i].GetComponent<GUIText>().material.color = Color.black;
+			goJarmuPakolasText[i].name = "goJarmuPakolasText" + i;
+
+			goFelszalloBigyoText[i] = new GameObject();
+			goFelszalloBigyoText[i].AddComponent<GUIText>();
+			goFelszalloBigyoText[i].GetComponent<GUIText>().pixelOffset = newVector2(10000f, 10000f);
+			goFelszalloBigyoText[i].transform.localScale = new Vector3(0f, 0f, 1f);
+			goFelszalloBigyoText[i].transform.position = new Vector3(0f, 0f, 10002f);
+			goFelszalloBigyoText[i].GetComponent<GUIText>().alignment = TextAlignment.Center;
+			goFelszalloBigyoText[i].GetComponent<GUIText>().anchor = TextAnchor.MiddleCenter;
+			goFelszalloBigyoText[i].GetComponent<GUIText>().font = myFont14;
+			goFelszalloBigyoText[i].GetComponent<GUIText>().fontSize = mainMenuScript.transform2015Font(myFont14.fontSize);
+			goFelszalloBigyoText[i].name = "goFelszalloBigyoText" + i;
+		}
+
+		goEpitesElottArHatterKep = new GameObject();
+		goEpitesElottArHatterKep.AddComponent<GUITexture>();
+		goEpitesElottArHatterKep.GetComponent<GUITexture>().pixelInset = newRect(10000f, 10000f, 144f, 30f);
+		goEpitesElottArHatterKep.GetComponent<GUITexture>().texture = texFeliratHatter[1];
+		goEpitesElottArHatterKep.transform.localScale = new Vector3(0f, 0f, 1f);
+		goEpitesElottArHatterKep.transform.position = new Vector3(0f, 0f, 10000f);
+		goEpitesElottArHatterKep.name = "goEpitesElottArHatterKep";
+
+		goEpitesElottArText = new GameObject();
+		goEpitesElottArText.AddComponent<GUIText>();
+		goEpitesElottArText.GetComponent<GUIText>().pixelOffset = newVector2(10000f, 10000f);
+		goEpitesElottArText.transform.localScale = new Vector3(0f, 0f, 1f);
+		goEpitesElottArText.transform.position = new Vector3(0f, 0f, 10001f);
+		goEpitesElottArText.GetComponent<GUIText>().alignment = TextAlignment.Center;
+		goEpitesElottArText.GetComponent<GUIText>().anchor = TextAnchor.MiddleCenter;
+		goEpitesElottArText.GetComponent<GUIText>().font = myFont14;
+		goEpitesElottArText.GetComponent<GUIText>().fontSize = mainMenuScript.transform2015Font(myFont14.fontSize);
+		goEpitesElottArText.GetComponent<GUIText>().material.color = Color.black;
+		goEpitesElottArText.name = "goEpitesElottArText";
+	}
+
+	/// <summary>
+	/// Lets the previous game's world and script go when a scene is left (loadscript.load). The
+	/// overlay objects are rebuilt by betoltNevek.
+	/// </summary>
+	public static void dropStaticObjects()
+	{
+		newBe = null;
+		mapX = mapX2 = null;
+		heighMain = null;
+		waterIn2 = null;
+		osszesVarosNevekTomb = osszesGyarNevekTomb = null;
+		bummElemek.Clear();
+		bummSzamlalo.Clear();
+		bummXY.Clear();
+		toroltElemek.Clear();
+	}
+
+	/// <summary>
+	/// Moves corner xxx,yyy of the height grid one step up (irany 1) or down (irany -1). A
+	/// neighbouring corner that would end more than 1 away follows, and so on outward. If any corner
+	/// to move is locked (eztACsucsotNemValtoztathatjuk), under water, would go under water or lies
+	/// on the map's outer two rows, nothing moves and -1 is returned; else the number of corners
+	/// moved. The old heights go to talajValtozasok.
+	/// </summary>
+	static int talajLepes(int xxx, int yyy, int irany)
+	{
+		talajLepesPontok.Clear();
+		talajLepesPontok.Add(new Vector2(xxx, yyy));
+		for (int i = 0; i < talajLepesPontok.Count; i++)
+		{
+			int x = (int)talajLepesPontok[i].x;
+			int y = (int)talajLepesPontok[i].y;
+			if (x < 2 || y < 2 || x > mapsize - 3 || y > mapsize - 3 || NewBehaviourScript.eztACsucsotNemValtoztathatjuk[x][y]
+				|| NewBehaviourScript.heig[x][y] < 0 || NewBehaviourScript.heig[x][y] + irany < 0)
+			{
+				return -1;
+			}
+			for (int k = 0; k < 4; k++)
+			{
+				Vector2 szomszed = new Vector2(x + pontyXxx[k], y + pontyYyy[k]);
+				if (MathfAbs2(NewBehaviourScript.heig[(int)szomszed.x][(int)szomszed.y] - (NewBehaviourScript.heig[x][y] + irany)) > 1 && !talajLepesPontok.Contains(szomszed))
+				{
+					talajLepesPontok.Add(szomszed);
+				}
+			}
+		}
+		for (int i = 0; i < talajLepesPontok.Count; i++)
+		{
+			int x = (int)talajLepesPontok[i].x;
+			int y = (int)talajLepesPontok[i].y;
+			talajValtozasok.Add(new Vector3(x, y, NewBehaviourScript.heig[x][y]));
+			NewBehaviourScript.heig[x][y] += irany;
+		}
+		return talajLepesPontok.Count;
+	}
+
+	/// <summary>
+	/// Closes a batch of talajLepes calls: a price-only batch puts the old heights back, a real one
+	/// recolours the minimap and recomputes the tiles around every moved corner.
+	/// </summary>
+	static void talajValtozasokVege(bool csakSzamol)
+	{
+		for (int i = talajValtozasok.Count - 1; i >= 0; i--)
+		{
+			if (csakSzamol)
+			{
+				NewBehaviourScript.heig[(int)talajValtozasok[i].x][(int)talajValtozasok[i].y] = talajValtozasok[i].z;
+			}
+			else
+			{
+				for (int a = -1; a < 1; a++)
+				{
+					for (int b = -1; b < 1; b++)
+					{
+						ittValtoztatottValamitAJatekosEsEzertModositaniKellAMinimapet(new Vector2(talajValtozasok[i].x + a, talajValtozasok[i].y + b), false);
+					}
+				}
+			}
+		}
+		if (!csakSzamol && talajValtozasok.Count > 0)
+		{
+			ittValtoztatottValamitAJatekosEsEzertModositaniKellAMinimapetAPPLY();
+		}
+		talajValtozasok.Clear();
+	}
+
+	/// <summary>
+	/// Price of raising (mode 1) or lowering (mode 2) corner xxx,yyy by one: the corners that move
+	/// times the price of the raise (8) or lower (7) tool. 0 when it cannot be done. With csakSzamol
+	/// false the change is also made.
+	/// </summary>
+	public static int talajRendezesMennyibeKerul(int xxx, int yyy, int mode, bool csakSzamol)
+	{
+		int db = talajLepes(xxx, yyy, mode == 1 ? 1 : -1);
+		talajValtozasokVege(csakSzamol);
+		return db < 0 ? 0 : NewBehaviourScript.mennyiAzAra(mode == 1 ? 8 : 7, db);
+	}
+
+	/// <summary>
+	/// Price of levelling the corners from x0,y0 up to x1,y1 (x1 and y1 excluded, either direction)
+	/// to the height of x0,y0, step by step as talajLepes moves them, at the level tool's price (9).
+	/// Corners that cannot reach it stay where they got. With csakSzamol false it is also done.
+	/// </summary>
+	public static int talajKiegyenlitesMennyibeKerul(int x0, int y0, int x1, int y1, bool csakSzamol)
+	{
+		float cel = NewBehaviourScript.heig[x0][y0];
+		int db = 0;
+		for (int i = x0; i != x1; i += (x1 > x0 ? 1 : -1))
+		{
+			for (int j = y0; j != y1; j += (y1 > y0 ? 1 : -1))
+			{
+				while (MathfAbs2(NewBehaviourScript.heig[i][j] - cel) >= 1)
+				{
+					int lepes = talajLepes(i, j, NewBehaviourScript.heig[i][j] < cel ? 1 : -1);
+					if (lepes < 0) break;
+					db += lepes;
+				}
+			}
+		}
+		talajValtozasokVege(csakSzamol);
+		return NewBehaviourScript.mennyiAzAra(9, db);
+	}
+
+	/// <summary>
+	/// Raises (mode 1) or lowers (mode 2) corner xxx,yyy by one for owner tulajdonos and charges
+	/// it like the raise and lower tools.
+	/// </summary>
+	public static void talajRendezes(int xxx, int yyy, int mode, int tulajdonos)
+	{
+		int db = talajLepes(xxx, yyy, mode == 1 ? 1 : -1);
+		talajValtozasokVege(false);
+		if (db > 0)
+		{
+			NewBehaviourScript.vasarolIlyet(tulajdonos, mode == 1 ? 8 : 7, db, xxx, yyy);
+		}
+	}
+
+	/// <summary>
+	/// Demolition price of tile xxx,yyy at the demolish tool's rate (6): 0 for an empty tile, and
+	/// -999999999 for what cannot be blown up (off the map, a factory, a town's or a rival's
+	/// property).
+	/// </summary>
+	public static int talajTorlesKoltsegSzamitasa(int xxx, int yyy)
+	{
+		if (xxx < 0 || yyy < 0 || xxx >= mapsize || yyy >= mapsize)
+		{
+			return -999999999;
+		}
+		if (NewBehaviourScript.epuletek[xxx][yyy] == 0 && NewBehaviourScript.sinek[xxx][yyy] == 0)
+		{
+			return 0;
+		}
+		if (NewBehaviourScript.epuletek[xxx][yyy] >= 90000000 || (NewBehaviourScript.epuletek[xxx][yyy] >= 3000000 && NewBehaviourScript.epuletek[xxx][yyy] < 4000000)
+			|| (NewBehaviourScript.kieEzASzarItt[xxx][yyy] > 1 && NewBehaviourScript.kieEzASzarItt[xxx][yyy] != 100))
+		{
+			return -999999999;
+		}
+		return NewBehaviourScript.mennyiAzAra(6, 1);
 	}
 
 

@@ -371,7 +371,7 @@ public partial class GenerateLevel : MonoBehaviour
 		{	
 			for(int i=0;i<11;i++)
 			{
-				if(NewBehaviourScript.allomaspok[allomasInfoUtolsoMegnyitottMimiElmentve].nalamVan[i]>0&&szovegdb<15-1)//bal13 jobb20
+				if(NewBehaviourScript.allomaspok[allomasInfoUtolsoMegnyitottMimiElmentve].nalamVan[i]>0&&szovegdb<6-1&&kepdb<=20-8)//bal6 jobb20 kep20
 				{
 					goAllomasInfoKepecskek[kepdb].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(kezdetx+20, kezdety+magassag-allTavLefele-hanyadikafele*allTavSor-50, 18, 25), mainMenuScript.Anchor.middle);
 					goAllomasInfoKepecskek[kepdb].GetComponent<GUITexture>().texture=(Texture)texGyarInfoGyarAruKepecskek[i];

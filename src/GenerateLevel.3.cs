@@ -96,9 +96,9 @@ public partial class GenerateLevel : MonoBehaviour
 		for (int i = 0; i < NewBehaviourScript.allomaspok [allomasInfoUtolsoMegnyitottMimiElmentve].stationCountH; i++) {
 			if (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType <= 4) {
 				goAllomasInfoKepecskek [kepdb].GetComponent <GUITexture> ()
-					.pixelInset = mainMenuScript.transform2015Rect (newRect (kezdetx, 
+					.pixelInset = newRect (kezdetx, 
 					kezdety + magassag - 80 - 44 - kepdb * 35, 
-					hovaNeTapizzunkSzel, -35f), mainMenuScript.Anchor.middle);
+					hovaNeTapizzunkSzel, -35f);
 				goAllomasInfoKepecskek [kepdb].GetComponent <GUITexture> ()
 					.texture = newBe.trainWindow [19];
 				goAllomasInfoJobbTextek [szovegdb].GetComponent <GUIText> ()

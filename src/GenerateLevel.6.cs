@@ -370,6 +370,7 @@ public partial class GenerateLevel : MonoBehaviour {
                         temp2.x = aaa;
                         temp2.y = bbb;
                         if ((Vector2.Distance(temp1, temp2) < minTav)) {
+                            minTav = Vector2.Distance(temp1, temp2);
                             ujx = aaa;
                             ujy = bbb;
                         }

@@ -315,7 +315,7 @@ public partial class GenerateLevel : MonoBehaviour {
         }
         else
         {
-            goBeallitasokKep[2].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(optKijHangx[milyenHang] + beallx, optKijHangy[milyenHang] + beally, 59, 60), mainMenuScript.Anchor.middle);
+            goBeallitasokKep[2].GetComponent<GUITexture>().pixelInset = newRect(optKijHangx[milyenHang] + beallx, optKijHangy[milyenHang] + beally, 59, 60);
             goBeallitasokKep[2].GetComponent<GUITexture>().texture = texBeallitasok[6 + milyenHang];
             goBeallitasokKep[1].GetComponent<GUITexture>().pixelInset = newRect(optHangx[milyenHang] + beallx, optHangy[milyenHang] + beally, 27, 27);
         }

@@ -389,14 +389,14 @@ public partial class InfoScript : MonoBehaviour {
 		grafikonokhozAdatokatOsszeszedMatrixokba();
 		
 		varosokListaja = new List<VelroVex.Town>();
+		vilagLakossag = 0;
 		for(int i = 0; i < NewBehaviourScript.varosokTombje.Length; i++){
 			if(NewBehaviourScript.varosokTombje[i] != null){
 				// szamoldKiAZaszlokat is called on the matching entry of varosGyarakTombje, so
 				// that array must hold a value at every index where varosokTombje does.
 				NewBehaviourScript.varosGyarakTombje[i].szamoldKiAZaszlokat();
 				varosokListaja.Add(NewBehaviourScript.varosokTombje[i]);
-				// vilagLakossag is added to and never reset here, so calling this more than once
-				// keeps increasing it.
+				// vilagLakossag is summed afresh on every opening.
 				vilagLakossag += NewBehaviourScript.varosokTombje[i].population;
 			}
 		}

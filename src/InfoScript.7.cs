@@ -129,6 +129,8 @@ public partial class InfoScript : MonoBehaviour
                 }
             }
         }
+        // Flat data gets a range of one, so the scale below never divides by zero.
+        if (maxYErtek == minYErtek) { maxYErtek = minYErtek + 1f; }
         // ERTEK LEPESKOZOK SZAMITASA
 
         lepeskozYTengelyen = (jobbAlsoCsucsok.y - balFelsoCsucsok.y) / (maxYErtek - minYErtek);

@@ -183,8 +183,7 @@ public class LexCoreScript : MonoBehaviour
 				{
 					CreateTextBox(new Rect(int.Parse(stringSplitArray[0])*Width/2048,int.Parse(stringSplitArray[1])*Width/2048
 				                       ,int.Parse(stringSplitArray[2])*Width/2048,int.Parse(stringSplitArray[3])*Width/2048)
-				              ,new Vector2(((int)(Width-1845*Height/1536)/2)+
-					                       int.Parse(stringSplitArray[4])*Width/2048
+				              ,new Vector2(int.Parse(stringSplitArray[4])*Width/2048
 				                       ,int.Parse(stringSplitArray[5])*Width/2048),int.Parse(stringSplitArray[6])
 					              ,LexLanguage.PageTextDescription[LanguageType][NextMenuID][NextSubMenuID][i]
 					              ,int.Parse(stringSplitArray[7])==0,
@@ -196,8 +195,7 @@ public class LexCoreScript : MonoBehaviour
 					string[] ss = LexLanguage.PageTextDescription[LanguageType][NextMenuID][NextSubMenuID][i].ToString().Split('@');
 					CreateTextBox(new Rect(int.Parse(stringSplitArray[0])*Width/2048,int.Parse(stringSplitArray[1])*Width/2048
 				                       ,int.Parse(stringSplitArray[2])*Width/2048,int.Parse(stringSplitArray[3])*Width/2048)
-				              ,new Vector2(((int)(Width-1845*Height/1536)/2)+
-					                       int.Parse(stringSplitArray[4])*Width/2048
+				              ,new Vector2(int.Parse(stringSplitArray[4])*Width/2048
 				                       ,int.Parse(stringSplitArray[5])*Width/2048),int.Parse(stringSplitArray[6])
 					              ,ss[0],int.Parse(stringSplitArray[7])==0,stringSplitArray.Length==9&&
 					          int.Parse(stringSplitArray[8])==0,ss[1],
@@ -276,7 +274,7 @@ public class LexCoreScript : MonoBehaviour
 		{
 			if(ActXY.x < UnityEngine.Screen.width - 88*Width/2048)
 			{
-				GUI.DrawTexture(new Rect(ActXY.x,0,ActContentWidth+MenuSpace,Height-88*Width/2048-ActXY.x),
+				GUI.DrawTexture(new Rect(ActXY.x,0,ActContentWidth+MenuSpace,88*Width/2048),
 				                MenuBase.normal.background);
 			}
 		}
@@ -564,8 +562,7 @@ public class LexCoreScript : MonoBehaviour
 				}
 				else
 				{
-					ActXY.y = Mathf.Clamp(SubMenuScrollPos+NewDef,-(LexLanguage.GYIK[LanguageType].Length/2*216-1330
-					                                                +118*Width/2048),0);
+					ActXY.y = Mathf.Clamp(SubMenuScrollPos+NewDef,-(LexLanguage.GYIK[LanguageType].Length/2*216-1330),0);
 					GUI.BeginGroup(new Rect(102*Width/2048,206*Width/2048,1845*Width/2048,1330*Width/2048));
 					for(int i=0;i<LexLanguage.GYIK[LanguageType].Length;i+=2)
 					{

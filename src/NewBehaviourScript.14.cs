@@ -13,7 +13,6 @@ using UnityEngine;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
-using SimpleJSON;
 
 public partial class NewBehaviourScript : MonoBehaviour
 {

@@ -4,14 +4,12 @@
  * lock slots, runs the animated loading screen with tips and a progress bar, and tests whether the
  * pointer is outside the bottom toolbar's panel. The depot and station callbacks are static and
  * work on shared static state: depot occupant arrays and the undo coordinate list. The loading
- * screen is built by prinotorBetoltFakSinek, updated by repeated loadingKepernyo calls, and torn
- * down by prinotorMindentEltuntet.
+ * screen is built by andiBetoltFakSinek, updated by repeated loadingKepernyo calls, and torn
+ * down by andiMindentEltuntet.
  */
 using UnityEngine;
 using VelroVex;
-using mainMenuClass;
 using ICSharpCode.SharpZipLib;
-using SaveLoadingClass;
 
 
 public partial class NewBehaviourScript : MonoBehaviour
@@ -280,7 +278,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 	/// Destroys every loading-screen object and nulls its field. It also resets the bar length and
 	/// tip timer.
 	/// </summary>
-	private void prinotorMindentEltuntet()
+	private void andiMindentEltuntet()
 	{
 		prinotorKekVonalHossz = 0f;
 		andiido = 0f;
@@ -333,7 +331,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 	/// body, and one GUIText shows the percentage. Hidden track pieces are created here and later
 	/// revealed by loadingKepernyo.
 	/// </summary>
-	private void prinotorBetoltFakSinek()
+	private void andiBetoltFakSinek()
 	{
 		prinotorTexLoadingGui[0] = (Resources.Load("Load/Load_Bar_Left") as Texture2D);
 		prinotorTexLoadingGui[1] = (Resources.Load("Load/Load_Bar_Mid") as Texture2D);

@@ -99,7 +99,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
     // -1 means no strip item is picked; branches that open a new strip set it to 0 so its first
     // item starts highlighted.
     int kivalasztottAlmenu = -1;
-    if (NewBehaviourScript.vW.Visible) NewBehaviourScript.vW.showHide(false);
+    if (NewBehaviourScript.vW.Visible) NewBehaviourScript.vW.showHide(false, false);
     GenerateLevel.gyarInfokEltuntetese();
     GenerateLevel.allomasInfokEltuntetese();
     // The two leftmost bar buttons work in any state: below x 85 opens statistics, and 85 to 165

@@ -572,6 +572,78 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	public static bool mostBetotleniKell = false;
 
 	public static bool neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = false;
+
+	// Build ids and other numbers named in the code: each value is pinned by the two inverse code tables of
+	// NewBehaviourScript.10.cs (181 <-> VASUTIHIDEPITES ... 260 <-> HELIKOPTERADD, 100 <-> gyarSzam); AiPlayer.cs has 21 to 24 too.
+	const int VASUTIHIDEPITES = 10, VASUTIDEPOEPITES = 11, VASUTALLOMASEPITES = 12, SINEPITES = 13, VASUTIALAGUTEPITES = 14, VASUTIJELZOEPITES = 15;
+	const int BUSZMEGALLOADD = 16, VASUTALLOMASADD = 17, KIKOTOADD = 18, REPTERADD = 19, KIKOTOEPITES = 21, HAJODEPOEPITES = 22, BOJAEPITES = 23, BACONEPITES = 24;
+	const int REPTEREPITES = 26, HELIKOPTERADD = 27, gyarSzam = 100;
+	// jelzokTombje is new Vector2[1000] above and new Vector2[maxJelzoSzam] in NewBehaviourScript.4.cs.
+	const int maxJelzoSzam = 1000;
+	// Building meshes and slots run 59, NAPHOSSZA, 61 / 79, jobbMag, 81 / 87, jobbSzel, 89 (NewBehaviourScript.31.cs, .33.cs);
+	// the tutorial steps run 90, sizeeFelulrol, gyarSzam (NewBehaviourScript.39.cs).
+	const int NAPHOSSZA = 60, jobbMag = 80, jobbSzel = 88, sizeeFelulrol = 95;
+	// The tutorial target 7..8 x 13..mcP is one tile like the others (NewBehaviourScript.5.cs); the minimap frame is 20 x mcP.
+	const int mcP = 14;
+
+	// Save files. versionNumber is written into each save; it closes the 1990s price band (evszam < versionNumber,
+	// NewBehaviourScript.3.cs) and passes the save format checks (> 1120).
+	public static string datapath = "";
+	public static string fileNameToLoad = "";
+	public static int loadedVersion = 0;
+	public static int versionNumber = 2000;
+
+	public static NewBehaviourScript enMagam;
+	public static int jatekosSzine = 0;
+	public static GUIText felsoPenz;
+
+	// The world: tile layers, stations, depots, factories and vehicles (allocated in Startutan2 and Startutan5).
+	public static short[][] talajok;
+	public static int[][] jarmuvekATerkepen;
+	public static bool[][] eztACsucsotNemValtoztathatjuk;
+	public static VelroVex.Station[] allomaspok;
+	public static VelroVex.Depo[] depok;
+	public static VelroVex.Factory[] gyarakTombje, varosGyarakTombje;
+	public static VelroVex.Bus[] buszokTombje;
+	public static VelroVex.Hajo[] hajokTombje;
+	public static VelroVex.AirPlane[] repcsikTombje;
+	public static GameObject vonatPrefab, busPrefabe, hajoPrefabe, repcsiPrefabe;
+
+	// Yearly figures and delivery prices.
+	public static int[][] szallitasertMennyitKap;
+	public static float[][] evesKivonatoltAdatok;
+	public static int[] evesOsszesitettAdatok, evesCegErteke, evesBankEgyenleg, infoAllapotElmentegetoBizbasz;
+
+	// Undo buffers of the last build.
+	public static Vector2[] visszavonashozKoordinatak;
+	public static int[] visszavonashozEpuletek, visszavonashozSinek, visszavonashozKieEzASzarItt, visszavonashozTalajok;
+	public static float[] visszavonashozMagassag;
+	public static VelroVex.Station[] visszavonashozStation;
+	public static VelroVex.Depo[] visszavonashozDepo;
+
+	// Pointer positions of a build gesture.
+	public static Vector2 lastmoiusepos, origimoiusepos;
+
+	// Rail moves and signals (atleheteMenni, jelzoSzabadAdottIranyban: static code).
+	static int zzz, eHova, eHonnan, brtrtt, d, u99;
+	static bool a1, a22, a3, a4, a5, a6, b1, b22, b3, b4, b5, b6, retval, jelzoSzamolasBool;
+	public static bool derekSzogVolt = false, pirosJelzonAtmentunkBool = false, ketPirosJelzonAtmentunkBool = false;
+
+	// Right-hand list.
+	public static System.Collections.Generic.List<jobboldaliElem> jobboldaliElemek, jobboldaliKedvencElemek;
+	public static jobboldaliElem utoljaraKattintott;
+	public static jobboldalioszlopeleme[] kirajzJobboldalra;
+	public static GameObject goJobbOldalWelvazoKijelolo;
+	public static int jobbWelvazoKijelolo = -1;
+	public static int jobbOldalLokes = 0;
+	public static int pluszJobbBigyo = 0;
+	public static float jobbEltolX = 0;
+	public static bool jobbOldalKivanNyitva = false;
+	public static bool jobbOldalbanVoltTapi = false;
+	public static bool kedvenceketJelenitunkMegMost = false;
+
+	public static GameObject mcamera;
+	static int vizKeszites2I, vizKeszites2J;
 	
 	
 	#region Navigation between menus only

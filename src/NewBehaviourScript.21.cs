@@ -204,7 +204,7 @@ public partial class NewBehaviourScript : MonoBehaviour
             // replace whatever the menu had set before the load.
             mainMenuScript.ellenfelekSzama = int.Parse(betoltott[34]);
             mainMenuScript.ellenfelekNehezsegiSzintje = int.Parse(betoltott[35]);
-            jobbZoliKijelolo = int.Parse(betoltott[36]);
+            jobbWelvazoKijelolo = int.Parse(betoltott[36]);
             koFelkialtojelInfogombhoz = bool.Parse(betoltott[37]);
             firstNews = bool.Parse(betoltott[38]);
             // From field 39 on, field positions depend on the save version, so the running cursor

@@ -158,7 +158,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
             sb.Append(jatekosVallalatErteke).Append("\"");
             sb.Append(mainMenuScript.ellenfelekSzama).Append("\"");
             sb.Append(mainMenuScript.ellenfelekNehezsegiSzintje).Append("\"");
-            sb.Append(jobbZoliKijelolo).Append("\"");
+            sb.Append(jobbWelvazoKijelolo).Append("\"");
             sb.Append(koFelkialtojelInfogombhoz).Append("\"");
             sb.Append(firstNews).Append("\"");
             sb.Append(GenerateLevel.pusztakSzama).Append("\"");

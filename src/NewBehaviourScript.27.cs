@@ -11,7 +11,6 @@
 using UnityEngine;
 using System.IO.Compression;
 using System.Security.Cryptography;
-using meccsekEsRekesztettek;
 public partial class NewBehaviourScript : MonoBehaviour
 {
     /// <summary>

@@ -13,7 +13,7 @@ using System;
 using ICSharpCode.SharpZipLib;
 using ICSharpCode.SharpZipLib.Zip;
 using VelroVex;
-public class NewBehaviourScript : MonoBehaviour
+public partial class NewBehaviourScript : MonoBehaviour
 {
     /// <summary>
     /// One step of the map-to-ground transition per call. mapCameraLepes is decremented on every
@@ -34,7 +34,7 @@ public class NewBehaviourScript : MonoBehaviour
         this.jobbcsik.transform.position = new Vector3(1f - this.guiKicsuszas, 0f, 1f);
         this.moneyTime.transform.position = new Vector3(0f, 0f - this.guiKicsuszas, 10000f);
         this.felsoIdo.transform.position = new Vector3(0f, 0f - this.guiKicsuszas, 10001f);
-        this.felsoPenz.transform.position = new Vector3(0f, 0f - this.guiKicsuszas, 10001f);
+        felsoPenz.transform.position = new Vector3(0f, 0f - this.guiKicsuszas, 10001f);
         this.aBase.transform.position = new Vector3(0.5f, this.guiKicsuszas, -2f);
         // The pause icon is shifted in pixels. The offset times 1000 is added to the base height,
         // and the whole is scaled by GUIszorzo, unlike the right and bottom textures below.
@@ -436,10 +436,10 @@ public class NewBehaviourScript : MonoBehaviour
         vW = new vehicleWindow(trainWindow, prinotorWindowUj, textPrefab[GUIszorzo - 1], textPrefab[2 + GUIszorzo - 1], this);
         // One AiPlayer is created per opponent, and zero opponents give an empty array. Each is
         // created fresh or with loadCreate depending on mostBetotleniKell.
-        pc = new VelroVex.AiPlayer[mainMenuScript.ellenfelekSzama];
+        pc = new AiPlayer[mainMenuScript.ellenfelekSzama];
         for (int i = 0; i < mainMenuScript.ellenfelekSzama; i++)
         {
-            pc[i] = new VelroVex.AiPlayer();
+            pc[i] = new AiPlayer();
             if (!mostBetotleniKell)
                 pc[i].create(this, mainMenuScript.ellenfelekNehezsegiSzintje);
             else
@@ -536,7 +536,7 @@ public class NewBehaviourScript : MonoBehaviour
         // window can be rebuilt after returning from above 7.8.
         if (elozoujZoomNumber < 7.8f)
         {
-            if (this.vW.Visible)
+            if (vW.Visible)
             {
                 zoomolasElottVotJarmuKijelolve = vehicleWindow.myLittleVehicle;
             }

@@ -741,27 +741,27 @@ public partial class NewBehaviourScript : MonoBehaviour {
         /// the arrays themselves stay allocated.
         /// </summary>
         public static void dropStaticObjects() {
-        if (andiTexLoadingGui != null)
+        if (prinotorTexLoadingGui != null)
         {
-            for (int i = 0; i < andiTexLoadingGui.Length; i++)
+            for (int i = 0; i < prinotorTexLoadingGui.Length; i++)
             {
-                andiTexLoadingGui[i] = null;
+                prinotorTexLoadingGui[i] = null;
             }
         }
 
-        if (andiGoLoadingGui != null)
+        if (prinotorGoLoadingGui != null)
         {
-            for (int i = 0; i < andiGoLoadingGui.Length; i++)
+            for (int i = 0; i < prinotorGoLoadingGui.Length; i++)
             {
-                andiGoLoadingGui[i] = null;
+                prinotorGoLoadingGui[i] = null;
             }
         }
 
-        if (andiGoLoadingTipString != null)
+        if (prinotorGoLoadingTipString != null)
         {
-            for (int i = 0; i < andiGoLoadingTipString.Length; i++)
+            for (int i = 0; i < prinotorGoLoadingTipString.Length; i++)
             {
-                andiGoLoadingTipString[i] = null;
+                prinotorGoLoadingTipString[i] = null;
             }
         }
 

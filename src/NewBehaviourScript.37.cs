@@ -19,6 +19,16 @@ public partial class NewBehaviourScript : MonoBehaviour
 {
 
 	/// <summary>
+	/// The vehicles' entry point: one load (jottMent false) or unload (jottMent true) of the
+	/// player's vehicle at a station serving the site on tile hova; honnan is where the cargo was
+	/// loaded, (-1, -1) when unknown.
+	/// </summary>
+	public static void misszioTeljesites(VelroVex.vechile v, Vector2 hova, int mit, int mennyi, bool jottMent, Vector2 honnan)
+	{
+		enMagam.transportMissions(v, hova, mit, mennyi, jottMent, honnan);
+	}
+
+	/// <summary>
 	/// Called for one load or unload of mennyitPakolt units of product mitPakol by vehicle myLittle
 	/// on tile posi; posi_From is the origin tile, or -1 in a coordinate when it is unknown. A met
 	/// goal is never re-evaluated, because every branch is gated on progress being below gyarSzam.
@@ -385,6 +395,81 @@ public partial class NewBehaviourScript : MonoBehaviour
 		}
 
 		return allMissionsAreComplete;
+	}
+
+	/// <summary>
+	/// Sets up the goals of the first pack not yet paid, from its row of the pack tables: the
+	/// product, build item or star percentage (whatToBuild), the vehicle kind (vehiclePacks), the
+	/// amount or the site's factory type (dbForPacks) and the site (placePacks: up to 3 a town, 10
+	/// to 99 the previous goal's site, else a factory; a route's end is a town for 7 and 8), the
+	/// way loadMissions reads them back. A money goal asks for moneyMissions more than the cash now.
+	/// </summary>
+	public void selectMissions()
+	{
+		int p = 0;
+		while (p < 25 && noOfComplete[p])
+			p++;
+		if (p == 25)
+			return;
+		aktMission = p;
+		startDate = ev;
+		if (moneyMissions[p] > 0)
+			reachMoney = moneyMissions[p];
+		for (int i = 0; i < noOfMissions; i++)
+		{
+			int m = missionPacks[p, i], hely = placePacks[p, i];
+			missions[i] = m;
+			missionProgress[i] = 0;
+			temp1[i] = 0;
+			buySthg[i] = (m == 4 || m == 5) ? vehiclePacks[p, i] : whatToBuild[p, i];
+			reachDb[i] = m == 0 ? (int)jatekosPenze + reachMoney : (m == 9 ? whatToBuild[p, i] : dbForPacks[p, i]);
+			place1[i] = null;
+			place1_ToFactory[i] = null;
+			place2[i] = new Vector3(-1f, -1f, -1f);
+			place2_ToFactory[i] = new Vector3(-1f, -1f, -1f);
+			if (hely < 0)
+				continue;
+			// A product left open (-1) is drawn, and the site is then picked to suit it.
+			if (buySthg[i] < 0 && (m == 2 || m == 3 || m == 7))
+				buySthg[i] = UnityEngine.Random.Range(0, VelroVex.Factory.termekekSzama);
+			if (hely >= VASUTIHIDEPITES && hely < gyarSzam)
+				place1[i] = place1[i - 1];
+			else
+				place1[i] = missionHely(hely <= 3, dbForPacks[p, i], (m == 2 || m == 3 || m == 7) ? buySthg[i] : -1, m != 2, null);
+			if (m == 7)
+			{
+				place1_ToFactory[i] = missionHely(hely == 7 || hely == 8, -1, buySthg[i], false, place1[i]);
+				place1_ToFactory[i].wasOnAMission = true;
+				place2_ToFactory[i] = place1_ToFactory[i].pos;
+			}
+			place1[i].wasOnAMission = true;
+			place2[i] = place1[i].pos;
+		}
+	}
+
+	/// <summary>
+	/// A random town (varos) or open factory other than nem for a goal. Sites not used by a goal
+	/// yet come first; a factory of type tipus (-1: any) that makes (termel) or takes termek is
+	/// preferred, then any that does, then any factory.
+	/// </summary>
+	private VelroVex.Factory missionHely(bool varos, int tipus, int termek, bool termel, VelroVex.Factory nem)
+	{
+		VelroVex.Factory[] tomb = varos ? varosGyarakTombje : gyarakTombje;
+		System.Collections.Generic.List<VelroVex.Factory> jok = new System.Collections.Generic.List<VelroVex.Factory>();
+		for (int lepes = 0; lepes < 6 && jok.Count == 0; lepes++)
+		{
+			foreach (VelroVex.Factory f in tomb)
+			{
+				if (f == null || f == nem || f.bezarteAGyar || (lepes % 2 == 0 && f.wasOnAMission))
+					continue;
+				if (lepes < 2 && tipus >= 0 && f.type != tipus)
+					continue;
+				if (lepes < 4 && termek >= 0 && !(termel ? VelroVex.Factory.mitTermelAGyarTipus : VelroVex.Factory.mitFogadAGyarTipus)[f.type][termek])
+					continue;
+				jok.Add(f);
+			}
+		}
+		return jok.Count > 0 ? jok[UnityEngine.Random.Range(0, jok.Count)] : null;
 	}
 
 	public int getMissionProgress(int which) {

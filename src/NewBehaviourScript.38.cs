@@ -110,48 +110,6 @@ public partial class NewBehaviourScript : MonoBehaviour {
     private Quaternion kovetkezoRotation;
     private int epitettSini;
 	public static vehicleWindow vW;
-    /// <summary>
-    /// The pause toggle forces it back to 1; the fast-forward toggle switches between 1 and 5 and
-    /// clears pause.
-    /// </summary>
-    private int idoGyorsitas = 1; //Ezzel állítjuk gyorsabbra a es lassumra az időt, alapból 1, 5 kell leggyorsabbra állítani
-    /// <summary>
-    /// GUIszorzo divides raw pixel positions, so it must not be zero; mapsize scales minimap taps
-    /// and bounds the double-tap clamp.
-    /// </summary>
-    public static int mapsize,  GUIszorzo;
-    private int sizee;
-	/// <summary>
-	/// Zoom value that is pinched and then eased back toward 5.8 when fewer or more than two
-	/// fingers touch.
-	/// </summary>
-	private float ujZoomNumber;
-    public bool mapon,mmapZoom;
-    /// <summary>
-    /// Objects here are passed to strangeDestroy at the start of each press.
-    /// </summary>
-    private GameObject[] epitettSin = new GameObject[RAKODOADD];
-	/// <summary>
-	/// Offsets and scales used only by the minimap mapping for deviceType 5 and above.
-	/// </summary>
-	public float khx, khy, elkhx;
-	private bool arrowsOn = false;
-    private bool legendOn = false, townTextOn = false;
-	/// <summary>
-	/// Time of the first tap; writing 1000f means "no pending tap", because the double-tap test
-	/// needs Time.time - dtTime in [0, 1).
-	/// </summary>
-	private float dtTime;
-	/// <summary>
-	/// Negated first-tap position; (-1000, -1000) is written with the 1000f time so the 20-unit
-	/// distance test cannot match.
-	/// </summary>
-	private Vector2 myDuplaTapHelye;
-    public static bool felulrolNezzuk = true;
-    /// <summary>
-    /// While true, touchKezelesFelulrol returns at once; every handled toggle sets it.
-    /// </summary>
-    public static bool neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = false;
 
     //MAINMAPRA KAPCSOLODO FUGGVENYEK
     void touchKezelesFelulrol()

@@ -18,7 +18,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 			else 
 				jarmuKepecskeHovaXen = 126;
 			
-			andiInfoAblakMilyenTip = 0; andiTexEltolasy = 0; szovegdb = 0; kepdb = 0; elmentenidb = 0;
+			prinotorInfoAblakMilyenTip = 0; prinotorTexEltolasy = 0; szovegdb = 0; kepdb = 0; elmentenidb = 0;
 			// Every slot is reset to -1 so no refresh index from a prior call remains.
 			for (int i = 0; i < KIKOTOADD; i++) { elmenteniHanyadikSzovegdbtFrissiteni[i] = -1; }
 			
@@ -33,9 +33,9 @@ public partial class NewBehaviourScript : MonoBehaviour
 					// [5, 7, 7, -1] give termekDb 2 for type 7's product.
 					if (myLittleVehicle.szerelvenyElemekTipusai[j] == -1) { break; } else if (j != 0)
 					{
-						termekDb[andiSzerelvenyMilyenTermeketSzallit(myLittleVehicle.szerelvenyElemekTipusai[j])]++;
+						termekDb[prinotorSzerelvenyMilyenTermeketSzallit(myLittleVehicle.szerelvenyElemekTipusai[j])]++;
 						// Holds the last wagon's property [1] for that product, not a sum.
-						szerelvenyMennyit[andiSzerelvenyMilyenTermeketSzallit(myLittleVehicle.szerelvenyElemekTipusai[j])] = VelroVex.vonat.vonatTipusTulajdonsagai[myLittleVehicle.szerelvenyElemekTipusai[j]][1];
+						szerelvenyMennyit[prinotorSzerelvenyMilyenTermeketSzallit(myLittleVehicle.szerelvenyElemekTipusai[j])] = VelroVex.vonat.vonatTipusTulajdonsagai[myLittleVehicle.szerelvenyElemekTipusai[j]][1];
 					}
 				}
 				

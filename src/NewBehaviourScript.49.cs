@@ -1,8 +1,8 @@
 /*
  * Fills and lays out a vehicle window made from pooled Unity GUITexture and GUIText objects.
- * prinotorVehicleInfoCreate builds the pools and the scroll track and thumb once;
- * prinotorVehicleEltuntetAdatokat hides them and resets the counts. prinotorGorgetoHelyreRakasa
- * sets the thumb height in gorimag. prinotorScrollozosBigyosagUjraHelyreRakasa then shifts every
+ * andiVehicleInfoCreate builds the pools and the scroll track and thumb once;
+ * andiVehicleEltuntetAdatokat hides them and resets the counts. andiGorgetoHelyreRakasa
+ * sets the thumb height in gorimag. andiScrollozosBigyosagUjraHelyreRakasa then shifts every
  * pooled element by prinotorTexEltolasy, hides whatever leaves the visible band and calls
  * prinotorVonatBeerFrissites to rewrite the income, condition, age and load values. createWindow
  * separately stores the chosen vehicle in myLittleVehicle and lays out the stop rows, the add-stop
@@ -24,7 +24,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// </summary>
 		public void prinotorVonatBeerFrissites()
 		{
-			// Only the window type 0 has these rows; prinotorVehicleEltuntetAdatokat sets the type
+			// Only the window type 0 has these rows; andiVehicleEltuntetAdatokat sets the type
 			// to -1, which makes this whole method do nothing.
 			if (prinotorInfoAblakMilyenTip == 0) // vasuti szerelvenyek
 			{
@@ -155,7 +155,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// every pooled text and image by the offset, enables only those inside the window band,
 		/// and then refreshes the values.
 		/// </summary>
-		public void prinotorScrollozosBigyosagUjraHelyreRakasa()
+		public void andiScrollozosBigyosagUjraHelyreRakasa()
 		{
 			if (mainMenuScript.deviceType < 2 || mainMenuScript.deviceType > 4) { // desktop 1920x1080
 				// The thumb travels over 186 - gorimag units as prinotorTexEltolasy runs from 0 to
@@ -213,9 +213,9 @@ public partial class NewBehaviourScript : MonoBehaviour
 
 		/// <summary>
 		/// mennyi is the number of rows; the result is kept in gorimag, which
-		/// prinotorScrollozosBigyosagUjraHelyreRakasa uses for thumb height and travel.
+		/// andiScrollozosBigyosagUjraHelyreRakasa uses for thumb height and travel.
 		/// </summary>
-		public void prinotorGorgetoHelyreRakasa(int mennyi) // ha csak egyet kelle tenni, nincs ertelem tinetnyi, hiszen ketto tartozik hozza!
+		public void andiGorgetoHelyreRakasa(int mennyi) // ha csak egyet kelle tenni, nincs ertelem tinetnyi, hiszen ketto tartozik hozza!
 		{
 			// Fewer than two rows means nothing to scroll, so the track and thumb are both hidden.
 			if (mennyi < 2) {
@@ -244,13 +244,13 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// Also zeroes szovegdb and kepdb, so the repositioning loops touch no pool entries until
 		/// new content is counted in.
 		/// </summary>
-		public void prinotorVehicleEltuntetAdatokat()
+		public void andiVehicleEltuntetAdatokat()
 		{
 			prinotorInfoAblakMilyenTip = -1;
 			szovegdb = 0;
 			kepdb = 0;
 			// Hides all jobbMag entries of both pools, the same count that
-			// prinotorVehicleInfoCreate creates.
+			// andiVehicleInfoCreate creates.
 			for (int i = 0; i < jobbMag; i++)
 			{
 				prinotorGoVehicleInfoTexturak[i].GetComponent<GUITexture>().enabled = false;
@@ -264,7 +264,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// Must run once before any other method here: both pool arrays need at least jobbMag
 		/// slots, and the objects created here are reused, never recreated.
 		/// </summary>
-		public void prinotorVehicleInfoCreate(Font fto)
+		public void andiVehicleInfoCreate(Font fto)
 		{
 			for (int i = 0; i < jobbMag; i++)
 			{
@@ -306,7 +306,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 			// gorgetoigiri
 			prinotorGiriGorgeto = new GameObject();
 			prinotorGiriGorgeto.AddComponent<GUITexture>();
-			// The thumb starts off screen; prinotorGorgetoHelyreRakasa gives it a real height and
+			// The thumb starts off screen; andiGorgetoHelyreRakasa gives it a real height and
 			// place.
 			prinotorGiriGorgeto.GetComponent<GUITexture>().pixelInset = newRect(10000, 10000, 4, 190);
 			prinotorGiriGorgeto.transform.localScale = new Vector3(0, 0, 1);

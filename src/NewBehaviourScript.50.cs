@@ -13,7 +13,6 @@ using UnityEngine;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Tar;
 
-using MiniJSON;
 
 
 
@@ -61,7 +60,7 @@ public partial class vehicleWindow{ //vehicleWindow class
 			}
       if(Visible){
 				updateSpeed();
-				andiVonatBeerFrissites();
+				prinotorVonatBeerFrissites();
 	
 	  		// A press starts only when no press is already tracked, inside or outside, so
 	  		// hit-testing runs once per press and not on every held call.
@@ -367,12 +366,12 @@ public partial class vehicleWindow{ //vehicleWindow class
 				// steps of range. Example: 4 lines allow offsets from -198 to 0.
 				if(infoSorDb > 1){
 					scrolly = lastscrolly - (int)NewBehaviourScript.MOUSEPOSITION.y;
-					andiTexEltolasy = andiTexEltolasy + scrolly;
+					prinotorTexEltolasy = prinotorTexEltolasy + scrolly;
 							
-					if(andiTexEltolasy > 0){ //1 jobbra 
-						andiTexEltolasy = 0;
-					}else if(andiTexEltolasy < -((infoSorDb - 1) * 66)){ //hátulra
-						andiTexEltolasy = -((infoSorDb - 1) * 66);
+					if(prinotorTexEltolasy > 0){ //1 jobbra 
+						prinotorTexEltolasy = 0;
+					}else if(prinotorTexEltolasy < -((infoSorDb - 1) * 66)){ //hátulra
+						prinotorTexEltolasy = -((infoSorDb - 1) * 66);
 					}
 						
 					andiScrollozosBigyosagUjraHelyreRakasa();

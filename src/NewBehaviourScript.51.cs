@@ -10,10 +10,6 @@
 using UnityEngine;
 using ICSharpCode.SharpZipLib.Zip;
 using VelroVex;
-using LibNoise;
-using LibNoise.Generator;
-using LibNoise.Operator;
-using LibNoise.Filter;
 
 public partial class NewBehaviourScript : MonoBehaviour {
    public partial class vehicleWindow {
@@ -92,7 +88,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 		/// For example, with from=1, to=3, same=0 and 5 stops: row 0 gets factor 1, row 1 gets 3,
 		/// row 2 gets 4, row 3 is not placed and row 4 gets 5, so factor 2 stays free.
 		/// </summary>
-		private void animTo2(int from, int to, int same){
+		private void animTo2(int from, int to, int same = 0){
 			int i = same;
 			int b;
 			// This first pass places at most `to` rows starting at index same. Rows at or after

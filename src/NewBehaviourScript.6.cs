@@ -313,7 +313,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 		tutorialAblakText1.text = string.Empty;
 		// The table is indexed by language, then step, so both nyelvSet and hanyadik must be in
 		// range.
-		tutorialAblakText2.text = NewBehaviourScript.languageJajNeMa.tutorialSzovegekNewBeh[nyelvSet][hanyadik];
+		tutorialAblakText2.text = languageJajNeMa.tutorialSzovegekNewBeh[nyelvSet][hanyadik];
 		// Device types 0, 1, 5, 6 and 7 use a fixed middle-anchored offset 82*GUIszorzo down,
 		// moved 234 left for the left-side window. All other types, including 2 and 3, take a y
 		// offset that follows the slide.

@@ -438,4 +438,129 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	float famagassag = 1.26f;
 	
 	string _GUIText_ = "GUIText";
+
+	// HUD objects, cameras, prefabs, fonts and textures that the scene sets. A scene's arrays replace these,
+	// whose lengths follow the highest index or loop bound that the code uses.
+	public GUITexture aBase, moneyTime, pauseplayIkon, settingsIkon, jobbcsik, jobbFelsoValaszto, keret, alsoGUIFelcsuszoCsik, felkialtojelInfogombhoz;
+	public GUITexture kijeloloTexture1, kijeloloTexture2, mentesAblak1Texture, mentesAblak2Texture;
+	public GUITexture[] alsoGUI = new GUITexture[7], alsoGUI2 = new GUITexture[10], alsoGUI3 = new GUITexture[7], alsoGUI4 = new GUITexture[7];
+	public GUITexture[] jobbOldalGuiTexture = new GUITexture[14];
+	public GUIText felsoIdo, felsoPenzNemStatic, loadingGT2;
+	public GameObject loadingGT, mapCamera, minimapCube, nagymininap, vizObject, kijeloloObject, kijeloloObject2, visszaFPSbol, FPSTexture, depoCamera;
+	public GameObject arrowPref, arrowPref2, moverPrefab, optimalizaltEpuletPrefab, bojamozgato, odaugroJeloloKup, odaugroJeloloKupGyerek, talajJeloloGameObject, debugjeloloizeGameObjectKocka;
+	public GameObject vonatPrefab2, busPrefabe2, hajoPrefabe2, repcsiPrefabe2;
+	public GameObject[] talaj = new GameObject[3];
+	public Camera FPSCamera;
+	public LayerMask lm1, lm2;
+	public AudioSource[] hangok = new AudioSource[20];
+	public Mesh[] epuletMeshTomb = new Mesh[127];
+	public Font[] textPrefab = new Font[6];
+	public Font ketszeresfont2, ketszeresfont2Andinak, egyszeresfont2Andinak, talrabexFont12, talrabexFont12x2;
+	public Font andinakFont12, andinakFont12x2, andinakFont14, andinakFont14x2, andinakFont16, andinakFont16x2, andinakFont18, andinakFont22;
+	public Material ketszeresfontMAterial, ketszeresfontMAterial2;
+	public Texture keretTextrue1, keretTextrue2, jobboldalEleme;
+	public Texture2D mapTexture, mapTexture2;
+	public Texture[] trainWindow = new Texture[29], legendIcons = new Texture[16], jobbOldalIkonok = new Texture[31], texJobbOldalIkonokMitSzallit = new Texture[11];
+	public Texture[] viztexturak = new Texture[20], buildingsonandoff = new Texture[2], benyomott = new Texture[7], nembenyomott = new Texture[7];
+	// Sized by the loops of loadGuiElemnts (NewBehaviourScript.17.cs).
+	Texture[] buszBenyomott = new Texture[10], buszNembenyomott = new Texture[10], sihuhuciBenyomott = new Texture[10], sihuhuciNembenyomott = new Texture[10];
+	Texture[] hajcsiBenyomott = new Texture[9], hajcsiNembenyomott = new Texture[9], repcsiBenyomott = new Texture[5], repcsiNembenyomott = new Texture[5];
+	// Loading screen scenery (NewBehaviourScript.15.cs).
+	public GameObject andiallomas1, andiallomas2, andivonat, andifold, andisinprefab, prinotorGoKisVarosCuccok, prinotorGoKisVarosUt;
+	public GameObject[] andifak = new GameObject[3];
+	GameObject[] andisinek;
+	GameObject anditextszazalek;
+	int andimimi;
+	// Tutorial overlays.
+	public GUITexture tutorialGuiTexture, tutorialGui2Texture, tutorialV1Texture, tutorialV2Texture, tutorialV3Texture, tutorialV4Texture, tutorialV5Texture;
+	public GUITexture tutorialAblakTexture, tutorialAblakTexture2, tutorialAblakTextureNYIL, tutorialAblakTextureBecsukoNYIL;
+	public GUITexture[] tutorialCancelTexture = new GUITexture[7];
+	public GUIText tutorialAblakText1, tutorialAblakText2;
+	public Texture[] tutorialTexturaTomb = new Texture[28], tutorialLenyomoUjjTexture = new Texture[13];
+	public Font tutorialFontRetina, tutorialFontSima;
+	public Material tutorialMaterialRetina, tutorialMaterialSima;
+	public GameObject tutorialCAncelKezPrefab, tutorialJeloloGameObject, tutorialNyilGameObject, tutorialCancelKezGameObject;
+	public Camera tutorialCamera;
+	MeshFilter tutorialJeloloGameObjectMesh, talajJeloloGameObjectMesh;
+	int[][] tutorialKijeloleshezMatrix, talajKijeloleshezMatrix;
+	bool[][] talajkijelolosTorlesSzamitaskorVizsgalando;
+	int tutorialLepesAzon, tutorialEpitTileDb, tutorialTalajIrany, tutorialTovabbEngedeshezTappSzamlalo, tutorialLecsuszoIranya, tutorialLecsuszoSzamlalo, tutorialEgyenloLecsuszott, tutorialEgyenloLecsuszottEltolashoz;
+	int tutorialEpitesMinX, tutorialEpitesMinY, tutorialEpitesMaxX, tutorialEpitesMaxY, tutorilaLecsuszoX, tutorilaLecsuszoY, tutorilaLecsuszoSz, tutorilaLecsuszoM;
+	int eredetiEX, eredetiEY, eredetiVX, eredetiVY, tutorialKezTolX, tutorialKezTolY, tutorialKezIgX, tutorialKezIgY, tutorialCancelAnimKorrekcioX, tutorialCancelAnimKorrekcioY, cancelAnimSzamlalo, cancelAnimSzamlaloNYIL, alfahozErtek5, alfahozErtek6;
+	float tutorialhozVillogoX, tutorialhozVillogoY, tutorialhozVillogoSz, tutorialhozVillogoM, tutorialhozRanyomhatX, tutorialhozRanyomhatY, tutorialhozRanyomhatSz, tutorialhozRanyomhatM;
+	bool tutorialKezelhetoGuiTouchLephet, tutorialTouchVan, tutorialTouchVOLT, tutorialbanScrollozhat, tutorialRanyomhatAGyarra, tutorialRanyomhatADepora, tutorialRanyomhatAzAllomasra, tutorialbanCancelTappolhat, tutorialCelKereszt;
+	Vector2 tutorialhozTouchHelye, tutorialhozKEZDOTouchHelye, tutorialhozFELENGEDTouchHelye;
+	// Save and load: the tokens of a save record and the cursors that walk them.
+	string[] betoltott, stringToVector2str;
+	byte[] result;
+	int j, ciklushossz, ciklushossz2, kulsociklushossz, mentesInt, startDate;
+	// Calendar.
+	float ido;
+	System.DateTime dt;
+	bool elteltEgyNap;
+	int osszNap, rombVelszam;
+	// Loading stages and meshing (Startutan*, realMeshing, makeSegedMatrices).
+	int palayaGeneralas, palayaGeneralas2, sizeesizee1016, loadindd, uuuu, uuui, md, va, su3, su32, su8, startutanInt, startutanInt2;
+	int sizee2, sizee3, sizee4, sizee87, ujsizeee, ujsizeee2, mapscrollx, mapscrolly, jujsizeeei, jmasiksizeeei, aaa, bbb, u2, ui, ui2, ui3, uu, uu2, tempInt;
+	int sizee87jmasiksizeeei, sizee87sizee87jmasiksizeeei, sizee87sizee87sizee87jmasiksizeeei, masikSizeejmasiksizeeei, masikSizeesizee87jmasiksizeeei, masikSizeesizee87sizee87sizee87jmasiksizeeei;
+	int masikSizee2sizee87jmasiksizeeei, masikSizee2sizee87sizee87jmasiksizeeei, masikSizee2sizee87sizee87sizee87jmasiksizeeei;
+	int makeSegedMatricesI, makeSegedMatricesJ, makeSegedMatricesIS, makeSegedMatricesJS, makeSegedMatricesH, makeSegedMatricesKH, makeSegedMatrices2I;
+	int makeConvertToRailRoadMatrixLoadI, makeConvertToRailRoadMatrixLoadJ, makeConvertToRailRoadMatrixLoadK, makeConvertToRailRoadMatrixLoadKH;
+	float t, float2015, kameraIgazitasFloat;
+	// UV cell of the 16 x 16 rail atlas and the v of its top row.
+	float egytizenhat = 1f / 16f, tizenottizenhat = 15f / 16f;
+	Vector2[] uv, uv1, uv2;
+	Vector3[] v, verts;
+	GameObject[] movers, guitextek, debugjeloloizeGameObject;
+	GameObject[][] townTexts;
+	Vector3 alapCameraScroll, kameraigazitashozVector3;
+	Vector2 screenSize, jeloloPos;
+	bool needsChange, needsMeshing, forceDraw, kovFforceDraw, needDrawBuildinmgs, buildingsOn, buildingsOnMASIKSZALdrawBuildings, iPad3;
+	int valtottKirajzolas, guitextekszama, farrowC;
+	bool createdFactoryArrows;
+	// Building pool (NewBehaviourScript.31-33).
+	GameObject[][] instatiatedEpuletekGameObject;
+	Collider[][] instatiatedEpuletekCollider;
+	Renderer[][][] instatiatedEpuletekRenderer;
+	MeshFilter[][][] instatiatedEpuletekMeshFilter;
+	bool[][][] instatiatedEpuletekLatszodik, instatiatedEpuletekLatszodott;
+	int elcsusztatasAMaterialMiatt, filteri, myPumpCount, myAirportsCount, myAirportsCountM, myAirportsCountL, myAirportsCountB, bummbummbammbammpiffpuff;
+	int createAllBuildings2A, createAllBuildings2I, ij, epuletMSZDB, foMSZDB, alMSZDB, mapscrollXPluszI, mapscrollYPluszJ;
+	// Tile atlas choice in talajszamito (NewBehaviourScript.27.cs) and water.
+	int u, elforg, felosztas, fo, al, tmpx1, tmpx2, tmpx3, tmpx4, tmpy1, tmpy2, tmpy3, tmpy4, uAjatekosSzineAlapjan;
+	int vizKeszitesI, vizKeszitesJ, vizKeszitesT, vizz;
+	// Rail joins (convertToRailRoad).
+	int eltolas, ttt, z2;
+	bool l5, l6, f5, f6, j5, j6;
+	// Building, its preview and undo.
+	bool egeszEpitesJo, wasWelvazoEvent, eltuntettukALeendoArkiirast;
+	int kivalaszottAlmenupont, atlo, ezzelhasonlitjukossze, faDarabszamEpisteskorMegszamol, bombaKoltseg, aktTileBombaKoltseg;
+	int eredetiXviziIzehez, eredetiYviziIzehez, viziIzekhezTizesSzamjegy, viziIzekhetEgyesSzamjegy, szel1, szel2, mag1, mag2;
+	Vector2 epitesKezdete, epitesvege, epitesKezdeteTOuch;
+	int jelzoSzam, zsilipSzam, depokSzama, buszokSzama, hajokSzama, repcsikSzama, jarmuEgyediAzonosito;
+	// Bottom bar, camera, views and sound.
+	int felcsuszoDarab, felcsuszoSzelesseg, mapCameraLepes, ugorjOdahozX, ugorjOdahozY, jeloloVisszaszamlalo, felkialtojelInfogombhozAnim, bojamogas, bojamogas2;
+	float guiKicsuszas, elozoujZoomNumber, varosHangero, vizHangero, ujHangero, ujVizHangero, zajokVeglegesiteseFloat;
+	bool ikonraKattintott, fpsvis, statisztikaOn, statisztikaBeLesz, weAreInDepo, depoOnLesz, nemSzabadATouch, firstNews;
+	public bool koFelkialtojelInfogombhoz;
+	VelroVex.Depo depoOnLeszDepo;
+	InfoScript myInfoScript;
+	DepoScript myDepoScript;
+	VelroVex.vechile FPSbus, kovetettJarmu;
+	Vector3 ertekelesAblaktouchPosNow;
+	AiPlayer[] pc;
+	// Right-hand list.
+	GameObject goJobbOldalCsuszi;
+	GameObject[] goJobbOldalIkonokMitSzallit1, goJobbOldalIkonokMitSzallit2, goJobbOldalIkonokSzovegAla, goJobbOldalIkonokText, goJobbOldalKiscsillag;
+	Texture2D texJobbOldalKiscsillag;
+	float jobbOldalEltol2, jobbOldalHova, lokiToki;
+	bool jobbKijeloloLatszikE, jobbOldalScrollozvaVanXen, jobbOldalScrollozvaVanYonon;
+	int jobbSzurkeMagassaga, pluszJobbEltunesBigyo, kiskepdb, mentVonatElsoKisKep;
+	// Missions.
+	int[] missions, buySthg, missionProgress, reachDb, temp1;
+	bool[] noOfComplete;
+	string[] lastMissions;
+	int aktMission;
+	VelroVex.Factory[] place1, place1_ToFactory;
+	Vector3[] place2, place2_ToFactory;
 }

@@ -154,7 +154,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 												}
 											}
 										}
-										ertekelesAblakBecsuk();
+										ertekelesAblakBecsuk(false);
 									}	
 								}
 								neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives=true;

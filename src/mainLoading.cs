@@ -2,7 +2,8 @@ using UnityEngine;
 
 public class mainLoading : MonoBehaviour {
     public GUISkin a;
-    public static int spock;
+    // 1 until a caller sets it: the first load at launch opens the main menu.
+    public static int spock = 1;
     int z;
     int guiszorzo = 1;
 

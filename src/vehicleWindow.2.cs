@@ -37,10 +37,10 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// Fixed pools of 80 picture and text objects; an index of 80 or more throws
 		/// IndexOutOfRangeException.
 		/// </summary>
-		static GameObject[] andiGoVehicleInfoTexturak = new GameObject[80];
-		static GameObject[] andiGoVehicleInfoTextek = new GameObject[80];
-		static int andiInfoAblakMilyenTip = -1;
-		static int andiTexEltolasy = 0;
+		static GameObject[] prinotorGoVehicleInfoTexturak = new GameObject[80];
+		static GameObject[] prinotorGoVehicleInfoTextek = new GameObject[80];
+		static int prinotorInfoAblakMilyenTip = -1;
+		static int prinotorTexEltolasy = 0;
 		static int infoSorDb = 0;
 		static int szovegdb = 0;
 		static int kepdb = 0;
@@ -61,7 +61,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		static int[] elmenteniHanyadikSzovegdbtMasikFrissiteni = new int[18]; 
 
 		/// <summary>
-		/// Eleven slots, one per product index 0 to 10 that andiTermekMelyikSzerelvenyhezTartozik
+		/// Eleven slots, one per product index 0 to 10 that prinotorTermekMelyikSzerelvenyhezTartozik
 		/// accepts.
 		/// </summary>
 		static int[] termekDb = new int[11];//szÃ¡llÃ­tott termekek szÃ¡ma
@@ -92,7 +92,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 			// myLittleVehicle null, createTexts must not run again until a new vehicle is set,
 			// since it reads that vehicle's name and stations.
 			if (!Visible) {
-				NewBehaviourScript.jobbOldalZoliKijeloloEltunteto();
+				NewBehaviourScript.jobbOldalWelvazoKijeloloEltunteto();
 				addMover=0;
 				addStat=null;
 				addStationGT.GetComponent<GUITexture>().color=new Color(0.5f,0.5f,0.5f,0.0f);//cinkolastÃ¡byÃ¡zÃ¡s
@@ -213,7 +213,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// 28 wagons, 29 to 39 electric. Any other index returns null, so callers must check before
 		/// using the result. Every call goes through Resources.Load.
 		/// </summary>
-		public Texture andiVonatKisKepVisszaadasTexturekent(int mimi)
+		public Texture prinotorVonatKisKepVisszaadasTexturekent(int mimi)
 		{
 			switch (mimi) 
 			{
@@ -301,7 +301,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 			case 27:
 				return (Texture)Resources.Load("depobaJarmuvek/side_wagon_steel");
 				break;
-			// Wagon 28 has a picture but no case in andiSzerelvenyMilyenTermeketSzallit, which
+			// Wagon 28 has a picture but no case in prinotorSzerelvenyMilyenTermeketSzallit, which
 			// returns -1 for it.
 			case 28:
 				return (Texture)Resources.Load("depobaJarmuvek/side_wagon_toxic");
@@ -350,7 +350,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// 33 to 35 are coal trucks and 133 to 135 load side_truck_01 to 03. Gaps such as 36 to 132
 		/// return null.
 		/// </summary>
-		public Texture andiBuszKisKepVisszaadasTexturekent(int mimi)
+		public Texture prinotorBuszKisKepVisszaadasTexturekent(int mimi)
 		{
 			switch (mimi)
 			{
@@ -358,7 +358,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 				return (Texture)Resources.Load("depobaJarmuvek/side_bus_01");
 				break;
 			// The order here matches buszMitTudSzallitani: index 1, the animal truck, gives cargo
-			// 3, the same value the animal wagon 16 gives in andiSzerelvenyMilyenTermeketSzallit.
+			// 3, the same value the animal wagon 16 gives in prinotorSzerelvenyMilyenTermeketSzallit.
 			case 1:
 				return (Texture)Resources.Load("depobaJarmuvek/side_truck_animal");
 				break;
@@ -484,7 +484,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// The index counts down through the picture names: 0 loads Ship05 and 4 loads Ship01; any
 		/// other index returns null.
 		/// </summary>
-		public Texture andiHajoKisKepVisszaadasTexturekent(int mimi)
+		public Texture prinotorHajoKisKepVisszaadasTexturekent(int mimi)
 		{
 			switch (mimi)
 			{
@@ -513,7 +513,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// number is the index plus one, or the index minus 15 for helicopters; any other index
 		/// returns null.
 		/// </summary>
-		public Texture andiRepuloKisKepVisszaadasTexturekent(int mimi)
+		public Texture prinotorRepuloKisKepVisszaadasTexturekent(int mimi)
 		{
 			switch (mimi)
 			{
@@ -585,9 +585,9 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// <summary>
 		/// Static, unlike the other lookups, so it can be called without a window instance. Maps
 		/// product 0 to 10 to a value, mostly through named constants, and returns -1 outside that
-		/// range. Product 7 gives 25, and andiSzerelvenyMilyenTermeketSzallit(25) gives 7 back.
+		/// range. Product 7 gives 25, and prinotorSzerelvenyMilyenTermeketSzallit(25) gives 7 back.
 		/// </summary>
-		public static int andiTermekMelyikSzerelvenyhezTartozik(int termek)
+		public static int prinotorTermekMelyikSzerelvenyhezTartozik(int termek)
 		{
 			switch (termek)
 			{
@@ -630,7 +630,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 			}
 		}
 		/// <summary>
-		/// Cargo for a road vehicle index, laid out like andiBuszKisKepVisszaadasTexturekent: buses
+		/// Cargo for a road vehicle index, laid out like prinotorBuszKisKepVisszaadasTexturekent: buses
 		/// 0, 31 and 32 give 0, the three truck blocks repeat the same ten values, coal trucks 33
 		/// to 35 give 8 and anything else gives -1. For example 4, 14 and 24 all give 9.
 		/// </summary>
@@ -757,7 +757,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		/// lookups. Container 18 gives 8, like coal 17. Locomotives, wagon 28 and any other index
 		/// give -1.
 		/// </summary>
-		public int andiSzerelvenyMilyenTermeketSzallit(int szerTip)
+		public int prinotorSzerelvenyMilyenTermeketSzallit(int szerTip)
 		{
 			switch (szerTip)
 			{

@@ -74,8 +74,8 @@ public partial class NewBehaviourScript : MonoBehaviour
         Texture[] t;
         Texture[] anditex;
 
-        static GameObject andiGorgetoAlap;
-        static GameObject andiGiriGorgeto;
+        static GameObject prinotorGorgetoAlap;
+        static GameObject prinotorGiriGorgeto;
         static float mimennyi, mimax, meretSzazalek, meret;
         static int honnantolAlsoSorSzoveg;
         int elmentenidb;

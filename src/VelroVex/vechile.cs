@@ -312,8 +312,7 @@ namespace VelroVex
         }
 
         /// <summary>
-        /// Shifts every later slot one step down over the removed one; slot 31 keeps its old value,
-        /// so the list end past stationCount is not cleared.
+        /// Shifts every later slot one step down over the removed one and clears the last slot.
         /// </summary>
         public void deleteStation(int wh)
         {
@@ -322,6 +321,7 @@ namespace VelroVex
             {
                 stationList[i] = stationList[i + 1];
             }
+            stationList[31] = null;
             hereIsTheStationListUseItWisely();
         }
 

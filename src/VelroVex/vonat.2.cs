@@ -40,10 +40,7 @@ namespace VelroVex
                     if (szerelvenyElemekTipusai[vonatCiklusValtozo] == 25 && vagonTartalma.gameObject.name == "wagon_ore")
                         vagonTartalma.GetComponent<Renderer>().enabled = mennyitSzallitunk[7] > 0 ? true : false;
 
-                    // This name is "wagon_stee", while the empty model below is
-                    // "wagon_steel_empty"; the full model only toggles if a child carries exactly
-                    // this name.
-                    if (szerelvenyElemekTipusai[vonatCiklusValtozo] == 27 && vagonTartalma.gameObject.name == "wagon_stee")
+                    if (szerelvenyElemekTipusai[vonatCiklusValtozo] == 27 && vagonTartalma.gameObject.name == "wagon_steel")
                         vagonTartalma.GetComponent<Renderer>().enabled = mennyitSzallitunk[6] > 0 ? true : false;
 
 

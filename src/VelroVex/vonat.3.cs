@@ -1,9 +1,8 @@
 using UnityEngine;
-using UnityEngine.UI;
 using ICSharpCode.SharpZipLib.GZip;
 using ICSharpCode.SharpZipLib.Zip;
 namespace VelroVex {
-	public class vonat: vechile {
+	public partial class vonat: vechile {
         /// <summary>
         /// Rebuilds a train from its car type list: counts the cars, resizes the per-car arrays,
         /// replaces the old car objects, shows the matching model for each car, then places and
@@ -44,14 +43,14 @@ namespace VelroVex {
 			// from a longer previous train are destroyed too.
 			for (vonatCiklusValtozo=0;vonatCiklusValtozo<DepoScript.maximalisVonatHossz;vonatCiklusValtozo++){
 				if(kocsiObjektumok[vonatCiklusValtozo]!=null){
-					Destroy(kocsiObjektumok[vonatCiklusValtozo]);
+					UnityEngine.Object.Destroy(kocsiObjektumok[vonatCiklusValtozo]);
 				}
 			}
 			for (vonatCiklusValtozo=0;vonatCiklusValtozo<hossz;vonatCiklusValtozo++){
 				// New cars spawn at -1000 on every axis so they stay out of view until they are
 				// positioned. The same call also resets each car's direction in kocsikIranya to
 				// identity.
-				kocsiObjektumok[vonatCiklusValtozo]=(GameObject) Instantiate(NewBehaviourScript.vonatPrefab,newVector3(-1000,-1000,-1000),kocsikIranya[vonatCiklusValtozo] = Quaternion.identity);
+				kocsiObjektumok[vonatCiklusValtozo]=(GameObject) UnityEngine.Object.Instantiate(NewBehaviourScript.vonatPrefab,newVector3(-1000,-1000,-1000),kocsikIranya[vonatCiklusValtozo] = Quaternion.identity);
 				// Every car gets the same name, built from this train's index in the array, so the
 				// name identifies the train and not the car.
 				kocsiObjektumok[vonatCiklusValtozo].name="V"+hanyadikVagyokATombben;

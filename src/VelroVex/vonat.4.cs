@@ -32,7 +32,7 @@ namespace VelroVex
         }
 
         public void deleteVonat() {
-            for(int i = 0; i < 10; i++)
+            for(int i = 0; i < this.kocsiObjektumok.Length; i++)
 			{
                 UnityEngine.Object.Destroy(this.kocsiObjektumok[i]);
             }

@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace VelroVex
 {
-	public class vonat : vechile
+	public partial class vonat : vechile
 	{
 		public float[] aVonatnakAMegjegyzettMagassaga;
 
@@ -89,9 +89,71 @@ namespace VelroVex
 
 		public static int y;
 
-		public float[] magassagAzUton;
+		// a route is at most the kept path (2001) plus hossz / 2 depot tiles (utvonalAKovetkezoAllomasigVEGE)
+		public float[] magassagAzUton = new float[2010];
 
-		public static int[][] vonatTipusTulajdonsagai;
+		/// <summary>
+		/// One row per languageJajNeMa.vonatTypes name: 0-15 and 29-39 locomotives, 16-28 wagons. Columns as
+		/// vonatTulajdonsagokNevei: 0 speed (-1 = wagon), 1 capacity, 2 reliability, 3 price, 4 year, 5 weight,
+		/// 6 power, 7 yearly running cost, 8 lifetime; 9 the cargo slot (DepoScript.4), -1 = not used.
+		/// </summary>
+		public static int[][] vonatTipusTulajdonsagai = {
+			new[]{96,-1,82,42000,1950,80,1100,3900,20,-1},
+			new[]{104,-1,84,46500,1950,86,1250,4200,20,-1},
+			new[]{112,-1,80,52800,1956,92,1400,4600,22,-1},
+			new[]{120,-1,86,58400,1961,96,1600,5100,22,-1},
+			new[]{128,-1,88,64900,1966,102,1800,5500,24,-1},
+			new[]{136,-1,85,71200,1971,108,2000,6000,24,-1},
+			new[]{144,-1,90,79800,1977,114,2300,6600,25,-1},
+			new[]{152,-1,92,86300,1983,118,2500,7100,25,-1},
+			new[]{160,-1,93,94500,1989,122,2800,7700,26,-1},
+			new[]{168,-1,95,103200,1995,126,3100,8300,28,-1},
+			new[]{64,-1,70,28500,1950,96,700,4800,18,-1},
+			new[]{72,-1,72,31200,1950,104,800,5100,18,-1},
+			new[]{80,-1,74,34800,1950,110,900,5400,20,-1},
+			new[]{88,-1,76,38600,1953,116,1000,5800,20,-1},
+			new[]{96,-1,78,42300,1957,124,1150,6200,20,-1},
+			new[]{104,-1,80,46900,1960,130,1300,6500,22,-1},
+			new[]{-1,30,-1,7200,1950,22,-1,-1,-1,3},
+			new[]{-1,40,-1,6400,1950,24,-1,-1,-1,8},
+			new[]{-1,0,-1,0,997500,0,-1,-1,-1,-1},
+			new[]{-1,35,-1,6600,1950,22,-1,-1,-1,2},
+			new[]{-1,30,-1,8100,1950,20,-1,-1,-1,5},
+			new[]{-1,40,-1,6200,1950,22,-1,-1,-1,4},
+			new[]{-1,35,-1,6800,1950,24,-1,-1,-1,9},
+			new[]{-1,40,-1,7400,1950,18,-1,-1,-1,1},
+			new[]{-1,40,-1,7600,1950,26,-1,-1,-1,10},
+			new[]{-1,40,-1,6500,1950,26,-1,-1,-1,7},
+			new[]{-1,50,-1,8800,1950,24,-1,-1,-1,0},
+			new[]{-1,30,-1,7900,1950,28,-1,-1,-1,6},
+			new[]{-1,0,-1,0,997500,0,-1,-1,-1,-1},
+			new[]{120,-1,86,68500,1952,110,2200,5000,25,-1},
+			new[]{130,-1,87,74800,1958,104,2500,5300,25,-1},
+			new[]{140,-1,88,81200,1964,100,2800,5700,26,-1},
+			new[]{150,-1,89,88600,1969,96,3100,6100,26,-1},
+			new[]{160,-1,90,95300,1974,94,3500,6500,27,-1},
+			new[]{176,-1,91,104700,1979,90,3900,7000,28,-1},
+			new[]{192,-1,92,116200,1985,88,4400,7500,28,-1},
+			new[]{208,-1,93,128500,1990,86,5000,8100,30,-1},
+			new[]{224,-1,94,142800,1995,84,5600,8700,30,-1},
+			new[]{240,-1,95,158300,2000,82,6200,9400,30,-1},
+			new[]{272,-1,96,176500,2005,80,7000,10200,32,-1}
+		};
+
+		public static int[] vonatTipusTulajdonsagaiMegjelenes = { 1950, 1950, 1956, 1961, 1966, 1971, 1977, 1983, 1989, 1995, 1950, 1950, 1950, 1953, 1957, 1960, 1950, 1950, 997500, 1950, 1950, 1950, 1950, 1950, 1950, 1950, 1950, 1950, 997500, 1952, 1958, 1964, 1969, 1974, 1979, 1985, 1990, 1995, 2000, 2005 };
+
+		public static int[][] vonatTipusPluszTulajdonsagai = {
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 0,0,0,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 0,0,0,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 },
+			new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }, new int[]{ 6,23,5555555,0 }
+		};
 
 		public static bool hidonmegyunk;
 
@@ -99,39 +161,41 @@ namespace VelroVex
 
 		public static int legRovidebbUtIgaziHossza;
 
-		public static int[] eddigiLegrovidebbUunkX;
+		// the kept path: up to 1000 search steps, each reversal inserting at most as many steps as ran before it
+		public static int[] eddigiLegrovidebbUunkX = new int[2001];
 
-		public static int[] eddigiLegrovidebbUunkY;
+		public static int[] eddigiLegrovidebbUunkY = new int[2001];
 
-		public static int[] eddigiLegrovidebiranyokAzUton;
+		public static int[] eddigiLegrovidebiranyokAzUton = new int[2001];
 
-		public static int[] eddigEzEgyFordulasVajon;
+		public static int[] eddigEzEgyFordulasVajon = new int[2001];
 
-		public static int[] eddigiLegrovidebSinekAzUton;
+		public static int[] eddigiLegrovidebSinekAzUton = new int[2001];
 
-		public static bool[] hidonMegyunke;
+		// the search stack: utMutato backs off at 999 (utvonalAKovetkezoAllomasigCIKLUS)
+		public static bool[] hidonMegyunke = new bool[1001];
 
-		public static bool[] eddigiHidonMegyunke;
+		public static bool[] eddigiHidonMegyunke = new bool[2001];
 
 		public static bool visszalepunkMost;
 
-		public static int[] legutobbifordulasok;
+		public static int[] legutobbifordulasok = new int[1001];
 
-		public static int[] eddigiUunkX;
+		public static int[] eddigiUunkX = new int[1001];
 
-		public static int[] eddigiUunkY;
+		public static int[] eddigiUunkY = new int[1001];
 
-		public static int[] oook;
+		public static int[] oook = new int[1001];
 
-		public static int[] nyolcIranyok;
+		public static int[] nyolcIranyok = new int[1001];
 
 		public static int utMutato;
 
-		public static int[] xx;
+		public static int[] xx = { 1, 0, -1, 0 };
 
-		public static int[] yy;
+		public static int[] yy = { 0, 1, 0, -1 };
 
-		public static int[] melyiksinek;
+		public static int[] melyiksinek = new int[1001];
 
 		public static bool p;
 
@@ -139,9 +203,75 @@ namespace VelroVex
 
 		public static int z;
 
-		public static bool[] atmentunkAPirosonTomb;
+		public static bool[] atmentunkAPirosonTomb = new bool[1001];
 
-		public static bool[] atmentunkAKetPirosonTomb;
+		public static bool[] atmentunkAKetPirosonTomb = new bool[1001];
+
+		private const float hidmagassag = 0.2f;
+		public Quaternion[] kocsikIranya;
+		public float kepKocka;
+		public GameObject[] kocsiObjektumok;
+		public Quaternion[] kocsiObjektumokRotationjai, kocsiObjektumokRegiRotationjai;
+		public Vector3[] fentVagyunk;
+		public int[] hidonMegyunkTomb, kocsiElforgatas, kocsiElforgatasCel, regiKocsiElforgatas, regiKocsiElforgatas2;
+		public bool[] latszodnomKell, regiLatszodnomKell;
+		public Vector2[] utoljaraSzamoltJelzokTombje = new Vector2[20];
+		public int[] eztAtMenetilegEltaroljukX = new int[DepoScript.maximalisVonatHossz];
+		public int[] eztAtMenetilegEltaroljukY = new int[DepoScript.maximalisVonatHossz];
+		public int[] ezEgyFordulasVajon;
+		public bool depobaKoMajdMennem, pausedEsMegIsAlltunkMar, pausedVolt, jelzonelAllunk, lejtonLassulunk, lepunkVooot;
+		public float pausedVoltLeszKepkocka, sebessegFloat;
+		public int enVarakoztamTovabb, tempmelyiksin, tempnyolcIrany, hanyvagontHuzunkMar;
+		public bool utvonalAKovetkezoAllomasigDEPOBA, utvonalAKovetkezoAllomasigELTEVEDES;
+		public int utvonalAKovetkezoAllomasigMIJONUTANA, utvonalAKovetkezoAllomasigVARAKOZAS;
+		// -1: no train is searching; utvonalAKovetkezoAllomasig takes the slot only when it is free
+		public static int utvonalAKovetkezoAllomasigMELYIKVONAT = -1;
+		public static int utvonalAKovetkezoAllomasigSZAMLALO;
+		public static Vector3 e, myLittleVector3;
+		public static Vector2 myLittleVector2;
+		// off-screen point, the same as Bus and vonatTombertekekBeallitasa use
+		public static Vector3 messziHely = new Vector3(-1000, -1000, -1000);
+		public static int vonatCiklusValtozo1, joleszez2, mennyi, vagonKepKocka, hidonVanX, hidonVanY;
+		public static bool depobamegyunkeppen2, fordult, lepunk, jelzotPiszkalt, hidonVanLegAlabbEgyDarabja;
+		public static int ier, ij, sretfrghji, intKocsikHelyzeteX, intKocsikHelyzeteZ;
+
+		public static void TypesBeallit()
+		{
+			Types = new string[languageJajNeMa.vonatTypes[NewBehaviourScript.nyelvSet].Length];
+			for (int i = 0; i < languageJajNeMa.vonatTypes[NewBehaviourScript.nyelvSet].Length; i++)
+				Types[i] = languageJajNeMa.vonatTypes[NewBehaviourScript.nyelvSet][i];
+		}
+
+		public static void vonatMegjelenesElorehozasa(int i)
+		{
+			if (vonatTipusTulajdonsagaiMegjelenes[i] < 2500)
+			{
+				vonatTipusTulajdonsagaiMegjelenes[i] = 1949;
+				vonatTipusPluszTulajdonsagai[i][3] = 1;
+			}
+		}
+
+		public static void vonatMegjelenesAlapbeallitasa()
+		{
+			for (int a = 0; a < vonatTipusTulajdonsagaiMegjelenes.Length; a++)
+			{
+				vonatTipusTulajdonsagaiMegjelenes[a] = vonatTipusTulajdonsagai[a][4];
+			}
+		}
+
+		public static bool megjelentMarVonat(int i)
+		{
+			if (vonatTipusTulajdonsagaiMegjelenes[i] < InfoScript.evhezAdni + NewBehaviourScript.ev ||
+				(vonatTipusTulajdonsagaiMegjelenes[i] == InfoScript.evhezAdni + NewBehaviourScript.ev && (NewBehaviourScript.honap > vonatTipusPluszTulajdonsagai[i][0] ||
+				(NewBehaviourScript.honap == vonatTipusPluszTulajdonsagai[i][0] && NewBehaviourScript.nap >= vonatTipusPluszTulajdonsagai[i][1]))))
+			{
+				if (InfoScript.evhezAdni + NewBehaviourScript.ev < vonatTipusPluszTulajdonsagai[i][2])
+				{
+					return true;
+				}
+			}
+			return false;
+		}
 
 		/// <summary>
 		/// Sorts trains by sortBy. Negative values compare shared vehicle fields, 1 to 10 compare

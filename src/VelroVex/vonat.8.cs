@@ -3,7 +3,7 @@ using UnityEngine;
 
 namespace VelroVex
 {
-	public class vonat : vechile
+	public partial class vonat : vechile
 	{
 
 		private const int mennyi1 = 30;
@@ -14,20 +14,12 @@ namespace VelroVex
 
 		public int amennyitHozzaAdunkMarFixedUpdatenkent;
 
-		public bool depobanVagyok;
 
-		public bool[] elozoHidonMegyunke;
 
-		public Transform[] kocsiObjektumokTransformjai;
 
-		public int hossz;
 
-		public int holVagyunkAzUtunkon;
 
-		[NonSerialized]
-		public Vector3[] aktualisUt;
 
-		public int[] sinekAzUton;
 
 		public bool felVagyokRobbanva;
 
@@ -43,7 +35,6 @@ namespace VelroVex
 
 		private static int hosszunk;
 
-		public int[] vagonokHelyzete;
 
 		public int pakolunk;
 
@@ -75,29 +66,23 @@ namespace VelroVex
 
 		public bool mostFelPAkolunk;
 
-		public static int x;
 
-		public static int y;
 
 		public int[] kocsiElforgatas2;
 
-		public int[] honnanSzallitunkStationNumber;
+		public int[] honnanSzallitunkStationNumber = new int[11];
 
-		public Vector3[] honnanSzallitunk;
+		public Vector3[] honnanSzallitunk = new Vector3[11];
 
-		public static int[][] vonatTipusTulajdonsagai;
 
-		public static bool hidonmegyunk;
 
-		public static int[] nyolcIranyok;
 
-		public static int z;
 
-		private static int[] vagonokHelyzete2;
+		private static int[] vagonokHelyzete2 = new int[DepoScript.maximalisVonatHossz];
 
-		private static int[] x_XXX;
+		private static int[] x_XXX = { 0, 1, 0, -1 };
 
-		private static int[] y_YYY;
+		private static int[] y_YYY = { -1, 0, 1, 0 };
 
 		public void felRobbanok(bool kobumm = true)
 		{
@@ -259,7 +244,7 @@ namespace VelroVex
 				return;
 			}
 			vonat.d = NewBehaviourScript.jarmuvekATerkepen[x][y] / 1000 % 10;
-			this.utoljaraHozzaAdottBejegxzes[i] = this.newVector2(x, y);
+			this.utoljaraHozzaAdottBejegxzes[i] = vonat.newVector2(x, y);
 			// A tile value above 1000 holds another vehicle in its last three digits (index plus
 			// one) and a track code in the thousands digit; codes 1 and 2, or the same code as
 			// ours, mean a collision. Only player-owned trains trigger the explosion.

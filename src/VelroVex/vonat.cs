@@ -15,9 +15,9 @@ namespace VelroVex
 			// Every car is spawned at the first car's saved position, not its own. The loop also
 			// overwrites each kocsikHelyzete entry with the value derived from this start point.
 			Vector3 kezdoHelyzet = kocsikHelyzete[0];
-			// The per-car arrays are sized to the depot maximum rather than to hossz. Slots from
-			// hossz upward stay null or default.
-			aVonatnakAMegjegyzettMagassaga = new float[DepoScript.maximalisVonatHossz];
+			// The remembered heights are kept when the save held them. The per-car arrays are sized
+			// to the depot maximum rather than to hossz. Slots from hossz upward stay null or default.
+			aVonatnakAMegjegyzettMagassaga = aVonatnakAMegjegyzettMagassaga ?? new float[DepoScript.maximalisVonatHossz];
 			kocsiObjektumok = new GameObject[DepoScript.maximalisVonatHossz];
 			kocsiObjektumokTransformjai = new Transform[DepoScript.maximalisVonatHossz];
 			kocsiObjektumokRegiRotationjai = new Quaternion[DepoScript.maximalisVonatHossz];

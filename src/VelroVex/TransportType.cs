@@ -1,0 +1,10 @@
+/// <summary>
+/// Vehicle kind as Station.AddVechileToList/deleteVechile number it (NewBehaviourScript.51).
+/// </summary>
+public enum TransportType
+{
+	Railway = 0,
+	Road = 1,
+	Water = 2,
+	Air = 3
+}
