@@ -563,9 +563,9 @@ public partial class InfoScript : MonoBehaviour {
 				}else if(hirTipusa == 2){
 					//bármelyik járműé
 					if(int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 0){
-						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.andiVonatKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
+						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.prinotorVonatKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
 					}else if(int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 1 || int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 2){
-						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
+						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
 				
 						// Vehicle indexes 0, 31 and 32 get no second picture. Indexes 1–10 and 33,
 						// 11–20 and 34, and 21–30 and 35 each get one of three extra pictures
@@ -573,22 +573,22 @@ public partial class InfoScript : MonoBehaviour {
 						if(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) != 0 && int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) != 31 && int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) != 32){
 							if((int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) > 0 && int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) < 11)
 							|| int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) == 33){
-								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(133);
+								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(133);
 							}
 							if((int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) > 10 && int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) < 21)
 								|| int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) == 34){
-								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(134);
+								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(134);
 							}
 							if((int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) > 20 && int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) < 31)
 								|| int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]) == 35){
-								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.andiBuszKisKepVisszaadasTexturekent(135);
+								hirhezKiegeszitoKepTexture[kirajzolHirDb][1] = NewBehaviourScript.vW.prinotorBuszKisKepVisszaadasTexturekent(135);
 							}
 						}
 						
 					}else if(int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 3){
-						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.andiHajoKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
+						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.prinotorHajoKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
 					}else if(int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 4 || int.Parse(hirekAdataiMatrix[kirajzolHirDb][5]) == 5){
-						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.andiRepuloKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
+						hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = NewBehaviourScript.vW.prinotorRepuloKisKepVisszaadasTexturekent(int.Parse(hirekAdataiMatrix[kirajzolHirDb][4]));
 					}
 				}else if(hirTipusa == 3){
 					hirhezKiegeszitoKepTexture[kirajzolHirDb][0] = (Texture)Resources.Load("felsoCucc/Crash");

@@ -339,10 +339,10 @@ public partial class NewBehaviourScript : MonoBehaviour {
 
 
 	#region Loading scene
-	private static Texture2D[] andiTexLoadingGui = new Texture2D[6];
-	private static GameObject[] andiGoLoadingGui = new GameObject[6];
-	private static GameObject[] andiGoLoadingTipString = new GameObject[2];
-	private static float andiKekVonalHossz = 0;
+	private static Texture2D[] prinotorTexLoadingGui = new Texture2D[6];
+	private static GameObject[] prinotorGoLoadingGui = new GameObject[6];
+	private static GameObject[] prinotorGoLoadingTipString = new GameObject[2];
+	private static float prinotorKekVonalHossz = 0;
 
 	private static float andiido = 0;
 

@@ -606,6 +606,305 @@ public partial class NewBehaviourScript : MonoBehaviour {
     }
 
     /// <summary>
+    /// Input for the normal view, the twin of touchKezelesFelulrol. The vehicle window, a press on
+    /// the right-hand list or the bottom bar, and (through the top-down handler, on the first frame
+    /// of a press) the HUD buttons and the minimap come first. With a build tool chosen one finger
+    /// drags out the build that talajKijeloles shows and prices, and the release builds it; a
+    /// second finger or the right button cancels it and moves the map. Otherwise a drag keeps the
+    /// ground under the finger, two fingers pinch-zoom, and a tap opens the station, town or depot
+    /// on the tile, or gives the station to the vehicle while the vehicle window waits for a stop.
+    /// </summary>
+    void touchKezeles()
+    {
+        // After a handled press nothing is read until every button and touch is up, as above.
+        if (neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives) {
+            touchKezelesFelulrol();
+            return;
+        }
+        MOUSEPOSITION = (Vector2) Input.mousePosition / GUIszorzo;
+        alsoIkonFolottVanValtozo = alsoIkonFolottVan(MOUSEPOSITION);
+        if (vW.touchEventIphone()) {
+            return;
+        }
+        bool egyUjj = Input.GetMouseButton(0) && !Input.GetMouseButton(1) && Input.touchCount < 2;
+        bool ketUjj = Input.GetMouseButton(1) || Input.touchCount == 2;
+        int k = kivalaszottAlmenupont;
+        // The vehicle window's add-stop modes (BUSZMEGALLOADD to RAKODOADD, HELIKOPTERADD) pick a
+        // station with a tap; every other choice is a build tool.
+        bool epit = mitValasztottAJatekos > -1 && (mitValasztottAJatekos < BUSZMEGALLOADD || mitValasztottAJatekos > RAKODOADD) && mitValasztottAJatekos != HELIKOPTERADD;
+        // The tile under the pointer: the ray meets the ground at height 0, then at the height of
+        // the tile found there. Terraforming (7 to 9) takes the nearest tile corner.
+        Vector2 pont = terkepPont(MOUSEPOSITION, 0f);
+        pont = terkepPont(MOUSEPOSITION, talajKulonbseg * heig[Mathf.Clamp((int)pont.x, 0, mapsize - 1)][Mathf.Clamp((int)pont.y, 0, mapsize - 1)]);
+        float sarok = mitValasztottAJatekos >= 7 && mitValasztottAJatekos <= 9 ? 0.5f : 0f;
+        Vector2 csempe = new Vector2(Mathf.Clamp((int)(pont.x + sarok), 1, mapsize - 2), Mathf.Clamp((int)(pont.y + sarok), 1, mapsize - 2));
+
+        if ((egyUjj || ketUjj) && !vanDuplaTap) {
+            dthElmozdulas = 0;
+            origimoiusepos = lastmoiusepos = epitesKezdeteTOuch = MOUSEPOSITION;
+            epitesKezdete = epitesvege = csempe;
+            // GenerateLevel.touchEvent marks a press that starts on the right-hand list.
+            jobboldaltscrollozza = egyUjj && jobbOldalbanVoltTapi;
+            if (jobboldaltscrollozza) {
+                jobbOldalLokes = 0;
+                vanDuplaTap = true;
+                return;
+            }
+            // The HUD buttons and the minimap are the same in both views, the double-tap zoom
+            // into this view is not.
+            doubleTap = false;
+            dtTime = 1000f;
+            myDuplaTapHelye = new Vector2(-1000, -1000);
+            touchKezelesFelulrol();
+            if (neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives
+                || egyUjj && (mainMenuScript.deviceType == 2 || mainMenuScript.deviceType == 3 ? rakattintottEgyIkonraIPhone(MOUSEPOSITION) : rakattintottEgyIkonra(MOUSEPOSITION))) {
+                neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = true;
+                return;
+            }
+            // A press on the minimap, or with two fingers, neither builds nor taps.
+            scrollozunkEppen = ketUjj || mapon && terkepenVanTouch(MOUSEPOSITION.x, MOUSEPOSITION.y, false);
+            if (!epit || scrollozunkEppen) {
+                return;
+            }
+        }
+        else if ((egyUjj || ketUjj) && jobboldaltscrollozza) {
+            // The list follows the finger; lokiToki keeps the last step for the fling.
+            lokiToki = MOUSEPOSITION.y - lastmoiusepos.y;
+            jobbOldalEltolas += lokiToki;
+            dthElmozdulas += Mathf.Abs(lokiToki);
+            lastmoiusepos = MOUSEPOSITION;
+            return;
+        }
+        else if ((egyUjj || ketUjj) && mapon && terkepenVanTouch(origimoiusepos.x, origimoiusepos.y, false)) {
+            touchKezelesFelulrol();
+            return;
+        }
+
+        if (egyUjj && epit && !scrollozunkEppen) {
+            epitesvege = csempe;
+            lastmoiusepos = MOUSEPOSITION;
+        }
+        // Roads, rails and bridges run along one map axis: the sub-tool's (1 x, 2 y) or the longer
+        // side of the drag. Stations, demolition and levelling take the dragged rectangle, every
+        // other tool the tile under the finger.
+        int sx = (int)epitesKezdete.x, sy = (int)epitesKezdete.y, ex = (int)epitesvege.x, ey = (int)epitesvege.y;
+        bool xMenten = k == 1 || k != 2 && Mathf.Abs(ex - sx) >= Mathf.Abs(ey - sy);
+        if (mitValasztottAJatekos <= 1 || mitValasztottAJatekos == VASUTIHIDEPITES || mitValasztottAJatekos == SINEPITES) {
+            if (xMenten) ey = sy; else ex = sx;
+        }
+        else if (mitValasztottAJatekos != 6 && mitValasztottAJatekos != 9 && mitValasztottAJatekos != VASUTALLOMASEPITES) {
+            sx = ex;
+            sy = ey;
+        }
+        int w = ey - sy + (ey < sy ? -1 : 1), h = ex - sx + (ex < sx ? -1 : 1);
+        // The piece code and tipus the builders test the tiles with (NewBehaviourScript.9, .11,
+        // .12). talajKijeloles moves a tipus 3 origin back one corner.
+        int tipus = 2, kod = 0;
+        switch (mitValasztottAJatekos) {
+            case 0: tipus = 1; kod = xMenten ? 1100000 : 1010000; break;
+            case SINEPITES: tipus = 1; kod = xMenten ? 100000 : 10000; break;
+            case 1: case VASUTIHIDEPITES: kod = 200000; break;
+            case 5: case VASUTIALAGUTEPITES: kod = 210000; break;
+            case 2: kod = 96 + k; break;
+            case VASUTIDEPOEPITES: kod = 44 + k; break;
+            case VASUTIJELZOEPITES: kod = 300000000; break;
+            case 3: case 4: kod = 84 + k - 2; break;
+            case VASUTALLOMASEPITES: kod = 10000 + (k + 2) % 4; break;
+            case KIKOTOEPITES: kod = 30000 + k; break;
+            case HAJODEPOEPITES: kod = 70000 + k; break;
+            case BOJAEPITES: kod = 400000000 + k; break;
+            case 25: kod = 80000 + k; break;
+            case REPTEREPITES: kod = 40000 + k * VASUTIHIDEPITES; break;
+            case 6: tipus = 0; break;
+            case 7: case 8: case 9: tipus = 3; sx++; sy++; break;
+        }
+
+        if (egyUjj || ketUjj) {
+            if (egyUjj && epit && !scrollozunkEppen) {
+                talajKijeloles(sx, sy, w, h, tipus, kod);
+            }
+            else {
+                if (epit && !scrollozunkEppen) {
+                    // A second finger or the right button cancels the build.
+                    touchnoiw = false;
+                    talajKijeloles(0, 0, 0, 0, 0, 0, 0, 0);
+                    kijeloloIzei[7] = -1;
+                }
+                // The ground under the pointer stays under it; a change in the number of fingers
+                // moves nothing. The clamp is the normal view's one from FixedUpdate.
+                if (elozoTouchSzam == Input.touchCount) {
+                    kovetkezoMapScroll += terkepPont(lastmoiusepos, 0f) - terkepPont(MOUSEPOSITION, 0f);
+                    dthElmozdulas += (MOUSEPOSITION - lastmoiusepos).magnitude;
+                }
+                scrollozunkEppen = scrollozunkEppen || ketUjj || dthElmozdulas > 20f;
+                lastmoiusepos = MOUSEPOSITION;
+                kovetkezoMapScroll = new Vector2(Mathf.Clamp(kovetkezoMapScroll.x, 1, mapsize - sizee - 1), Mathf.Clamp(kovetkezoMapScroll.y, 1, mapsize - sizee - 1));
+                keretelhelyezes(true);
+                if (Input.touchCount == 2) {
+                    // The pinch of the top-down view: spreading below 5.8 at a quarter rate,
+                    // pinching in at half.
+                    ujjakTavolsaga = (Input.touches[0].position / GUIszorzo - Input.touches[1].position / GUIszorzo).magnitude;
+                    if (!zoomolunkEppen && (Mathf.Abs(ujjakTavolsaga - ujjakEredetiTavolsaga) > 100 || ujZoomNumber > 5.9f)) {
+                        zoomolunkEppen = true;
+                        ujjakEredetiTavolsaga = ujjakTavolsaga;
+                    }
+                    if (zoomolunkEppen) {
+                        ujZoomNumber *= 1 + (ujjakEredetiTavolsaga / ujjakTavolsaga - 1) / (ujjakEredetiTavolsaga >= ujjakTavolsaga ? 2 : (ujZoomNumber < 5.8f ? 4 : 1));
+                        ujZoom();
+                        ujjakEredetiTavolsaga = ujjakTavolsaga;
+                    }
+                }
+            }
+        }
+        else if (vanDuplaTap) {
+            if (jobboldaltscrollozza) {
+                // A tap picks a row of the list, a drag lets it run on.
+                if (dthElmozdulas > 20f) {
+                    jobbOldalLokes = 2;
+                }
+                else {
+                    rakattintottEgyIkonraJobboldalt(lastmoiusepos);
+                }
+                jobboldaltscrollozza = false;
+            }
+            else if (!scrollozunkEppen && alsoIkonFolottVanValtozo && epit) {
+                // The first vasarolIlyet of a build charges the price talajKijeloles showed.
+                switch (mitValasztottAJatekos) {
+                    case 0:
+                    case SINEPITES:
+                        // Straight runs; diagonal rail (sub-tools 3 to 6, or a drag along the
+                        // screen's axes) is only drawn.
+                        if (mitValasztottAJatekos == 0 || k < 3 && !keresztbeEpitunkSint(epitesKezdeteTOuch, lastmoiusepos)) {
+                            int db = Mathf.Min(RAKODOADD, Mathf.Abs(w * h)), lepesX = xMenten ? (int)Mathf.Sign(h) : 0, lepesY = xMenten ? 0 : (int)Mathf.Sign(w);
+                            egeszEpitesJo = true;
+                            for (int i = 0; i < db; i++) {
+                                lehetIdeIlyetEpiteni(true, ref egeszEpitesJo, 1, sx, sy, sx + i * lepesX, sy + i * lepesY, kod, mitValasztottAJatekos, false, db);
+                            }
+                            if (egeszEpitesJo) {
+                                vasarolIlyet(1, mitValasztottAJatekos, db, sx, sy);
+                                for (int i = 0; i < db; i++) {
+                                    int x = sx + i * lepesX, y = sy + i * lepesY;
+                                    // As the computer players lay track: trees make way and the
+                                    // corners are fixed.
+                                    if (epuletek[x][y] >= 2000000 && epuletek[x][y] < 3000000) {
+                                        epuletek[x][y] = 0;
+                                    }
+                                    hozzaAd(ref sinek[x][y], kod);
+                                    eztACsucsotNemValtoztathatjuk[x][y] = eztACsucsotNemValtoztathatjuk[x + 1][y] = eztACsucsotNemValtoztathatjuk[x][y + 1] = eztACsucsotNemValtoztathatjuk[x + 1][y + 1] = true;
+                                    tulajdonostFrissit(x, y, 1);
+                                    minimapotFrissit(x, y);
+                                }
+                                osszesJelzoUjraSzamolas();
+                                hangotIde(5);
+                            }
+                        }
+                        break;
+                    case 1:
+                    case VASUTIHIDEPITES:
+                        hidEpitoFv(1, mitValasztottAJatekos, k, Mathf.Min(sx, ex), Mathf.Min(sy, ey), Mathf.Max(sx, ex) + (xMenten ? 1 : 0), Mathf.Max(sy, ey) + (xMenten ? 0 : 1));
+                        break;
+                    case 5:
+                    case VASUTIALAGUTEPITES:
+                        alagutEpitesEgyKattra(1, tipus, kod, mitValasztottAJatekos, ex, ey);
+                        break;
+                    case 2:
+                    case VASUTIDEPOEPITES:
+                    case VASUTIJELZOEPITES:
+                        jelzoVagyDepoEpites(1, mitValasztottAJatekos, k, ex, ey);
+                        break;
+                    case 3:
+                    case 4:
+                        buszmegalloepitesfv(1, k, mitValasztottAJatekos, ex, ey);
+                        break;
+                    case 7:
+                    case 8:
+                        GenerateLevel.talajRendezes(ex, ey, mitValasztottAJatekos == 8 ? 1 : 2, 1);
+                        break;
+                    case 9:
+                        // Up to the far corners talajKijeloles priced: one past the end, away from
+                        // the start.
+                        GenerateLevel.talajKiegyenlitesMennyibeKerul((int)epitesKezdete.x, (int)epitesKezdete.y, ex > epitesKezdete.x ? ex + 1 : ex - 1, ey > epitesKezdete.y ? ey + 1 : ey - 1, false);
+                        vasarolIlyet(1, 9, 1, ex, ey);
+                        break;
+                    case VASUTALLOMASEPITES:
+                        vasutallomasMake(1, epitesKezdete, Mathf.Abs(ex - sx), Mathf.Abs(ey - sy), k, VASUTALLOMASEPITES, (int)Mathf.Sign(h), (int)Mathf.Sign(w));
+                        break;
+                    case KIKOTOEPITES:
+                    case HAJODEPOEPITES:
+                    case BOJAEPITES:
+                    case 25:
+                        viziCuccEpites(ex, ey, mitValasztottAJatekos, k, 1);
+                        break;
+                    case REPTEREPITES:
+                        repterepitesfv(1, k, ex, ey);
+                        break;
+                }
+                kovFforceDraw = true;
+                hibauzenetKiiras();
+            }
+            else if (!scrollozunkEppen && alsoIkonFolottVanValtozo) {
+                int x = (int)csempe.x, y = (int)csempe.y, e = epuletek[x][y];
+                // Station tiles keep the station's index + 1 in talajok, depots the depot's
+                // (GenerateLevel.feliratKiiras); a factory's own station stands on its tiles.
+                int allomas = e > 9999 && e < 50000 || e > 89999 && e < 100000 || e > 399999999 && e < 500000000 ? shortAbs(talajok[x][y]) - 1 : -1;
+                if (mitValasztottAJatekos > -1) {
+                    VelroVex.Station s = allomas > -1 ? allomaspok[allomas] : (e > 89999999 && e < 100000000 ? gyarakTombje[e / 100000 % 100].myLittleStation : null);
+                    // A station the vehicle can use: a train type 0, a bus 1, a lorry 2, a ship 3,
+                    // 5 or an oil rig's 6, a plane 4, a helicopter 4 or an oil tower's 7.
+                    if (s != null && (s.type == 0 && mitValasztottAJatekos == VASUTALLOMASADD || s.type == 1 && mitValasztottAJatekos == BUSZMEGALLOADD || s.type == 2 && mitValasztottAJatekos == RAKODOADD
+                        || (s.type == 3 || s.type == 5 || s.type == 6) && mitValasztottAJatekos == KIKOTOADD || s.type == 4 && (mitValasztottAJatekos == REPTERADD || mitValasztottAJatekos == HELIKOPTERADD) || s.type == 7 && mitValasztottAJatekos == HELIKOPTERADD)) {
+                        vW.Mokus(s);
+                    }
+                }
+                // What is tapped goes to the top of the right-hand list under the kind its
+                // builder gives it (NewBehaviourScript.11, .12), and its panel opens.
+                else if (allomas > -1 && allomaspok[allomas] != null && allomaspok[allomas].type < 6 && allomaspok[allomas].type != 4) {
+                    jobboldaliElem.uj(new int[] { RAKODOADD, 2, VASUTIHIDEPITES, 6, 0, 28 }[allomaspok[allomas].type], allomas);
+                    GenerateLevel.allomasInfokMegjelenitese(allomas, true, true);
+                }
+                else if (e > 2999999 && e < 4000000) {
+                    jobboldaliElem.uj(29, e / 10 % 1000);
+                    GenerateLevel.varosInfokMegjelenitese(e / 10 % 1000, true);
+                }
+                else if (e > 49999 && e < 80000) {
+                    allomas = shortAbs(talajok[x][y]) - 1;
+                    jobboldaliElem.uj(new int[] { HELIKOPTERADD, 3, REPTERADD, 1 }[depok[allomas].type], allomas);
+                    depoOn(depok[allomas]);
+                }
+                hibauzenetKiiras();
+            }
+            touchnoiw = false;
+            if (epit) {
+                talajKijeloles(0, 0, 0, 0, 0, 0, 0, 0);
+                kijeloloIzei[7] = -1;
+            }
+            recalculateAfterScrolling();
+            vanDuplaTap = false;
+            zoomolunkEppen = false;
+        }
+
+        // Without two fingers the zoom eases back to 5.8, as in the top-down view.
+        if (Input.touchCount != 2 && (ujZoomNumber < 5.8f || ujZoomNumber > 5.9f)) {
+            ujZoomNumber = ujZoomNumber < 5.8f ? Mathf.Min(5.8f, ujZoomNumber * 1.5f) : ujZoomNumber * 0.9f;
+            ujZoom();
+        }
+        elozoTouchSzam = Input.touchCount;
+    }
+
+    /// <summary>
+    /// The map point (in tiles) where the camera's ray through the GUI point hol, from its near
+    /// point a along b, meets the level magassag; window tile i lies at world i - 3
+    /// (talajKijeloles, GenerateLevel.feliratKiiras).
+    /// </summary>
+    Vector2 terkepPont(Vector2 hol, float magassag)
+    {
+        Vector3 a = GetComponent<Camera>().ScreenToWorldPoint(new Vector3(hol.x * GUIszorzo, hol.y * GUIszorzo, 0f));
+        Vector3 b = GetComponent<Camera>().ScreenToWorldPoint(new Vector3(hol.x * GUIszorzo, hol.y * GUIszorzo, 1f)) - a;
+        a = a + b * ((magassag - a.y) / b.y);
+        return new Vector2((int)mapscroll.x + 3 + a.x, (int)mapscroll.y + 3 + a.z);
+    }
+
+    /// <summary>
     /// Calls VelroVex.Town.terjeszkedes for each non-null town with the shared grids, and calls
     /// meshing(true) if any call returns true.
     /// </summary>

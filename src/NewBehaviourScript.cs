@@ -8,11 +8,8 @@
  * must be static or const members.
  */
 using UnityEngine;
-using EmuLayout;
 using VelroVex;
-using Maze;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
 using ICSharpCode.SharpZipLib.Core;
 
 public partial class NewBehaviourScript : MonoBehaviour {
