@@ -211,7 +211,7 @@ public class AiPlayer {
     private static bool checkFreeTile2(Vector2 poss, int i, int j, int myid){
         if ((NewBehaviourScript.kieEzASzarItt[(int)poss.x][(int)poss.y] == 0 || NewBehaviourScript.kieEzASzarItt[(int)poss.x][(int)poss.y] == (myid + 3)) &&
         NewBehaviourScript.talajok[(int)poss.x][(int)poss.y] > -1 &&
-        (NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] == 0 || NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] >= 2000000 && NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] < 4000000) &&
+        (NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] == 0 || NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] >= 2000000 && NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] < 3000000) &&
         ((NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x + 1][(int)poss.y] &&
         NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x][(int)poss.y + 1] &&
         NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x + 1][(int)poss.y + 1]) ||
@@ -232,14 +232,14 @@ public class AiPlayer {
     }
 
     /// <summary>
-    /// A tile is free when nobody owns it, it has ground, any building is empty or in
-    /// 2000000..3999999, it has no track, and it is flat or sloped by one step along axis i or j.
-    /// Passing i = j = 0 requires flat ground.
+    /// A tile is free when nobody owns it, it has ground, any building is empty or trees
+    /// (2000000..2999999, cleared when built on), it has no track, and it is flat or sloped by one
+    /// step along axis i or j. Passing i = j = 0 requires flat ground.
     /// </summary>
     private static bool checkFreeTile(Vector2 poss, int i, int j) {
         if (NewBehaviourScript.kieEzASzarItt[(int)poss.x][(int)poss.y] == 0 &&
         NewBehaviourScript.talajok[(int)poss.x][(int)poss.y] > -1 &&
-        (NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] == 0 || NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] >= 2000000 && NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] < 4000000) &&
+        (NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] == 0 || NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] >= 2000000 && NewBehaviourScript.epuletek[(int)poss.x][(int)poss.y] < 3000000) &&
         ((NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x + 1][(int)poss.y] &&
         NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x][(int)poss.y + 1] &&
         NewBehaviourScript.heig[(int)poss.x][(int)poss.y] == NewBehaviourScript.heig[(int)poss.x + 1][(int)poss.y + 1]) ||
@@ -1974,10 +1974,11 @@ public class AiPlayer {
     }
 
     /// <summary>
-    /// Scores each bus type available this year as (columns 0 + 1 + 2 + 6) divided by price (column
-    /// 3), and keeps the highest. A year counts as available from column 4 up to, but not
-    /// including, the last year (column 2 of buszTipusPluszTulajdonsagai). Types with no price are
-    /// skipped, and 0 is returned when none qualify.
+    /// Scores each passenger bus type (carrying good 0, column 7; the others are trucks) available
+    /// this year as (columns 0 + 1 + 2 + 6) divided by price (column 3), and keeps the highest. A
+    /// year counts as available from column 4 up to, but not including, the last year (column 2 of
+    /// buszTipusPluszTulajdonsagai). Types with no price are skipped, and 0 is returned when none
+    /// qualify.
     /// </summary>
     public int selectTheBestBus() {
         float first = 0;
@@ -1985,7 +1986,7 @@ public class AiPlayer {
         int minTav = 0;
         float index;
         for (int i = 0; i < VelroVex.Bus.buszTipusTulajdonsagai.Length; i++) {
-            if (NewBehaviourScript.ev + 1900 >= VelroVex.Bus.buszTipusTulajdonsagai[i][4] && NewBehaviourScript.ev + 1900 < VelroVex.Bus.buszTipusPluszTulajdonsagai[i][2]) {
+            if (NewBehaviourScript.ev + 1900 >= VelroVex.Bus.buszTipusTulajdonsagai[i][4] && NewBehaviourScript.ev + 1900 < VelroVex.Bus.buszTipusPluszTulajdonsagai[i][2] && VelroVex.Bus.buszTipusTulajdonsagai[i][7] == 0) {
                 if (VelroVex.Bus.buszTipusTulajdonsagai[i][3] > 0) {
                     index = (float)(VelroVex.Bus.buszTipusTulajdonsagai[i][0] + VelroVex.Bus.buszTipusTulajdonsagai[i][1] + VelroVex.Bus.buszTipusTulajdonsagai[i][2] + VelroVex.Bus.buszTipusTulajdonsagai[i][6]) / (float) VelroVex.Bus.buszTipusTulajdonsagai[i][3];
                     if (index > second) {
@@ -2292,13 +2293,12 @@ public class AiPlayer {
     public void makeSelection() {
         if (getThisDay == false) {
             // Every 330th day forces a service round, and this check runs before the build check.
-            // For example, on day 660 the rival services its vehicles even if 660 is also a
-            // multiple of nextMove.
+            // For example, if day 660 is also the build day, the build waits for day 661.
             if (days % AiPlayer.serviceDay == 0) {
                 whatToDo = 4;
                 getThisDay = true;
                 reTimes = 0;
-            } else if (days % nextMove == 0 && getThisDay == false) {
+            } else if (days >= nextMove && getThisDay == false) {
                 // A build is chosen only if at least two station slots and one depot slot are
                 // free. Otherwise whatToDo stays -1, but nextMove is still rerolled and the search
                 // flag is still set.
@@ -2313,9 +2313,9 @@ public class AiPlayer {
                 }
 
                 doTheSearch = true;
-                // The next build day is a multiple of a new random gap. On easy the gap is between
+                // The next build day is a new random gap after this one. On easy the gap is between
                 // 320 and 359 days.
-                nextMove = UnityEngine.Random.Range(nextMoveMin[levelMode], nextMoveMax[levelMode]);
+                nextMove = days + UnityEngine.Random.Range(nextMoveMin[levelMode], nextMoveMax[levelMode]);
                 getThisDay = true;
             }
         }

@@ -363,11 +363,12 @@ public partial class InfoScript : MonoBehaviour
 			GUI.Label(new Rect(x + 10, kirajzolasElcsusztatoY + felsoSavMagassaga + 60, ceginfo1OszlopSzelessege * 2 - 20, 30), e[14], mySkin.customStyles[0]);
 			string[] cimkek = rangsorCimkei(ny);
 			int[] adat = cegAdatai(-1);
+			int sorMag = (kepernyoMagassag - alsoGombKepMagassag - felsoSavMagassaga - 100) / cimkek.Length;
 			for (int r = 0; r < cimkek.Length; r++)
 			{
-				float y = kirajzolasElcsusztatoY + felsoSavMagassaga + 100 + r * sorkozIPHONE;
-				GUI.Label(new Rect(x + 10, y, ceginfo1OszlopSzelessege, sorkozIPHONE), cimkek[r], mySkin.customStyles[0]);
-				GUI.Label(new Rect(x + ceginfo1OszlopSzelessege, y, ceginfo1OszlopSzelessege, sorkozIPHONE), r < 2 ? NewBehaviourScript.moneyStr(adat[r], true) : "" + adat[r], mySkin.customStyles[0]);
+				float y = kirajzolasElcsusztatoY + felsoSavMagassaga + 100 + r * sorMag;
+				GUI.Label(new Rect(x + 10, y, ceginfo1OszlopSzelessege, sorMag), cimkek[r], mySkin.customStyles[0]);
+				GUI.Label(new Rect(x + ceginfo1OszlopSzelessege, y, ceginfo1OszlopSzelessege, sorMag), r < 2 ? NewBehaviourScript.moneyStr(adat[r], true) : "" + adat[r], mySkin.customStyles[0]);
 			}
 			return;
 		}

@@ -553,7 +553,7 @@ public partial class NewBehaviourScript : MonoBehaviour
             // tokens: kedvenc, tipus and sorszam.
             if (betoltott[j] == "NULL")
             {
-                jobboldaliKedvencElemek = null;
+                jobboldaliElemek = null;
                 j++;
             }
             else
@@ -2380,6 +2380,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                     stbDbVaros++;
                     if (to == null)
                     {
+                        j++;
                         continue;
                     }
                     if (betoltott[j] == "NULL")
@@ -2435,6 +2436,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                     stbDbVaros++;
                     if (g == null)
                     {
+                        j++;
                         continue;
                     }
                     varosokTombje[stbDbVaros - 1].myFactory = g;

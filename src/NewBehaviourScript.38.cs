@@ -772,10 +772,10 @@ public partial class NewBehaviourScript : MonoBehaviour {
                 switch (mitValasztottAJatekos) {
                     case 0:
                     case SINEPITES:
-                        // Straight runs; diagonal rail (sub-tools 3 to 6, or a drag along the
-                        // screen's axes) is only drawn.
+                        // Straight runs, as many pieces as talajKijeloles priced; diagonal rail
+                        // (sub-tools 3 to 6, or a drag along the screen's axes) is only drawn.
                         if (mitValasztottAJatekos == 0 || k < 3 && !keresztbeEpitunkSint(epitesKezdeteTOuch, lastmoiusepos)) {
-                            int db = Mathf.Min(RAKODOADD, Mathf.Abs(w * h)), lepesX = xMenten ? (int)Mathf.Sign(h) : 0, lepesY = xMenten ? 0 : (int)Mathf.Sign(w);
+                            int db = mitValasztottAJatekos == 0 ? Mathf.Abs(w * h) : Mathf.Min(RAKODOADD, Mathf.Abs(w * h)), lepesX = xMenten ? (int)Mathf.Sign(h) : 0, lepesY = xMenten ? 0 : (int)Mathf.Sign(w);
                             egeszEpitesJo = true;
                             for (int i = 0; i < db; i++) {
                                 lehetIdeIlyetEpiteni(true, ref egeszEpitesJo, 1, sx, sy, sx + i * lepesX, sy + i * lepesY, kod, mitValasztottAJatekos, false, db);

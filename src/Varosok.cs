@@ -330,14 +330,15 @@ public class Varosok {
 		return epult;
 	}
 
-	// Half the size a town may grow to: its drawn size while generating, in the game at least the
-	// largest of its type (village 16, small town 20, big town 26).
+	// How far streets and houses reach from the centre: short of half the size a town may grow to (its
+	// drawn size while generating, in the game at least the largest of its type: village 16, small town
+	// 20, big town 26), which leaves a free ring where AiPlayer.findTownsWayOut leads roads out of town.
 	static int hatar(Town t, bool xIranyu) {
 		int meret = xIranyu ? t.xIranyuMeret : t.yIranyuMeret;
 		if (!generalunk) {
 			meret = Mathf.Max(meret, t.varosTipus == 0 ? Town.meretMinKozepes : (t.varosTipus == 1 ? Town.meretMinNagy : Town.varosMaxMeret));
 		}
-		return meret / 2;
+		return meret / 2 - 1;
 	}
 
 	// Street cells: rows and columns through the town centre, utcaKoz apart.
@@ -359,8 +360,8 @@ public class Varosok {
 		utatEpit(epuletek, utak, tulaj, x, y, d % 2 == 1 ? 100000 : 10000);
 		utatEpit(epuletek, utak, tulaj, nx, ny, d % 2 == 1 ? 100000 : 10000);
 		t.legutobbiUt = new Vector2(nx, ny);
-		t.xIranyuMeret = Mathf.Max(t.xIranyuMeret, 2 * Mathf.Abs(nx - (int)t.pos.x) + 1);
-		t.yIranyuMeret = Mathf.Max(t.yIranyuMeret, 2 * Mathf.Abs(ny - (int)t.pos.y) + 1);
+		t.xIranyuMeret = Mathf.Max(t.xIranyuMeret, 2 * Mathf.Abs(nx - (int)t.pos.x) + 2);
+		t.yIranyuMeret = Mathf.Max(t.yIranyuMeret, 2 * Mathf.Abs(ny - (int)t.pos.y) + 2);
 		return true;
 	}
 

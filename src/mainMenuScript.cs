@@ -256,7 +256,7 @@ public class mainMenuScript : MonoBehaviour {
     void jatekIndito(bool tutorial, string fajl, int verzio)
     {
         NewBehaviourScript.tutorialhozGeneralunkMindent = tutorial;
-        NewBehaviourScript.tutorialbanVagyunk = false;
+        NewBehaviourScript.tutorialbanVagyunk = tutorial;
         NewBehaviourScript.fileNameToLoad = fajl;
         NewBehaviourScript.mostBetotleniKell = fajl != string.Empty;
         NewBehaviourScript.loadedVersion = verzio;

@@ -971,7 +971,8 @@ namespace VelroVex
 		/// </summary>
 		private void findRouteToNextStationExtended()
 		{
-            eredetiStation = menetrendbenHely;
+            // From no schedule position (-1) the lap ends at the last entry.
+            eredetiStation = menetrendbenHely < 0 ? menetrendHossza - 1 : menetrendbenHely;
 			menetrendbenHely++;
 			if (menetrendbenHely >= menetrendHossza)
 				menetrendbenHely = 0;

@@ -150,10 +150,11 @@ namespace UnityEngine
                     Rect r = gt.pixelInset;
                     float x = p.x * w - s.x * w / 2 + r.x, y = p.y * h - s.y * h / 2 + r.y;
                     float rw = s.x * w + r.width, rh = s.y * h + r.height;
-                    items.Add((p.z, new DrawRecord { kind = "GUITexture", rect = new Rect(x, h - y - rh, rw, rh), text = gt.texture != null ? gt.texture.name : "" }));
+                    // One of no size (the game hides them so) draws nothing.
+                    if (rw != 0 && rh != 0) items.Add((p.z, new DrawRecord { kind = "GUITexture", rect = new Rect(x, h - y - rh, rw, rh), text = gt.texture != null ? gt.texture.name : "" }));
                 }
                 var gx = g.GetComponent<GUIText>();
-                if (gx != null && gx.enabled)
+                if (gx != null && gx.enabled && gx.text != "")
                     items.Add((p.z, new DrawRecord { kind = "GUIText", rect = new Rect(p.x * w + gx.pixelOffset.x, h - (p.y * h + gx.pixelOffset.y), 0, 0), text = gx.text }));
             }
             items.Sort((a, b) => a.z.CompareTo(b.z));

@@ -1,0 +1,99 @@
+using System;
+using System.IO;
+using System.Linq;
+using GamePlayer;
+using UnityEngine;
+using Xunit;
+
+/// <summary>The game from the start as a player first meets it: loading screen, main menu, new game, map view
+/// (a fresh data folder, so the menu speaks the first language).</summary>
+public class GameSceneTests
+{
+    const int L = 0;
+
+    /// <summary>Runs t in a fresh data folder with the statics a new process starts with (launch opens the menu, no name typed).</summary>
+    static void Fresh(Action t)
+    {
+        string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
+        string dir = Path.Combine(Path.GetTempPath(), "gamescene-" + Guid.NewGuid().ToString("N"));
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
+        mainLoading.spock = 1;
+        mainMenuScript.compNameBeiroka = "";
+        try { t(); }
+        finally
+        {
+            mainLoading.spock = 1;
+            mainMenuScript.compNameBeiroka = "";
+            Engine.ErrorOut = null;
+            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
+    static void Tap(Player p, string text)
+    {
+        var d = Engine.Drawn.Last(x => x.kind == "Button" && x.text == text);
+        p.Execute(FormattableString.Invariant($"tap {d.rect.center.x} {d.rect.center.y}"));
+    }
+
+    /// <summary>The menu after the loading screen, with the new-game form open.</summary>
+    static Player NewGameForm(params string[] args)
+    {
+        var p = Player.Start(args, TextWriter.Null);
+        p.Execute("frames 12");
+        Assert.Equal("mainMenu", Engine.CurrentScene);
+        Tap(p, languageJajNeMa.strMenu[1][L]);
+        return p;
+    }
+
+    [Fact]
+    public void NewGameFromTheMenuRunsToTheMapView()
+    {
+        Fresh(() =>
+        {
+            var err = new StringWriter();
+            Engine.ErrorOut = err;
+            var p = NewGameForm("--seed", "1");
+            Tap(p, languageJajNeMa.strIrdIde[L]);
+            p.Execute("type ACME");
+            Tap(p, languageJajNeMa.szinNevek[L][1]);
+            Tap(p, "2");
+            Tap(p, languageJajNeMa.strNehez[L]);
+            Tap(p, languageJajNeMa.strMainMenuUdvozloKepernyoDone[L]);
+            Assert.Equal("mainLoading", Engine.CurrentScene);
+            Assert.Equal(0, mainLoading.spock);
+
+            // the loading screen, then the game scene's Start and Startutan stages (about 700 frames, some 10 seconds)
+            p.Execute("frames 700");
+            Assert.Equal("sihuhuci", Engine.CurrentScene);
+            Assert.Equal("", err.ToString());
+            var towns = NewBehaviourScript.varosokTombje.Where(t => t != null).ToArray();
+            var factories = NewBehaviourScript.gyarakTombje.Where(f => f != null).ToArray();
+            Assert.NotEmpty(towns);
+            Assert.NotEmpty(factories);
+            Assert.All(towns, t => Assert.True(t.tname != "" && t.pos.x > 0 && t.pos.x < NewBehaviourScript.mapsize && t.pos.y > 0 && t.pos.y < NewBehaviourScript.mapsize));
+            Assert.All(factories, f => Assert.True(f.fname != "" && f.pos.x > 0 && f.pos.x < NewBehaviourScript.mapsize && f.pos.z > 0 && f.pos.z < NewBehaviourScript.mapsize));
+            Assert.Equal((2, 2, 1), (mainMenuScript.ellenfelekSzama, mainMenuScript.ellenfelekNehezsegiSzintje, NewBehaviourScript.jatekosSzine));
+
+            // hard: 600,000 less 200,000 a level
+            Assert.Equal(200000f, NewBehaviourScript.jatekosPenze);
+            Assert.Contains(Engine.Drawn, d => d.kind == "GUIText" && d.text == "200,000");
+            Assert.Equal(7, Engine.Drawn.Count(d => d.kind == "GUITexture" && d.rect.width == 62 && d.rect.height == 62 && d.rect.y > Screen.height / 2));
+            Assert.Contains(Engine.Drawn, d => d.kind == "GUIText" && towns.Any(t => d.text.StartsWith(t.tname + " (")));
+        });
+    }
+
+    [Fact]
+    public void EmptyCompanyNameShowsTheErrorAndStartsNothing()
+    {
+        Fresh(() =>
+        {
+            var p = NewGameForm();
+            Tap(p, languageJajNeMa.strMainMenuUdvozloKepernyoDone[L]);
+            p.Execute("frames 20");
+            Assert.Contains(Engine.Drawn, d => d.kind == "Label" && d.text == languageJajNeMa.strMenuHibaUzenetFelirat[0][L]);
+            Assert.Equal("mainMenu", Engine.CurrentScene);
+            Assert.Equal(1, mainLoading.spock);
+        });
+    }
+}
