@@ -1,4 +1,4 @@
-// The host's command loop: options, first scene, and one command a line (frames, tap, drag, key, type, screen, quit).
+// The host's command loop: options, first scene, and one command a line (frames, tap, drag, pinch, key, type, screen, quit).
 using System;
 using System.Globalization;
 using System.IO;
@@ -77,6 +77,15 @@ namespace GamePlayer
                     Input.SetPointer(true, F(1), F(2)); Engine.Frame();
                     for (int i = 1; i <= n; i++) { Input.SetPointer(true, F(1) + (F(3) - F(1)) * i / n, F(2) + (F(4) - F(2)) * i / n); Engine.Frame(); }
                     Input.SetPointer(false, F(3), F(4)); Engine.Frame();
+                    break;
+                case "pinch":
+                    int m = int.Parse(a[5]);
+                    for (int i = 0; i <= m; i++)
+                    {
+                        float d = (F(3) + (F(4) - F(3)) * i / m) / 2;
+                        Input.SetPointer(true, F(1) - d, F(2)); Input.SetSecondFinger(true, F(1) + d, F(2)); Engine.Frame();
+                    }
+                    Input.SetSecondFinger(false, F(1), F(2)); Input.SetPointer(false, F(1), F(2)); Engine.Frame();
                     break;
                 case "key":
                     Input.PressKey(a[1]); Engine.Frame();

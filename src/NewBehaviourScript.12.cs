@@ -13,7 +13,7 @@ public partial class NewBehaviourScript : UnityEngine.MonoBehaviour {
         if (ujAllomasSorszama() > -1) {
             bool epitesJo = true;
             if (ujAllomasSorszama() > -1) {
-                int epuletTipus = 84 + (kivalaszottAlmenupont - 2);
+                int epuletTipus = 84 + (mitisepitunk - 2);
                 bool masEpiti = tulajdonjog > 1;
                 // Owner 1 validates into the shared field egeszEpitesJo and other owners into the
                 // local epitesJo; only the call's return value decides here.

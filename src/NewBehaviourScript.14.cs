@@ -319,7 +319,7 @@ int epitesiHossz;
 if(mainMenuScript.deviceType==2||mainMenuScript.deviceType==3) {
 epitesiHossz=(int)Mathf.Min(RAKODOADD,(int)(Mathf.Abs(lastmoiusepos.y-origimoiusepos.y)/(1000.0f/20.0f)));
 }else if(mainMenuScript.deviceType==7) {
-epitesiHossz=(int)Mathf.Abs(lastmoiusepos.y-origimoiusepos.y)/(700/20);
+epitesiHossz=(int)Mathf.Min(RAKODOADD,(int)Mathf.Abs(lastmoiusepos.y-origimoiusepos.y)/(700/20));
 }else{
 epitesiHossz=(int)Mathf.Min(RAKODOADD,(int)(Mathf.Abs(mainMenuScript.transformBACK2015Height(lastmoiusepos.y-origimoiusepos.y))/(800/20)));
 }
@@ -332,7 +332,7 @@ GenerateLevel.epitesElottArKiiras((int)lastmoiusepos.x*GUIszorzo,(int)lastmoiuse
 epiteskorFaDbSzam=haIdeEpitunkHanyFatRombolunkLe(mitValasztottAJatekos,x,y,w,h,epitesKezdeteTOuch,lastmoiusepos,tipus,kivalaszottAlmenupont,mitEpitunk);
 GenerateLevel.epitesElottArKiiras((int)lastmoiusepos.x*GUIszorzo,(int)lastmoiusepos.y*GUIszorzo,mitValasztottAJatekos,1-ennyiDarabotNemKellLevonniMertTokugyanolyanSintAkartunkEpiteni,epiteskorFaDbSzam,-1);
 }
-}else if(mitValasztottAJatekos!=5||mitValasztottAJatekos!=VASUTIALAGUTEPITES) {
+}else if(mitValasztottAJatekos!=5&&mitValasztottAJatekos!=VASUTIALAGUTEPITES) {
 epiteskorFaDbSzam=haIdeEpitunkHanyFatRombolunkLe(mitValasztottAJatekos,x,y,w,h,epitesKezdeteTOuch,lastmoiusepos,tipus,kivalaszottAlmenupont,mitEpitunk);
 GenerateLevel.epitesElottArKiiras((int)lastmoiusepos.x*GUIszorzo,(int)lastmoiusepos.y*GUIszorzo,mitValasztottAJatekos,(int)Mathf.Abs(w*h),epiteskorFaDbSzam,-1);
 }

@@ -758,9 +758,9 @@ public partial class NewBehaviourScript : MonoBehaviour {
         }
         else if (vanDuplaTap) {
             if (jobboldaltscrollozza) {
-                // A tap picks a row of the list, a drag lets it run on.
+                // A tap picks a row of the list, a drag lets it run on (an empty list, still null, stays).
                 if (dthElmozdulas > 20f) {
-                    jobbOldalLokes = 2;
+                    jobbOldalLokes = (kedvenceketJelenitunkMegMost ? jobboldaliKedvencElemek : jobboldaliElemek) != null ? 2 : 0;
                 }
                 else {
                     rakattintottEgyIkonraJobboldalt(lastmoiusepos);
@@ -871,6 +871,13 @@ public partial class NewBehaviourScript : MonoBehaviour {
                     jobboldaliElem.uj(new int[] { HELIKOPTERADD, 3, REPTERADD, 1 }[depok[allomas].type], allomas);
                     depoOn(depok[allomas]);
                 }
+                // A factory opens its panel; in the tutorial only once a step allows it, and that lets the step go on.
+                // Its list kind is one of the 13 the right-hand list draws as a factory (NewBehaviourScript.25), by land type 0 to 12.
+                else if (e > 89999999 && e < 100000000 && (!tutorialbanVagyunk || tutorialRanyomhatAGyarra)) {
+                    jobboldaliElem.uj(new int[] { 4, 7, 8, 9, VASUTALLOMASEPITES, SINEPITES, VASUTIALAGUTEPITES, VASUTIJELZOEPITES, BUSZMEGALLOADD, VASUTALLOMASADD, KIKOTOEPITES, BOJAEPITES, 30 }[gyarakTombje[e / 100000 % 100].type], e / 100000 % 100);
+                    GenerateLevel.gyarInfokMegjelenitese(e / 100000 % 100, true);
+                    tutorialLephet = tutorialbanVagyunk;
+                }
                 hibauzenetKiiras();
             }
             touchnoiw = false;
@@ -913,9 +920,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
         //AVAROS FEJLODESLEGINT
         for (int i = 0; i < varosokTombje.Length; i++) {
             if (varosokTombje[i] != null) {
-                // Because || short-circuits, once one town returns true the remaining towns are
-                // not called in this pass.
-                kellMeshingelni = kellMeshingelni || VelroVex.Town.terjeszkedes(varosokTombje[i], epuletek, sinek, heig, kieEzASzarItt);
+                // Every town takes its step; the flag only remembers that one of them changed.
+                kellMeshingelni = VelroVex.Town.terjeszkedes(varosokTombje[i], epuletek, sinek, heig, kieEzASzarItt) || kellMeshingelni;
             }
         }
         // The mesh is rebuilt at most once per call, however many towns changed.

@@ -44,7 +44,7 @@ public partial class NewBehaviourScript : MonoBehaviour
       // false and the whole bridge unbuilt. The first tile is probed as 200002, the end as 200000
       // and the rest as 200030.
       for (int i = 0; i < hossz; i++)
-        lehetIdeIlyetEpiteni(false, ref vanLehetseges, 2, xxE, yyE, yyE, yyV + i, (i == 0) ? 200002 : ((i != Mathf.Min(RAKODOADD, Math.Abs(yyE - yyV) - 1)) ? 200030 : 200000), mitValasztott, (tulajdonjog > 1), Mathf.Min(RAKODOADD, Math.Abs(yyE - yyV)));
+        lehetIdeIlyetEpiteni(false, ref vanLehetseges, 2, xxE, yyE, xxE, yyE + i, (i == 0) ? 200002 : ((i != Mathf.Min(RAKODOADD, Math.Abs(yyE - yyV) - 1)) ? 200030 : 200000), mitValasztott, (tulajdonjog > 1), Mathf.Min(RAKODOADD, Math.Abs(yyE - yyV)));
       // A distance of 0 or 1 leaves no room for two ends, so it is rejected even when every probe
       // passed.
       if (Math.Abs(yyV - yyE) <= 1) vanLehetseges = false;
@@ -103,7 +103,7 @@ public partial class NewBehaviourScript : MonoBehaviour
         xxE = tempNagyit;
       }
       for (int j = 0; j < hossz; j++)//lehetSePakolni itt nem kell !
-        lehetIdeIlyetEpiteni(false, ref vanLehetseges, 2, xxE, yyE, yyE + j, yyV, (j == 0) ? 200001 : ((j != Mathf.Min(RAKODOADD, Math.Abs(xxE - xxV) - 1)) ? 200030 : 200003), mitValasztott, (tulajdonjog > 1), Mathf.Min(RAKODOADD, Math.Abs(xxE - xxV)));
+        lehetIdeIlyetEpiteni(false, ref vanLehetseges, 2, xxE, yyE, xxE + j, yyE, (j == 0) ? 200001 : ((j != Mathf.Min(RAKODOADD, Math.Abs(xxE - xxV) - 1)) ? 200030 : 200003), mitValasztott, (tulajdonjog > 1), Mathf.Min(RAKODOADD, Math.Abs(xxE - xxV)));
       if (Math.Abs(xxV - xxE) <= 1) vanLehetseges = false;
       if (vanLehetseges)
       {

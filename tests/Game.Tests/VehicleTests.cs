@@ -1,0 +1,172 @@
+using UnityEngine;
+using VelroVex;
+using Xunit;
+using NB = NewBehaviourScript;
+
+/// <summary>Vehicles (issue 4) on a flat 48×48 map, driven tick by tick as NewBehaviourScript2.FixedUpdate drives them.</summary>
+public class VehicleTests : System.IDisposable
+{
+    public void Dispose() => TestWorld.Vege();
+
+    static Factory Gyar(int idx, int tipus, int x, int y)
+    {
+        NB.epuletek[x][y] = 90000000 + idx * 100000 + tipus * 1000;
+        return NB.gyarakTombje[idx] = Factory.create(new Vector3(x, 0, y), tipus, 8, idx);
+    }
+
+    // a station of kind t whose tiles run along +x from (x, y): epuletek gets kod + 10 * tile, talajok the slot (negative on water)
+    static Station Allomas(int t, int kod, int hossz, int x, int y, int elojel = 1)
+    {
+        int s = NB.ujAllomasSorszama();
+        for (int i = 0; i < hossz; i++) { NB.epuletek[x + i][y] = kod + 10 * i; NB.talajok[x + i][y] = (short)(elojel * (s + 1)); }
+        var st = NB.allomaspok[s] = Station.create(new Vector3(x, 0, y), t);
+        st.hanyadikVagyokAStationTombben = s;
+        return st;
+    }
+
+    static void Viz(int x0, int y0, int x1, int y1)
+    {
+        for (int x = x0; x < x1; x++) for (int y = y0; y < y1; y++) NB.talajok[x][y] = -1;
+    }
+
+    static Hajo HajoDepobol(int hanyadik)
+    {
+        var h = NB.hajokTombje[hanyadik] = Hajo.create(3, NB.depok[0].position, true, null);
+        h.hanyadikVagyokATombben = hanyadik;
+        return h;
+    }
+
+    // open water x 6..40, y 6..14; an oil well west of it, a refinery east; docks at both ends; a ship depot in the middle
+    static (Station kut, Station finomito) Kikotok()
+    {
+        TestWorld.Empty(48);
+        Viz(6, 6, 40, 14);
+        Gyar(0, 1, 4, 9);
+        Gyar(1, 6, 41, 9);
+        var s1 = Allomas(3, 30000, 3, 6, 9, -1);
+        var s2 = Allomas(3, 30000, 3, 37, 9, -1);
+        NB.epuletek[20][12] = 70000; NB.epuletek[21][12] = 70010;
+        NB.talajok[20][12] = NB.talajok[21][12] = -1;
+        NB.kieEzASzarItt[20][12] = NB.kieEzASzarItt[21][12] = 1;
+        NB.depok[0] = Depo.create(new Vector3(20, 0, 12), 2, 1, 0);
+        return (s1, s2);
+    }
+
+    [Fact]
+    public void TruckCarriesCoalFromMineToPowerPlantAndEarns()
+    {
+        TestWorld.Empty(48);
+        Gyar(0, 2, 10, 9);
+        Gyar(1, 5, 30, 9);
+        for (int x = 6; x <= 34; x++) NB.sinek[x][12] = 1100000;
+        var a = Allomas(2, 90080, 1, 10, 12);
+        var b = Allomas(2, 90080, 1, 30, 12);
+        var t = NB.buszokTombje[0] = Bus.create(33, new Vector3(20, 0, 12), true, null);
+        t.hanyadikVagyokATombben = 0;
+        t.addStationToList(0, a); t.addStationToList(1, b);
+        t.play();
+        // the first trip finds the mine without a rating yet, so nothing waits; the second one loads
+        for (int tick = 0; tick < 9000 && NB.evesKivonatoltAdatok[0][7] == 0; tick++)
+        {
+            t.updateBus0(); t.updateBus(true);
+            if (tick % 20 == 0) TestWorld.Day();
+        }
+        Assert.Equal(25, b.aktualisHonapbanOsszesenKaptam[8] + b.elozoHonapbanOsszesenKaptam[8]);
+        Assert.True(NB.evesKivonatoltAdatok[0][7] > 0);
+    }
+
+    [Fact]
+    public void MineFillsItsServedStationOverAMonthAndGrowsWithAGoodRating()
+    {
+        TestWorld.Empty(48);
+        var banya = Gyar(0, 2, 10, 9);
+        var s = Allomas(2, 90080, 1, 10, 12);
+        // a vehicle has loaded here once: the station's rating starts at 50
+        s.haviMinimumAllitgato();
+        float havi = banya.termeles[8];
+        for (int nap = 0; nap < 30; nap++) TestWorld.Day();
+        Assert.InRange(s.nalamVan[8], havi * 0.45f, havi * 0.6f);
+        // the month closed after a pick-up that left nothing waiting: the rating rose by 10, and at 60 the mine makes 10% more
+        Assert.Equal(60, banya.ep[0][8]);
+        Assert.Equal(havi * 1.1f, banya.termeles[8], 3);
+    }
+
+    [Fact]
+    public void ShipCarriesOilFromWellToRefineryAndEarns()
+    {
+        var (kut, finomito) = Kikotok();
+        var h = HajoDepobol(0);
+        h.addStationToList(0, kut); h.addStationToList(1, finomito);
+        h.play();
+        for (int tick = 0; tick < 10000 && NB.evesKivonatoltAdatok[0][9] == 0; tick++)
+        {
+            h.updateHajo(true);
+            if (tick % 20 == 0) TestWorld.Day();
+        }
+        Assert.True(finomito.aktualisHonapbanOsszesenKaptam[10] + finomito.elozoHonapbanOsszesenKaptam[10] > 200);
+        Assert.True(NB.evesKivonatoltAdatok[0][9] > 0);
+    }
+
+    [Fact]
+    public void ShipWithNoWaterWayToItsStopStaysPaused()
+    {
+        Kikotok();
+        Viz(2, 2, 5, 3);
+        var to = Allomas(3, 30000, 3, 2, 2, -1);
+        var h = HajoDepobol(0);
+        h.addStationToList(0, to);
+        Assert.True(h.play());
+        Assert.Equal(-1, h.hanyadikMegallo);
+        Assert.Contains(GenerateLevel.tombEddigiHirek.ToArray(), o => ((string)o).StartsWith("8,"));
+    }
+
+    [Fact]
+    public void TrainFindsItsRouteToTheNextStation()
+    {
+        TestWorld.Empty(48);
+        for (int x = 4; x <= 42; x++) NB.sinek[x][10] = 100000;
+        var a = Allomas(0, 10001, 3, 6, 10);
+        var b = Allomas(0, 10001, 3, 36, 10);
+        int[] kocsik = new int[18];
+        System.Array.Fill(kocsik, -1);
+        kocsik[0] = 0; kocsik[1] = kocsik[2] = 17;
+        var v = NB.vonatok[0] = vonat.create(kocsik, new Vector3(8, 0, 10), true, null);
+        v.hanyadikVagyokATombben = 0;
+        v.vonatTombertekekBeallitasa(new Vector3(8, 0, 10));
+        v.addStationToList(0, a); v.addStationToList(1, b);
+        Assert.False(v.play());
+        // at the first stop already: the search (run every other tick, as FixedUpdate runs it) turns to the second one
+        for (int tick = 0; tick < 1000 && (v.aktualisCel != 1 || v.utvonalAKovetkezoAllomasigMIJONUTANA != 0); tick++)
+        {
+            if (tick % 2 == 0) vonat.utvonalAKovetkezoAllomasigUJ();
+            v.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
+        }
+        Vector3 cel = v.aktualisUt[v.aktualisUt.Length - 1];
+        Assert.Equal(b.hanyadikVagyokAStationTombben + 1, NB.talajok[(int)cel.x][(int)cel.z]);
+        Assert.Equal(-1, vonat.utvonalAKovetkezoAllomasigMELYIKVONAT);
+    }
+
+    [Fact]
+    public void DeletedTrainTakesAllItsCarsAlong()
+    {
+        TestWorld.Empty(48);
+        int[] kocsik = new int[18];
+        System.Array.Fill(kocsik, 17);
+        kocsik[0] = 0;
+        var v = vonat.create(kocsik, new Vector3(8, 0, 10), true, null);
+        v.deleteVonat();
+        Engine.Frame();
+        Assert.All(v.kocsiObjektumok, k => Assert.True(k == null));
+    }
+
+    [Fact]
+    public void DeletingAStopFromAFullScheduleClearsTheLastSlot()
+    {
+        TestWorld.Empty(48);
+        var t = Bus.create(33, new Vector3(20, 0, 12), true, null);
+        for (int i = 0; i < 32; i++) t.addStationToList(i, Station.create(new Vector3(i, 0, 1), 2));
+        t.deleteStation(0);
+        Assert.Null(t.getStationFromList(31));
+        Assert.Equal(31, t.stationCount);
+    }
+}
