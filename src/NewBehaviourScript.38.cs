@@ -796,6 +796,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
                                 }
                                 osszesJelzoUjraSzamolas();
                                 hangotIde(5);
+                                // As the other builders do: a build the tutorial asked for lets it go on.
+                                if (tutorialbanVagyunk) tutorialLephet = true;
                             }
                         }
                         break;
@@ -837,6 +839,9 @@ public partial class NewBehaviourScript : MonoBehaviour {
                         break;
                     case REPTEREPITES:
                         repterepitesfv(1, k, ex, ey);
+                        break;
+                    case 6:
+                        talajRombolas(sx, sy, w, h);
                         break;
                 }
                 kovFforceDraw = true;
@@ -896,6 +901,76 @@ public partial class NewBehaviourScript : MonoBehaviour {
             ujZoom();
         }
         elozoTouchSzam = Input.touchCount;
+    }
+
+    /// <summary>
+    /// Demolition on release: the tiles talajKijeloles priced (x..x+h-1, y..y+w-1), at the price it
+    /// showed (utolsoTorlesAra). What talajTorlesKoltsegSzamitasa refuses, a station on a route
+    /// (GenerateLevel.allomasTorolhetoeZoliFeleCuccMiatt) or too little money stops it all with its
+    /// error. Cleared tiles blow up (bummElemek) and grow back from 10 (toroltElemek).
+    /// </summary>
+    void talajRombolas(int x, int y, int w, int h)
+    {
+        for (int i = 0; i < h; i++) {
+            for (int j = 0; j < w; j++) {
+                int e = epuletek[x + i][y + j], ar = GenerateLevel.talajTorlesKoltsegSzamitasa(x + i, y + j);
+                if (ar == -999999999) {
+                    hibaKod = e >= 90000000 ? 17 : (e >= 3000000 && e < 4000000 || kieEzASzarItt[x + i][y + j] == 2 ? 16 : 15);
+                    return;
+                }
+                if (ar != 0 && (e > 9999 && e < 50000 || e > 89999 && e < 100000 || e > 399999999 && e < 500000000) && allomaspok[shortAbs(talajok[x + i][y + j]) - 1] != null
+                    && !GenerateLevel.allomasTorolhetoeZoliFeleCuccMiatt(shortAbs(talajok[x + i][y + j]) - 1)) {
+                    hibaKod = 51;
+                    return;
+                }
+            }
+        }
+        if (GenerateLevel.utolsoTorlesAra <= 0) {
+            return;
+        }
+        if (GenerateLevel.utolsoTorlesAra >= jatekosPenze) {
+            hibaKod = 11;
+            return;
+        }
+        vasarolIlyet(1, 6, GenerateLevel.utolsoTorlesAra / mennyiAzAra(6, 1), x, y);
+        for (int i = 0; i < h; i++) {
+            for (int j = 0; j < w; j++) {
+                int xx = x + i, yy = y + j, e = epuletek[xx][yy];
+                if (e == 0 && sinek[xx][yy] == 0) {
+                    continue;
+                }
+                int idx = shortAbs(talajok[xx][yy]) - 1;
+                VelroVex.Station s = (e > 9999 && e < 50000 || e > 89999 && e < 100000 || e > 399999999 && e < 500000000) && idx > -1 ? allomaspok[idx] : null;
+                if (s != null) {
+                    // The towns that took the station in (VelroVex.Station) let it go.
+                    foreach (Vector2 f in s.myFactories) {
+                        if (epuletek[(int)f.x][(int)f.y] / 1000000 == 3 && varosokTombje[epuletek[(int)f.x][(int)f.y] / 10 % 1000] != null) {
+                            varosokTombje[epuletek[(int)f.x][(int)f.y] / 10 % 1000].deleteStation(s);
+                        }
+                    }
+                    jobbOldaliIkonTorles(idx, s.type < 6 ? new int[] { RAKODOADD, 2, VASUTIHIDEPITES, 6, 0, 28 }[s.type] : 0);
+                    allomaspok[idx] = null;
+                }
+                else if (e > 49999 && e < 80000 && idx > -1 && depok[idx] != null) {
+                    jobbOldaliIkonTorles(idx, new int[] { HELIKOPTERADD, 3, REPTERADD, 1 }[depok[idx].type]);
+                    depok[idx] = null;
+                }
+                epuletek[xx][yy] = 0;
+                sinek[xx][yy] = 0;
+                talajok[xx][yy] = 10;
+                kieEzASzarItt[xx][yy] = 0;
+                eztACsucsotNemValtoztathatjuk[xx][yy] = false;
+                GameObject bumm = new GameObject("bumm");
+                bumm.AddComponent<GUITexture>();
+                GenerateLevel.bummElemek.Add(bumm);
+                GenerateLevel.bummSzamlalo.Add(0);
+                GenerateLevel.bummXY.Add(new Vector2(xx, yy));
+                GenerateLevel.toroltElemek.Add(new Vector2(xx, yy));
+                minimapotFrissit(xx, yy);
+            }
+        }
+        osszesJelzoUjraSzamolas();
+        hangotIde(5);
     }
 
     /// <summary>

@@ -9,31 +9,8 @@ using Xunit;
 /// <summary>The map view of a new game from the start (one game for the class: its world takes ~700 frames): building through the
 /// bottom bar and drags on the map (NewBehaviourScript.38 touchKezeles), the error box, the panels, the right-hand list and the scroll.
 /// Each test lays out the ground it builds on near the middle of the view.</summary>
-public class BuildTests : IClassFixture<BuildTests.NewGame>
+public class BuildTests : IClassFixture<NewGame>
 {
-    public class NewGame : IDisposable
-    {
-        public readonly Player P;
-        readonly string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "build-" + Guid.NewGuid().ToString("N"));
-
-        public NewGame()
-        {
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-            mainLoading.spock = 1;
-            mainMenuScript.compNameBeiroka = "";
-            mainMenuScript.ellenfelekSzama = mainMenuScript.ellenfelekNehezsegiSzintje = 0;
-            P = Player.Start(new[] { "--seed", "1" }, TextWriter.Null);
-            foreach (var l in new[] { "frames 12", "tap 480 135", "tap 700 112", "type ACME", "tap 830 565", "frames 700" }) P.Execute(l);
-        }
-
-        public void Dispose()
-        {
-            mainMenuScript.compNameBeiroka = "";
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-    }
-
     readonly Player p;
     public BuildTests(NewGame game) { p = game.P; }
 
@@ -124,6 +101,29 @@ public class BuildTests : IClassFixture<BuildTests.NewGame>
         Assert.Equal(m - ar, Money);
         Assert.Equal(stops + 1, NewBehaviourScript.allomaspok.Count(s => s != null));
         Assert.Equal(1, NewBehaviourScript.allomaspok[NewBehaviourScript.talajok[stop.x][stop.y] - 1].type);
+    }
+
+    [Fact]
+    public void DemolishingOwnRoadCostsThePreviewAndATownHouseIsRefused()
+    {
+        var a = Middle(0, 2); var b = Middle(2, 2); var haz = Middle(-2, 2);
+        Ground(haz, b);
+        Money = 500000;
+        Tool(4, 0, 0);
+        Build(a, b);
+        Tool(4, 6, 6);
+        float m = Money;
+        int ar = Build(a, Middle(1, 2));
+        Assert.Equal((2 * NewBehaviourScript.mennyiAzAra(6, 1), m - ar), (ar, Money));
+        Assert.Equal((0, 0, 1100000), (NewBehaviourScript.sinek[a.x][a.y], NewBehaviourScript.sinek[a.x + 1][a.y], NewBehaviourScript.sinek[b.x][b.y]));
+        Assert.Contains(new Vector2(a.x, a.y), GenerateLevel.toroltElemek.Cast<Vector2>());
+
+        int v = Array.FindIndex(NewBehaviourScript.varosokTombje, t => t != null);
+        NewBehaviourScript.epuletek[haz.x][haz.y] = 3000000 + v * 10;
+        NewBehaviourScript.kieEzASzarItt[haz.x][haz.y] = 2;
+        m = Money;
+        Build(haz, haz);
+        Assert.Equal((m, Hiba(16), 3000000 + v * 10), (Money, ErrorBox, NewBehaviourScript.epuletek[haz.x][haz.y]));
     }
 
     [Fact]

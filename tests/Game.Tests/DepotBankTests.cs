@@ -8,33 +8,8 @@ using Xunit;
 
 /// <summary>The depot screen and the bank in a new game from the start (one game for the class: its world takes ~700 frames).
 /// The depot lays out on a 640-high canvas, 1.2 screen pixels a unit at 1024×768: vehicle rows from y 77 down, 74 apart.</summary>
-public class DepotBankTests : IClassFixture<DepotBankTests.NewGame>
+public class DepotBankTests : IClassFixture<NewGame>
 {
-    public class NewGame : IDisposable
-    {
-        public readonly Player P;
-        public readonly StringWriter Err = new StringWriter();
-        readonly string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "depotbank-" + Guid.NewGuid().ToString("N"));
-
-        public NewGame()
-        {
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-            mainLoading.spock = 1;
-            mainMenuScript.compNameBeiroka = "";
-            P = Player.Start(new string[0], TextWriter.Null);
-            foreach (var l in new[] { "frames 12", "tap 480 135", "tap 700 112", "type ACME", "tap 830 565", "frames 700" }) P.Execute(l);
-            Engine.ErrorOut = Err;
-        }
-
-        public void Dispose()
-        {
-            Engine.ErrorOut = null;
-            mainMenuScript.compNameBeiroka = "";
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-    }
-
     readonly NewGame g;
     readonly Player p;
     public DepotBankTests(NewGame game) { g = game; p = game.P; }

@@ -96,4 +96,39 @@ public class GameSceneTests
             Assert.Equal(1, mainLoading.spock);
         });
     }
+
+    [Fact]
+    public void ChosenLanguageChangesTheMenuAndSurvivesARestart()
+    {
+        Fresh(() =>
+        {
+            var p = Player.Start(new string[0], TextWriter.Null);
+            p.Execute("frames 12");
+            Tap(p, languageJajNeMa.strMenu[3][L]);
+            Tap(p, "English");
+            Assert.Equal((1, 1), (PlayerPrefs.GetInt("lang"), NewBehaviourScript.nyelvSet));
+            p = Player.Start(new string[0], TextWriter.Null);
+            p.Execute("frames 12");
+            Assert.Contains(Engine.Drawn, d => d.kind == "Label" && d.text == languageJajNeMa.strMenu[0][1]);
+        });
+    }
+
+    [Fact]
+    public void LayoutMappersKeepRectsAtTheirAnchorAndMapBack()
+    {
+        Fresh(() => Player.Start(new[] { "--screen", "2048x1024" }, TextWriter.Null).Execute("frames 12"));
+        Assert.Equal(0, mainMenuScript.deviceType);
+        var r = new Rect(10, 20, 100, 50);
+        // 1024x768 scales by 4/3 to 1365x1024; the spare 683 px lie beside the canvas
+        var upperRight = mainMenuScript.transform2015Rect(r, mainMenuScript.Anchor.upperright);
+        Assert.Equal(2048 - 1024 * 4 / 3f + 10 * 4 / 3f, upperRight.x, 3);
+        Assert.Equal(20 * 4 / 3f, upperRight.y, 3);
+        Assert.Equal(100 * 4 / 3f, upperRight.width, 3);
+        Assert.Equal((2048 - 1024 * 4 / 3f) / 2 + 10 * 4 / 3f, mainMenuScript.transform2015Rect(r, mainMenuScript.Anchor.middle).x, 3);
+        foreach (mainMenuScript.Anchor a in Enum.GetValues(typeof(mainMenuScript.Anchor)))
+        {
+            var back = mainMenuScript.transformBACK2015Rect(mainMenuScript.transform2015Rect(r, a), a);
+            Assert.Equal((r.x, r.y, r.width, r.height), (MathF.Round(back.x, 3), MathF.Round(back.y, 3), MathF.Round(back.width, 3), MathF.Round(back.height, 3)));
+        }
+    }
 }

@@ -8,34 +8,8 @@ using Xunit;
 
 /// <summary>The info screen in a new game from the start (one game for the class: its world takes ~700 frames).
 /// The screen lays out on a 640-high canvas, 1.2 screen pixels a unit at 1024×768; the tab bar runs along the bottom.</summary>
-public class InfoScreenTests : IClassFixture<InfoScreenTests.NewGame>
+public class InfoScreenTests : IClassFixture<NewGame>
 {
-    public class NewGame : IDisposable
-    {
-        public readonly Player P;
-        public readonly StringWriter Err = new StringWriter();
-        readonly string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "infoscreen-" + Guid.NewGuid().ToString("N"));
-
-        public NewGame()
-        {
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-            mainLoading.spock = 1;
-            mainMenuScript.compNameBeiroka = "";
-            P = Player.Start(new string[0], TextWriter.Null);
-            foreach (var l in new[] { "frames 12", "tap 480 135", "tap 700 112", "type ACME", "tap 830 565", "frames 700" }) P.Execute(l);
-            Engine.ErrorOut = Err;
-        }
-
-        public void Dispose()
-        {
-            Engine.ErrorOut = null;
-            Application.UrlOut = null;
-            mainMenuScript.compNameBeiroka = "";
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-    }
-
     readonly NewGame g;
     readonly Player p;
     public InfoScreenTests(NewGame game) { g = game; p = game.P; }

@@ -1,0 +1,33 @@
+using System;
+using System.IO;
+using GamePlayer;
+using UnityEngine;
+
+/// <summary>One new game from the start for a test class (its world takes ~700 frames): a fresh data folder, the menu's
+/// new-game form with a company name and no rivals, seed 1; what the engine prints as errors is kept in Err.</summary>
+public class NewGame : IDisposable
+{
+    public readonly Player P;
+    public readonly StringWriter Err = new StringWriter();
+    readonly string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "newgame-" + Guid.NewGuid().ToString("N"));
+
+    public NewGame()
+    {
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
+        mainLoading.spock = 1;
+        mainMenuScript.compNameBeiroka = "";
+        mainMenuScript.ellenfelekSzama = mainMenuScript.ellenfelekNehezsegiSzintje = 0;
+        P = Player.Start(new[] { "--seed", "1" }, TextWriter.Null);
+        foreach (var l in new[] { "frames 12", "tap 480 135", "tap 700 112", "type ACME", "tap 830 565", "frames 700" }) P.Execute(l);
+        Engine.ErrorOut = Err;
+    }
+
+    public void Dispose()
+    {
+        Engine.ErrorOut = null;
+        Application.UrlOut = null;
+        mainMenuScript.compNameBeiroka = "";
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
+        if (Directory.Exists(dir)) Directory.Delete(dir, true);
+    }
+}
