@@ -11,13 +11,11 @@
 using System.Collections.Generic;
 using UnityEngine;
 using VelroVex;
-using UnityEngine.UI;
 using System.IO;
 using System;
 using System.Text;
 using System.IO.Compression;
 using System.Runtime.Serialization.Formatters.Binary;
-using UnityEngine.SceneManagement;
 using static VelroVex.Hajo;
 using static VelroVex.vonat;
 

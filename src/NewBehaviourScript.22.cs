@@ -3,8 +3,6 @@
  * generation runs mentes2 repeatedly until that counter reaches zero.
  */
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.EventSystems;
 
 public partial class NewBehaviourScript : MonoBehaviour
 {
