@@ -4,8 +4,8 @@ using System.Reflection;
 using UnityEngine;
 
 /// <summary>
-/// The game state the tests start from, made by the game's own start stages (NewBehaviourScript.35, .36)
-/// on a game object given what the scene would give it.
+/// The game state the tests start from: the game scene the start registers, laid out by the game's own
+/// start stages (NewBehaviourScript.35, .36) run one by one.
 /// </summary>
 static class TestWorld
 {
@@ -21,22 +21,20 @@ static class TestWorld
         UnityEngine.Random.InitState(seed);
         if (eredetiMeret == 0) eredetiMeret = NewBehaviourScript.mapsize;
         NewBehaviourScript.mapsize = n;
-        NewBehaviourScript.tutorialbanVagyunk = false;
-        // the game object (its mesh tables are sized by mapsize) with what the scene sets on it
-        Game = GamePlayer.Scenes.CameraObject("Main Camera").AddComponent<NewBehaviourScript>();
-        GamePlayer.Scenes.Fill(Game);
+        // a new game without rivals, as the main menu starts one
+        NewBehaviourScript.tutorialbanVagyunk = NewBehaviourScript.tutorialhozGeneralunkMindent = NewBehaviourScript.mostBetotleniKell = false;
+        mainMenuScript.ellenfelekSzama = 0;
+        VelroVex.Factory.kezdetiGyarakSzama = 0;
+        // the game scene as the start registers it (the game object's mesh tables are sized by mapsize)
+        GamePlayer.Scenes.RegisterAll();
+        Engine.LoadScene("sihuhuci");
+        Game = GameObject.Find("Main Camera").GetComponent<NewBehaviourScript>();
         Game.enabled = false;   // the tests drive the game themselves, not through the frame loop
-        for (int i = 0; i < Game.talaj.Length; i++) Game.talaj[i] = GamePlayer.Scenes.Thing("talaj" + i);
-        for (int i = 0; i < Game.hangok.Length; i++) Game.hangok[i] = new GameObject("hang" + i).AddComponent<AudioSource>();
-        for (int i = 0; i < Game.trainWindow.Length; i++) Game.trainWindow[i] = new Texture2D(4, 4) { name = "trainWindow" + i };
-        for (int i = 0; i < Game.textPrefab.Length; i++) Game.textPrefab[i] = new Font("text" + i);
-        Game.mapTexture = Minimap = new Texture2D(n, n); Game.mapTexture2 = Minimap2 = new Texture2D(n, n);
-        NewBehaviourScript.busPrefabe = Prefab("bus", "Smoke", "truck01", "truck01_color", "truck_coal_empty", "truck_coal");
-        NewBehaviourScript.hajoPrefabe = Prefab("ship", "Smoke", "hajo_color");
-        NewBehaviourScript.vonatPrefab = Prefab("train", "Smoke", "Steam", "train_diesel_01", "train_diesel_01_color", "wagon_coal", "wagon_coal_empty", "wagon_coal_full");
+        Minimap = Game.mapTexture; Minimap2 = Game.mapTexture2;
         NewBehaviourScript.enMagam = Game;
         // the start stages that lay out a new world (NewBehaviourScript.39 Update)
         Stage("resetStaticValues");
+        Stage("Startutan1");
         Stage("Startutan2");
         Stage("Startutan10");
         for (int i = 0; i < n / 4; i++) Stage("Startutan3_2");   // the mesh tables, short of the first meshing
@@ -77,11 +75,4 @@ static class TestWorld
     /// <summary>Runs one of the game object's private start stages.</summary>
     public static void Stage(string name) =>
         typeof(NewBehaviourScript).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Game, null);
-
-    static GameObject Prefab(string name, params string[] parts)
-    {
-        var g = Engine.Prefab(name);
-        foreach (var p in parts) { var c = new GameObject(p); c.AddComponent<MeshRenderer>(); c.transform.parent = g.transform; }
-        return g;
-    }
 }

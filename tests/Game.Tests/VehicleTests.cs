@@ -8,9 +8,11 @@ public class VehicleTests : System.IDisposable
 {
     public void Dispose() => TestWorld.Vege();
 
+    // a factory of the world as it started (Startutan72 counts those; while no more are open, none closes)
     static Factory Gyar(int idx, int tipus, int x, int y)
     {
         NB.epuletek[x][y] = 90000000 + idx * 100000 + tipus * 1000;
+        Factory.kezdetiGyarakSzama++;
         return NB.gyarakTombje[idx] = Factory.create(new Vector3(x, 0, y), tipus, 8, idx);
     }
 
@@ -120,29 +122,39 @@ public class VehicleTests : System.IDisposable
         Assert.Contains(GenerateLevel.tombEddigiHirek.ToArray(), o => ((string)o).StartsWith("8,"));
     }
 
-    [Fact]
-    public void TrainFindsItsRouteToTheNextStation()
+    // a diesel engine and two coal wagons standing at (8, y) on a line from station (6, y) to station (36, y)
+    static vonat VonatVonalon(int hanyadik, int y)
     {
-        TestWorld.Empty(48);
-        for (int x = 4; x <= 42; x++) NB.sinek[x][10] = 100000;
-        var a = Allomas(0, 10001, 3, 6, 10);
-        var b = Allomas(0, 10001, 3, 36, 10);
+        for (int x = 4; x <= 42; x++) NB.sinek[x][y] = 100000;
+        var a = Allomas(0, 10001, 3, 6, y);
+        var b = Allomas(0, 10001, 3, 36, y);
         int[] kocsik = new int[18];
         System.Array.Fill(kocsik, -1);
         kocsik[0] = 0; kocsik[1] = kocsik[2] = 17;
-        var v = NB.vonatok[0] = vonat.create(kocsik, new Vector3(8, 0, 10), true, null);
-        v.hanyadikVagyokATombben = 0;
-        v.vonatTombertekekBeallitasa(new Vector3(8, 0, 10));
+        var v = NB.vonatok[hanyadik] = vonat.create(kocsik, new Vector3(8, 0, y), true, null);
+        v.hanyadikVagyokATombben = hanyadik;
+        v.vonatTombertekekBeallitasa(new Vector3(8, 0, y));
         v.addStationToList(0, a); v.addStationToList(1, b);
-        Assert.False(v.play());
-        // at the first stop already: the search (run every other tick, as FixedUpdate runs it) turns to the second one
-        for (int tick = 0; tick < 1000 && (v.aktualisCel != 1 || v.utvonalAKovetkezoAllomasigMIJONUTANA != 0); tick++)
+        return v;
+    }
+
+    [Fact]
+    public void TwoTrainsStartedTogetherBothFindTheirRoutesToTheNextStation()
+    {
+        TestWorld.Empty(48);
+        vonat[] vonatok = { VonatVonalon(0, 10), VonatVonalon(1, 20) };
+        foreach (var v in vonatok) Assert.False(v.play());
+        // one train plans at a time (the search runs every other tick, as FixedUpdate runs it); each is at its first stop already, so its next is the second
+        for (int tick = 0; tick < 2000 && System.Array.Exists(vonatok, v => v.aktualisCel != 1 || v.utvonalAKovetkezoAllomasigMIJONUTANA != 0); tick++)
         {
             if (tick % 2 == 0) vonat.utvonalAKovetkezoAllomasigUJ();
-            v.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
+            foreach (var v in vonatok) v.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
         }
-        Vector3 cel = v.aktualisUt[v.aktualisUt.Length - 1];
-        Assert.Equal(b.hanyadikVagyokAStationTombben + 1, NB.talajok[(int)cel.x][(int)cel.z]);
+        foreach (var v in vonatok)
+        {
+            Vector3 cel = v.aktualisUt[v.aktualisUt.Length - 1];
+            Assert.Equal(v.getStationFromList(1).hanyadikVagyokAStationTombben + 1, NB.talajok[(int)cel.x][(int)cel.z]);
+        }
         Assert.Equal(-1, vonat.utvonalAKovetkezoAllomasigMELYIKVONAT);
     }
 
