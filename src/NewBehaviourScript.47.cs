@@ -411,7 +411,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
           elmenteniNyamvadtXeketKep[kepdb] = mainMenuScript.transform2015X(310f, mainMenuScript.Anchor.lowerright);
         } else {
           prinotorGoVehicleInfoTexturak[kepdb].GetComponent < GUITexture > ().pixelInset = NewBehaviourScript.newRect(eltolx + VASUTIHIDEPITES, eltoly + (kepernyoMag - jobbMag - 44 - 40) - prinotorTexEltolasy, 46f, 21f);
-          elmenteniNyamvadtYilonokatKep[kepdb] = mainMenuScript.transform2015X(prinotorGoVehicleInfoTexturak[kepdb].GetComponent < GUITexture > ().pixelInset.y, mainMenuScript.Anchor.lowerright);
+          elmenteniNyamvadtYilonokatKep[kepdb] = prinotorGoVehicleInfoTexturak[kepdb].GetComponent < GUITexture > ().pixelInset.y;
           elmenteniNyamvadtXeketKep[kepdb] = 10f;
         }
 

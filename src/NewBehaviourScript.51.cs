@@ -179,7 +179,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 					stationText.GetComponent<GUIText>().enabled = true;
 					stationText.GetComponent<GUIText>().text = "To "+myLittleVehicle.getStationFromList(arrow).name;
 				}else{
-					stationText.GetComponent<GUIText>().text = myLittleVehicle.aktualisSebesseg+(NewBehaviourScript.mertekSet != 1 ? " mph":" km/h");
+					stationText.GetComponent<GUIText>().text = kmhToMph(myLittleVehicle.aktualisSebesseg)+(NewBehaviourScript.mertekSet != 1 ? " mph":" km/h");
 				}
 			}
 		}

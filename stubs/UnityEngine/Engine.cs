@@ -143,8 +143,10 @@ namespace UnityEngine
             foreach (var g in sceneObjects)
             {
                 if (g.destroyed || (mask & (1 << g.layer)) == 0) continue;
-                Vector3 p = g.transform.position, s = g.transform.localScale;
                 var gt = g.GetComponent<GUITexture>();
+                var gx = g.GetComponent<GUIText>();
+                if ((gt == null || !gt.enabled) && (gx == null || !gx.enabled)) continue;
+                Vector3 p = g.transform.position, s = g.transform.localScale;
                 if (gt != null && gt.enabled)
                 {
                     Rect r = gt.pixelInset;
@@ -153,7 +155,6 @@ namespace UnityEngine
                     // One of no size (the game hides them so) draws nothing.
                     if (rw != 0 && rh != 0) items.Add((p.z, new DrawRecord { kind = "GUITexture", rect = new Rect(x, h - y - rh, rw, rh), text = gt.texture != null ? gt.texture.name : "" }));
                 }
-                var gx = g.GetComponent<GUIText>();
                 if (gx != null && gx.enabled && gx.text != "")
                     items.Add((p.z, new DrawRecord { kind = "GUIText", rect = new Rect(p.x * w + gx.pixelOffset.x, h - (p.y * h + gx.pixelOffset.y), 0, 0), text = gx.text }));
             }
