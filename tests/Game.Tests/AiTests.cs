@@ -10,7 +10,11 @@ public class AiTests : System.IDisposable
     const int N = 204, Seed = 2;
 
     // the menu's choices as a new process has them, for the tests after these
-    public void Dispose() => mainMenuScript.ellenfelekSzama = mainMenuScript.ellenfelekNehezsegiSzintje = AiPlayer.players = AiPlayer.enabledAi = 0;
+    public void Dispose()
+    {
+        mainMenuScript.ellenfelekSzama = mainMenuScript.ellenfelekNehezsegiSzintje = AiPlayer.players = AiPlayer.enabledAi = 0;
+        TestWorld.Vege();
+    }
 
     /// <summary>One easy rival as NewBehaviourScript.29 creates it, entered in its year (1955).</summary>
     static AiPlayer Rival(int seed = Seed)
