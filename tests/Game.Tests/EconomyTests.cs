@@ -102,10 +102,19 @@ public class EconomyTests : IClassFixture<NewGame>
     {
         var bus = NewBus();
         FastForward();
-        bus.allapot = 30;   // below 40: half the breakdown rolls break it, one roll each RAKODOADD days; the next day rolls
-        SetField("osszNap", (int)Field("osszNap") / 20 * 20 + 19);
+        bus.allapot = 30;   // below 40: half the breakdown rolls break it, one roll each RAKODOADD days
         int frames = 0;
-        while (!bus.breakedDown && frames++ < 3000) p.Execute("frames 1");
+        // each roll is set for the next frame while the bus runs straight between the stops, away from the other buses
+        // (one breaking down mid-turn beside another at a stop can keep turning)
+        while (!bus.breakedDown && frames++ < 3000)
+        {
+            p.Execute("frames 1");
+            if (bus.elfordulas % 90 != 0 || bus.pakolunk > 0 || stops.Any(s => Vector3.Distance(s.position, bus.pos) < 2.5f)
+                || NewBehaviourScript.buszokTombje.Any(b => b != null && b != bus && Vector3.Distance(b.pos, bus.pos) < 2)) continue;
+            SetField("osszNap", (int)Field("osszNap") / 20 * 20 + 19);
+            SetField("ido", 2999f);
+            p.Execute("frames 1");
+        }
         Assert.True(bus.breakedDown);
         Vector3 at = bus.valodiPos;
         p.Execute("frames 20");

@@ -16,6 +16,7 @@ public class GameSceneTests
     {
         string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
         string dir = Path.Combine(Path.GetTempPath(), "gamescene-" + Guid.NewGuid().ToString("N"));
+        int nyelv = NewBehaviourScript.nyelvSet;
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
         mainLoading.spock = 1;
         mainMenuScript.compNameBeiroka = "";
@@ -24,6 +25,7 @@ public class GameSceneTests
         {
             mainLoading.spock = 1;
             mainMenuScript.compNameBeiroka = "";
+            NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = nyelv;   // the language chosen in a test stays behind it
             Engine.ErrorOut = null;
             Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
             if (Directory.Exists(dir)) Directory.Delete(dir, true);

@@ -41,7 +41,8 @@ public class SaveLoadTests
     }
 
     /// <summary>The parts of the save read back so far (Startutan71's counter: 5 when all four are in).</summary>
-    static int LoadParts() => (int)typeof(NewBehaviourScript).GetField("va", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game);
+    static int LoadParts() => Counter("va");
+    static int Counter(string name) => (int)typeof(NewBehaviourScript).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game);
     /// <summary>Loads the newest save from the menu and steps until it is read back, before the world runs on.</summary>
     static Player Load(string folder)
     {
@@ -112,6 +113,9 @@ public class SaveLoadTests
         Assert.Equal(saved, World());
         float money = NewBehaviourScript.jatekosPenze;
         var loaded = NewBehaviourScript.buszokTombje.Single(b => b != null);
+        // taps reach the map once its drawing is done (palayaGeneralas); then fast forward, days by frames and not by the clock
+        for (int i = 0; i < 300 && Counter("palayaGeneralas") < Counter("sizeesizee1016"); i++) p.Execute("frames 1");
+        p.Execute("tap 90 20");
         p.Execute("frames 1500");
         Assert.True(loaded.ideiBevetel > 0);
         Assert.True(NewBehaviourScript.jatekosPenze > money);
