@@ -168,6 +168,8 @@ public class LexiTests
         {
             // the next start is a launch again: main menu, no save to load
             mainLoading.spock = 1; NewBehaviourScript.mostBetotleniKell = false; NewBehaviourScript.fileNameToLoad = "";
+            // in the launch language (PlayerPrefs' default), which the map's panels took from this game
+            NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = GenerateLevel.nyelv = 0;
             Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
             Directory.Delete(dir, true);
         }

@@ -20,7 +20,7 @@ static class TestWorld
         Engine.Reset();
         UnityEngine.Random.InitState(seed);
         if (eredetiMeret == 0) eredetiMeret = NewBehaviourScript.mapsize;
-        NewBehaviourScript.mapsize = n;
+        NewBehaviourScript.mapsize = GenerateLevel.mapsize = n;   // the minimap's size as a generated world sets it
         // a new game without rivals, as the main menu starts one
         NewBehaviourScript.tutorialbanVagyunk = NewBehaviourScript.tutorialhozGeneralunkMindent = NewBehaviourScript.mostBetotleniKell = false;
         mainMenuScript.ellenfelekSzama = 0;

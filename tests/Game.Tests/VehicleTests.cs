@@ -1,9 +1,10 @@
+using System.Linq;
 using UnityEngine;
 using VelroVex;
 using Xunit;
 using NB = NewBehaviourScript;
 
-/// <summary>Vehicles (issue 4) on a flat 48×48 map, driven tick by tick as NewBehaviourScript2.FixedUpdate drives them.</summary>
+/// <summary>Vehicles (issues 4, 9) on a flat 48×48 map or a generated world, driven tick by tick as NewBehaviourScript2.FixedUpdate drives them.</summary>
 public class VehicleTests : System.IDisposable
 {
     public void Dispose() => TestWorld.Vege();
@@ -156,6 +157,57 @@ public class VehicleTests : System.IDisposable
             Assert.Equal(v.getStationFromList(1).hanyadikVagyokAStationTombben + 1, NB.talajok[(int)cel.x][(int)cel.z]);
         }
         Assert.Equal(-1, vonat.utvonalAKovetkezoAllomasigMELYIKVONAT);
+    }
+
+    [Fact]
+    public void TrainWithCoalWagonsCarriesCoalFromMineToPowerPlantAndEarns()
+    {
+        TestWorld.Empty(48);
+        Gyar(0, 2, 7, 7);
+        Gyar(1, 5, 37, 7);
+        var v = VonatVonalon(0, 10);
+        var b = v.getStationFromList(1);
+        v.play();
+        // the first arrival finds the mine without a rating yet, so nothing waits; a later one loads
+        for (int tick = 0; tick < 40000 && NB.evesKivonatoltAdatok[0][6] == 0; tick++)
+        {
+            if (tick % 2 == 0) vonat.utvonalAKovetkezoAllomasigUJ();
+            v.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
+            if (tick % 20 == 0) TestWorld.Day();
+        }
+        Assert.True(b.aktualisHonapbanOsszesenKaptam[8] + b.elozoHonapbanOsszesenKaptam[8] > 0);
+        Assert.True(NB.evesKivonatoltAdatok[0][6] > 0);
+    }
+
+    [Fact]
+    public void PlaneFliesPassengersBetweenTwoAirportsAndEarns()
+    {
+        TestWorld.Generated(300, 7);
+        NB.jatekosPenze = 10000000;
+        // an airport by each of two towns, where its search reaches their houses
+        var repterek = new System.Collections.Generic.List<Station>();
+        foreach (var t in NB.varosokTombje.Where(t => t != null).OrderByDescending(t => t.population))
+        {
+            for (int i = 0; i < 400 && repterek.Count < 2 && (repterek.Count == 0 || Vector3.Distance(repterek[0].position, new Vector3(t.pos.x, 0, t.pos.y)) > 40); i++)
+            {
+                int x = (int)t.pos.x + i % 20 - 10, y = (int)t.pos.y + i / 20 - 10, d = TestWorld.Game.repterepitesfv(1, 0, x, y);
+                if (d < 0) continue;
+                if (NB.depok[d].myStation.myFactories.Length > 0) { repterek.Add(NB.depok[d].myStation); break; }
+            }
+            if (repterek.Count == 2) break;
+        }
+        Station a = repterek[0], b = repterek[1];
+        var r = NB.repcsikTombje[0] = AirPlane.create(0, a.myDepo.position, true, null);
+        r.hanyadikVagyokATombben = 0;
+        r.addStationToList(0, a); r.addStationToList(1, b);
+        r.play();
+        for (int tick = 0; tick < 40000 && NB.evesKivonatoltAdatok[0][8] == 0; tick++)
+        {
+            r.updatePlane(NB.mapscroll, true);
+            if (tick % 20 == 0) TestWorld.Day();
+        }
+        Assert.True(b.aktualisHonapbanOsszesenKaptam[0] + b.elozoHonapbanOsszesenKaptam[0] > 0);
+        Assert.True(NB.evesKivonatoltAdatok[0][8] > 0);
     }
 
     [Fact]

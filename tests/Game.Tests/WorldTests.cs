@@ -50,12 +50,12 @@ public class WorldTests : System.IDisposable
         GenerateLevel.allomasInfokMegjelenitese(si, true, true);
         Engine.Frame();
         Assert.True(Felirat(t => t == s.name));
-        Assert.True(Felirat(t => t.StartsWith(languageJajNeMa.strAllomasAblakMitFogad[0]) && t.Contains(languageJajNeMa.strProductNames[0][10])));
+        Assert.True(Felirat(t => t.StartsWith(languageJajNeMa.strAllomasAblakMitFogad[GenerateLevel.nyelv]) && t.Contains(languageJajNeMa.strProductNames[GenerateLevel.nyelv][10])));
         GenerateLevel.gyarInfokMegjelenitese(gi);
         Engine.Frame();
         Assert.False(Felirat(t => t == s.name));
-        Assert.True(Felirat(t => t == finomito.fname + " - " + languageJajNeMa.strGyarNames[0][6]));
-        Assert.True(Felirat(t => t == languageJajNeMa.strProductNames[0][5]));
+        Assert.True(Felirat(t => t == finomito.fname + " - " + languageJajNeMa.strGyarNames[GenerateLevel.nyelv][6]));
+        Assert.True(Felirat(t => t == languageJajNeMa.strProductNames[GenerateLevel.nyelv][5]));
     }
 
     [Fact]
