@@ -11,26 +11,8 @@ public class GameSceneTests
 {
     const int L = 0;
 
-    /// <summary>Runs t in a fresh data folder with the statics a new process starts with (launch opens the menu, no name typed).</summary>
-    static void Fresh(Action t)
-    {
-        string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
-        string dir = Path.Combine(Path.GetTempPath(), "gamescene-" + Guid.NewGuid().ToString("N"));
-        int nyelv = NewBehaviourScript.nyelvSet;
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-        mainLoading.spock = 1;
-        mainMenuScript.compNameBeiroka = "";
-        try { t(); }
-        finally
-        {
-            mainLoading.spock = 1;
-            mainMenuScript.compNameBeiroka = "";
-            NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = nyelv;   // the language chosen in a test stays behind it
-            Engine.ErrorOut = null;
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-    }
+    /// <summary>Runs t in a fresh data folder with the statics a new process starts with.</summary>
+    static void Fresh(Action t) => NewGame.Fresh(_ => t());
 
     static void Tap(Player p, string text)
     {

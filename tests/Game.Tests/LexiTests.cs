@@ -130,48 +130,34 @@ public class LexiTests
     }
 
     [Fact]
-    public void FromTheGameItOpensInItsLanguageAndCloseReturnsToTheSavedDay()
+    public void FromTheGameItOpensInItsLanguageAndCloseReturnsToTheSavedDay() => NewGame.Fresh(dir =>
     {
-        string dir = Path.Combine(Path.GetTempPath(), "lexi-game-" + Guid.NewGuid().ToString("N")), was = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
-        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
-        try
-        {
-            PlayerPrefs.SetInt("lang", En);
-            var p = Player.Start(new string[0], TextWriter.Null);
-            p.Execute("frames 12");
-            Tap(p, "Button", languageJajNeMa.strMenu[1][En]);
-            Tap(p, "Button", languageJajNeMa.strIrdIde[En]);
-            p.Execute("type Lexi Trans");
-            Tap(p, "Button", languageJajNeMa.strMainMenuUdvozloKepernyoDone[En]);
-            Until(p, () => Date() != null);
-            LexCoreScript.LanguageType = 4;
+        PlayerPrefs.SetInt("lang", En);
+        var p = Player.Start(new string[0], TextWriter.Null);
+        p.Execute("frames 12");
+        Tap(p, "Button", languageJajNeMa.strMenu[1][En]);
+        Tap(p, "Button", languageJajNeMa.strIrdIde[En]);
+        p.Execute("type Lexi Trans");
+        Tap(p, "Button", languageJajNeMa.strMainMenuUdvozloKepernyoDone[En]);
+        Until(p, () => Date() != null);
+        LexCoreScript.LanguageType = 4;
 
-            Tap(p, 20, Screen.height - 8);
-            Until(p, () => Engine.CurrentScene == "mainLoading", 1);
-            int ev = NewBehaviourScript.ev, honap = NewBehaviourScript.honap, nap = NewBehaviourScript.nap;
-            Until(p, () => Engine.CurrentScene == "Lexi");
-            p.Execute("frames 1");
-            Assert.Equal(En, LexCoreScript.LanguageType);
-            Assert.Contains(Engine.Drawn, d => d.kind == "Button" && d.text == LexLanguage.MenuText[En][0]);
-            Assert.True(File.Exists(Path.Combine(dir, NewBehaviourScript.fileNameToLoad + ".sav")));
+        Tap(p, 20, Screen.height - 8);
+        Until(p, () => Engine.CurrentScene == "mainLoading", 1);
+        int ev = NewBehaviourScript.ev, honap = NewBehaviourScript.honap, nap = NewBehaviourScript.nap;
+        Until(p, () => Engine.CurrentScene == "Lexi");
+        p.Execute("frames 1");
+        Assert.Equal(En, LexCoreScript.LanguageType);
+        Assert.Contains(Engine.Drawn, d => d.kind == "Button" && d.text == LexLanguage.MenuText[En][0]);
+        Assert.True(File.Exists(Path.Combine(dir, NewBehaviourScript.fileNameToLoad + ".sav")));
 
-            Tap(p, Screen.width - 20, 20);
-            Assert.Equal("mainLoading", Engine.CurrentScene);
-            Assert.Equal(0, mainLoading.spock);
-            Assert.True(NewBehaviourScript.mostBetotleniKell);
-            // the top bar shows the date from the first day step after the load on (NewBehaviourScript.19.cs): the saved day's next
-            Until(p, () => Engine.CurrentScene == "sihuhuci" && Date() != null, 1);
-            Assert.Equal((ev, honap, nap + 1), (NewBehaviourScript.ev, NewBehaviourScript.honap, NewBehaviourScript.nap));
-            Assert.Equal(NewBehaviourScript.adjDatumot(ev + 1900, honap, nap + 1), Date());
-        }
-        finally
-        {
-            // the next start is a launch again: main menu, no save to load
-            mainLoading.spock = 1; NewBehaviourScript.mostBetotleniKell = false; NewBehaviourScript.fileNameToLoad = "";
-            // in the launch language (PlayerPrefs' default), which the map's panels took from this game
-            NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = GenerateLevel.nyelv = 0;
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            Directory.Delete(dir, true);
-        }
-    }
+        Tap(p, Screen.width - 20, 20);
+        Assert.Equal("mainLoading", Engine.CurrentScene);
+        Assert.Equal(0, mainLoading.spock);
+        Assert.True(NewBehaviourScript.mostBetotleniKell);
+        // the top bar shows the date from the first day step after the load on (NewBehaviourScript.19.cs): the saved day's next
+        Until(p, () => Engine.CurrentScene == "sihuhuci" && Date() != null, 1);
+        Assert.Equal((ev, honap, nap + 1), (NewBehaviourScript.ev, NewBehaviourScript.honap, NewBehaviourScript.nap));
+        Assert.Equal(NewBehaviourScript.adjDatumot(ev + 1900, honap, nap + 1), Date());
+    });
 }

@@ -22,6 +22,30 @@ public class NewGame : IDisposable
         Engine.ErrorOut = Err;
     }
 
+    /// <summary>Runs t in a fresh data folder (its path passed in), then puts back the folder and the statics a new process starts
+    /// with: launch opens the menu, no name typed, no save to load, the language from before.</summary>
+    public static void Fresh(Action<string> t)
+    {
+        string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "fresh-" + Guid.NewGuid().ToString("N"));
+        int nyelv = NewBehaviourScript.nyelvSet, panelNyelv = GenerateLevel.nyelv;
+        Environment.SetEnvironmentVariable("GAME_DATA_PATH", dir);
+        mainLoading.spock = 1;
+        mainMenuScript.compNameBeiroka = "";
+        try { t(dir); }
+        finally
+        {
+            mainLoading.spock = 1;
+            mainMenuScript.compNameBeiroka = "";
+            NewBehaviourScript.mostBetotleniKell = false;
+            NewBehaviourScript.fileNameToLoad = "";
+            NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = nyelv;
+            GenerateLevel.nyelv = panelNyelv;
+            Engine.ErrorOut = null;
+            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
+            if (Directory.Exists(dir)) Directory.Delete(dir, true);
+        }
+    }
+
     public void Dispose()
     {
         Engine.ErrorOut = null;

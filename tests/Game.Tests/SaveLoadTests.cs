@@ -24,21 +24,7 @@ public class SaveLoadTests
         return p;
     }
 
-    /// <summary>Runs t with a fresh data folder, then puts the launch statics and the folder back.</summary>
-    static void Fresh(Action<string> t)
-    {
-        string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH");
-        string dir = Path.Combine(Path.GetTempPath(), "saveload-" + Guid.NewGuid().ToString("N"));
-        try { t(dir); }
-        finally
-        {
-            mainLoading.spock = 1;
-            mainMenuScript.compNameBeiroka = "";
-            Engine.ErrorOut = null;
-            Environment.SetEnvironmentVariable("GAME_DATA_PATH", was);
-            if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-    }
+    static void Fresh(Action<string> t) => global::NewGame.Fresh(t);
 
     /// <summary>The parts of the save read back so far (Startutan71's counter: 5 when all four are in).</summary>
     static int LoadParts() => Counter("va");

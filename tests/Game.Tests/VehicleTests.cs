@@ -188,13 +188,13 @@ public class VehicleTests : System.IDisposable
         var repterek = new System.Collections.Generic.List<Station>();
         foreach (var t in NB.varosokTombje.Where(t => t != null).OrderByDescending(t => t.population))
         {
-            for (int i = 0; i < 400 && repterek.Count < 2 && (repterek.Count == 0 || Vector3.Distance(repterek[0].position, new Vector3(t.pos.x, 0, t.pos.y)) > 40); i++)
-            {
-                int x = (int)t.pos.x + i % 20 - 10, y = (int)t.pos.y + i / 20 - 10, d = TestWorld.Game.repterepitesfv(1, 0, x, y);
-                if (d < 0) continue;
-                if (NB.depok[d].myStation.myFactories.Length > 0) { repterek.Add(NB.depok[d].myStation); break; }
-            }
             if (repterek.Count == 2) break;
+            if (repterek.Count == 1 && Vector3.Distance(repterek[0].position, new Vector3(t.pos.x, 0, t.pos.y)) <= 40) continue;
+            for (int i = 0; i < 400; i++)
+            {
+                int d = TestWorld.Game.repterepitesfv(1, 0, (int)t.pos.x + i % 20 - 10, (int)t.pos.y + i / 20 - 10);
+                if (d > -1 && NB.depok[d].myStation.myFactories.Length > 0) { repterek.Add(NB.depok[d].myStation); break; }
+            }
         }
         Station a = repterek[0], b = repterek[1];
         var r = NB.repcsikTombje[0] = AirPlane.create(0, a.myDepo.position, true, null);
