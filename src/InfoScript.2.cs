@@ -218,10 +218,10 @@ public partial class InfoScript : MonoBehaviour {
 			oldal1Gombok[0][3] = 65.0f;
 			
 			oldal1Gombok[1] = new float[4];
-			oldal1Gombok[1][0] = 0.0f;
-			oldal1Gombok[1][1] = 0.0f;
-			oldal1Gombok[1][2] = 0.0f;
-			oldal1Gombok[1][3] = 0.0f;
+			oldal1Gombok[1][0] = 278.0f;
+			oldal1Gombok[1][1] = 600.0f;
+			oldal1Gombok[1][2] = 220.0f;
+			oldal1Gombok[1][3] = 65.0f;
 
 			oldal1Gombok[2] = new float[4];
 			oldal1Gombok[2][0] = kepernyoSzelesseg - 45;
@@ -248,10 +248,10 @@ public partial class InfoScript : MonoBehaviour {
 			oldal1Gombok[0][3] = 66.0f;
 			
 			oldal1Gombok[1] = new float[4];
-			oldal1Gombok[1][0] = 0.0f;
-			oldal1Gombok[1][1] = 0.0f;
-			oldal1Gombok[1][2] = 0.0f;
-			oldal1Gombok[1][3] = 0.0f;
+			oldal1Gombok[1][0] = 691.0f;
+			oldal1Gombok[1][1] = 504.0f;
+			oldal1Gombok[1][2] = 152.0f;
+			oldal1Gombok[1][3] = 66.0f;
 		}
 		
 		oldal3Gombok =  new float[6][];

@@ -134,6 +134,7 @@ public partial class InfoScript : MonoBehaviour
                             GetComponent<virtualBankScript>().enabled = true;
                             virtualBankScript.create(1, languageJajNeMa.inappLang[NewBehaviourScript.nyelvSet][6], languageJajNeMa.inappLang[NewBehaviourScript.nyelvSet][2], GetComponent<InfoScript>(), 0);
                         }
+                        else if (megnyomott == 1) hitelFelvetelVagyTorlesztes(touchPosNow.y < oldal1Gombok[1][1] + oldal1Gombok[1][3] / 2);
                         else if (megnyomott == 2) oldaltValt(3);
                         else if (megnyomott == 3 || megnyomott == 4 || megnyomott == 5)
                         {

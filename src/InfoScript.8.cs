@@ -57,6 +57,13 @@ public partial class InfoScript : MonoBehaviour
 			GUI.Label(new Rect(kirajzolasElcsusztatoX + 20, kirajzolasElcsusztatoY + oldal1Gombok[0][1], oldal1Gombok[0][0] - 40, oldal1Gombok[0][3]), "« " + NewBehaviourScript.moneyStr(NewBehaviourScript.virtualisEgyenleg, true).Replace("«", ""), mySkin.customStyles[0]);
 			GUI.DrawTexture(gombRect(oldal1Gombok[0]), mutyurkekTexture[16]);
 			GUI.Label(gombRect(oldal1Gombok[0]), languageJajNeMa.infoKepernyoEgyebString[ny][2], mySkin.customStyles[1]);
+			// The loan button borrows on its upper half and repays on its lower half; the debt and
+			// its limit stand above it.
+			Rect h = gombRect(oldal1Gombok[1]);
+			GUI.DrawTexture(h, mutyurkekTexture[16]);
+			GUI.Label(new Rect(h.x, h.y, h.width, h.height / 2), languageJajNeMa.infoKepernyoEgyebString[ny][4], mySkin.customStyles[0]);
+			GUI.Label(new Rect(h.x, h.y + h.height / 2, h.width, h.height / 2), languageJajNeMa.infoKepernyoEgyebString[ny][5], mySkin.customStyles[0]);
+			GUI.Label(new Rect(kirajzolasElcsusztatoX + 10, h.y - 34, kepernyoSzelesseg - 20, 30), languageJajNeMa.infoKepernyoEgyebString[ny][7] + ": " + NewBehaviourScript.moneyStr(NewBehaviourScript.jatekosHitele, true) + "   " + languageJajNeMa.infoKepernyoEgyebString[ny][6] + ": " + NewBehaviourScript.moneyStr(NewBehaviourScript.maximumHitelErteke, true), mySkin.customStyles[0]);
 		}
 		else if (oldal == 1 || oldal == 7)
 		{
@@ -251,6 +258,33 @@ public partial class InfoScript : MonoBehaviour
 		}
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
 		myVBS.showGUI();
+	}
+
+	/// <summary>
+	/// Borrows felvenniHitelErteke while the debt stays within maximumHitelErteke, or repays
+	/// visszafizetniHitelErteke (at most the debt) from the cash. The info screen's loan messages
+	/// tell when no more can be borrowed (0), when the cash is short (1) and when no debt is left (2).
+	/// </summary>
+	private void hitelFelvetelVagyTorlesztes(bool felvesz)
+	{
+		if (felvesz)
+		{
+			if (NewBehaviourScript.jatekosHitele + NewBehaviourScript.felvenniHitelErteke > NewBehaviourScript.maximumHitelErteke) hibaUzenetAzon = 0;
+			else
+			{
+				NewBehaviourScript.jatekosHitele += NewBehaviourScript.felvenniHitelErteke;
+				NewBehaviourScript.jatekosPenze += NewBehaviourScript.felvenniHitelErteke;
+			}
+			return;
+		}
+		int torlesztes = Mathf.Min(NewBehaviourScript.visszafizetniHitelErteke, NewBehaviourScript.jatekosHitele);
+		if (NewBehaviourScript.jatekosPenze < torlesztes) hibaUzenetAzon = 1;
+		else
+		{
+			NewBehaviourScript.jatekosHitele -= torlesztes;
+			NewBehaviourScript.jatekosPenze -= torlesztes;
+			if (NewBehaviourScript.jatekosHitele == 0) hibaUzenetAzon = 2;
+		}
 	}
 
 	private static Rect gombRect(float[] g)

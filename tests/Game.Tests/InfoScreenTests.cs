@@ -71,6 +71,43 @@ public class InfoScreenTests : IClassFixture<NewGame>
     }
 
     [Fact]
+    public void ALoanIsTakenAndRepaidWithinTheLimitAndTheCash()
+    {
+        OpenInfo();
+        float penz = NewBehaviourScript.jatekosPenze;
+        int lepes = NewBehaviourScript.felvenniHitelErteke;
+        bool Uzenet(int i) => Engine.Drawn.Any(d => d.kind == "Label" && d.text == languageJajNeMa.hibaListaInfo[Ny][i]);
+        void Take() { Tap("Label", Egyeb[4]); p.Execute("frames 1"); }
+        void Repay() { Tap("Label", Egyeb[5]); p.Execute("frames 1"); }
+        Take();
+        Take();
+        Assert.Equal(2 * lepes, NewBehaviourScript.jatekosHitele);
+        Assert.Equal(penz + 2 * lepes, NewBehaviourScript.jatekosPenze);
+        Repay();
+        Assert.Equal(lepes, NewBehaviourScript.jatekosHitele);
+        Assert.False(Uzenet(2));
+        Repay();
+        Assert.Equal(0, NewBehaviourScript.jatekosHitele);
+        Assert.Equal(penz, NewBehaviourScript.jatekosPenze);
+        Assert.True(Uzenet(2));                              // the debt is paid off
+        Tap("Label", "X");
+
+        NewBehaviourScript.jatekosHitele = NewBehaviourScript.maximumHitelErteke - lepes + 1;
+        Take();                                              // past the limit: nothing lent
+        Assert.Equal(penz, NewBehaviourScript.jatekosPenze);
+        Assert.True(Uzenet(0));
+        Tap("Label", "X");
+        NewBehaviourScript.jatekosPenze = lepes - 1;
+        Repay();                                             // short of cash: nothing repaid
+        Assert.Equal(NewBehaviourScript.maximumHitelErteke - lepes + 1, NewBehaviourScript.jatekosHitele);
+        Assert.True(Uzenet(1));
+        Tap("Label", "X");
+        NewBehaviourScript.jatekosHitele = 0;
+        NewBehaviourScript.jatekosPenze = penz;
+        Close();
+    }
+
+    [Fact]
     public void NewsShowNewestFirstAndTheirButtonsJump()
     {
         int f = Array.FindIndex(NewBehaviourScript.gyarakTombje, x => x != null);
