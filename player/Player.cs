@@ -80,12 +80,14 @@ namespace GamePlayer
                     break;
                 case "pinch":
                     int m = int.Parse(a[5]);
+                    float x2 = a.Length > 7 ? F(6) : F(1), y2 = a.Length > 7 ? F(7) : F(2), cx = F(1), cy = F(2);
                     for (int i = 0; i <= m; i++)
                     {
                         float d = (F(3) + (F(4) - F(3)) * i / m) / 2;
-                        Input.SetPointer(true, F(1) - d, F(2)); Input.SetSecondFinger(true, F(1) + d, F(2)); Engine.Frame();
+                        cx = F(1) + (x2 - F(1)) * i / m; cy = F(2) + (y2 - F(2)) * i / m;
+                        Input.SetPointer(true, cx - d, cy); Input.SetSecondFinger(true, cx + d, cy); Engine.Frame();
                     }
-                    Input.SetSecondFinger(false, F(1), F(2)); Input.SetPointer(false, F(1), F(2)); Engine.Frame();
+                    Input.SetSecondFinger(false, cx, cy); Input.SetPointer(false, cx, cy); Engine.Frame();
                     break;
                 case "key":
                     Input.PressKey(a[1]); Engine.Frame();

@@ -725,7 +725,9 @@ public partial class NewBehaviourScript : MonoBehaviour {
             }
             else {
                 if (epit && !scrollozunkEppen) {
-                    // A second finger or the right button cancels the build.
+                    // A second finger or the right button cancels the build; the tutorial's
+                    // undo step asks for just that.
+                    tutorialLephet = tutorialLephet || tutorialbanCancelTappolhat;
                     touchnoiw = false;
                     talajKijeloles(0, 0, 0, 0, 0, 0, 0, 0);
                     kijeloloIzei[7] = -1;
@@ -767,38 +769,59 @@ public partial class NewBehaviourScript : MonoBehaviour {
                 }
                 jobboldaltscrollozza = false;
             }
-            else if (!scrollozunkEppen && alsoIkonFolottVanValtozo && epit) {
-                // The first vasarolIlyet of a build charges the price talajKijeloles showed.
+            else if (!scrollozunkEppen && alsoIkonFolottVanValtozo && epit && !tutorialRanyomhatADepora) {
+                // The first vasarolIlyet of a build charges the price talajKijeloles showed; the
+                // tutorial's depot step opens the depot instead.
                 switch (mitValasztottAJatekos) {
                     case 0:
                     case SINEPITES:
-                        // Straight runs, as many pieces as talajKijeloles priced; diagonal rail
-                        // (sub-tools 3 to 6, or a drag along the screen's axes) is only drawn.
+                        // The pieces talajKijeloles showed: a straight run, as many as it priced, or
+                        // the diagonal staircase of corner pieces (its codes 3 to 6) it left in
+                        // talajKijeloleshezMatrix. The staircase starts at the pressed tile, in the
+                        // one corner of the matrix that it fills.
+                        int[][] darabok;
                         if (mitValasztottAJatekos == 0 || k < 3 && !keresztbeEpitunkSint(epitesKezdeteTOuch, lastmoiusepos)) {
                             int db = mitValasztottAJatekos == 0 ? Mathf.Abs(w * h) : Mathf.Min(RAKODOADD, Mathf.Abs(w * h)), lepesX = xMenten ? (int)Mathf.Sign(h) : 0, lepesY = xMenten ? 0 : (int)Mathf.Sign(w);
-                            egeszEpitesJo = true;
+                            darabok = new int[db][];
                             for (int i = 0; i < db; i++) {
-                                lehetIdeIlyetEpiteni(true, ref egeszEpitesJo, 1, sx, sy, sx + i * lepesX, sy + i * lepesY, kod, mitValasztottAJatekos, false, db);
+                                darabok[i] = new int[] { sx + i * lepesX, sy + i * lepesY, kod };
                             }
-                            if (egeszEpitesJo) {
-                                vasarolIlyet(1, mitValasztottAJatekos, db, sx, sy);
-                                for (int i = 0; i < db; i++) {
-                                    int x = sx + i * lepesX, y = sy + i * lepesY;
-                                    // As the computer players lay track: trees make way and the
-                                    // corners are fixed.
-                                    if (epuletek[x][y] >= 2000000 && epuletek[x][y] < 3000000) {
-                                        epuletek[x][y] = 0;
+                        }
+                        else {
+                            int[][] m = talajKijeloleshezMatrix;
+                            int a0 = m[REPTERADD][0] != 0 || m[REPTERADD][REPTERADD] != 0 ? REPTERADD : 0, b0 = m[0][REPTERADD] != 0 || m[REPTERADD][REPTERADD] != 0 ? REPTERADD : 0;
+                            System.Collections.Generic.List<int[]> lepcso = new System.Collections.Generic.List<int[]>();
+                            for (int a = 0; a < RAKODOADD; a++) {
+                                for (int b = 0; b < RAKODOADD; b++) {
+                                    if (m[a][b] >= 3 && m[a][b] <= 6) {
+                                        lepcso.Add(new int[] { sx - a0 + a, sy - b0 + b, new int[] { maxJelzoSzam, VASUTIHIDEPITES, 1, gyarSzam }[m[a][b] - 3] });
                                     }
-                                    hozzaAd(ref sinek[x][y], kod);
-                                    eztACsucsotNemValtoztathatjuk[x][y] = eztACsucsotNemValtoztathatjuk[x + 1][y] = eztACsucsotNemValtoztathatjuk[x][y + 1] = eztACsucsotNemValtoztathatjuk[x + 1][y + 1] = true;
-                                    tulajdonostFrissit(x, y, 1);
-                                    minimapotFrissit(x, y);
                                 }
-                                osszesJelzoUjraSzamolas();
-                                hangotIde(5);
-                                // As the other builders do: a build the tutorial asked for lets it go on.
-                                if (tutorialbanVagyunk) tutorialLephet = true;
                             }
+                            darabok = lepcso.ToArray();
+                        }
+                        egeszEpitesJo = darabok.Length > 0;
+                        foreach (int[] d in darabok) {
+                            lehetIdeIlyetEpiteni(true, ref egeszEpitesJo, 1, sx, sy, d[0], d[1], d[2], mitValasztottAJatekos, false, darabok.Length);
+                        }
+                        if (egeszEpitesJo) {
+                            vasarolIlyet(1, mitValasztottAJatekos, darabok.Length, sx, sy);
+                            foreach (int[] d in darabok) {
+                                int x = d[0], y = d[1];
+                                // As the computer players lay track: trees make way and the
+                                // corners are fixed.
+                                if (epuletek[x][y] >= 2000000 && epuletek[x][y] < 3000000) {
+                                    epuletek[x][y] = 0;
+                                }
+                                hozzaAd(ref sinek[x][y], d[2]);
+                                eztACsucsotNemValtoztathatjuk[x][y] = eztACsucsotNemValtoztathatjuk[x + 1][y] = eztACsucsotNemValtoztathatjuk[x][y + 1] = eztACsucsotNemValtoztathatjuk[x + 1][y + 1] = true;
+                                tulajdonostFrissit(x, y, 1);
+                                minimapotFrissit(x, y);
+                            }
+                            osszesJelzoUjraSzamolas();
+                            hangotIde(5);
+                            // As the other builders do: a build the tutorial asked for lets it go on.
+                            if (tutorialbanVagyunk) tutorialLephet = true;
                         }
                         break;
                     case 1:
@@ -820,13 +843,29 @@ public partial class NewBehaviourScript : MonoBehaviour {
                         break;
                     case 7:
                     case 8:
-                        GenerateLevel.talajRendezes(ex, ey, mitValasztottAJatekos == 8 ? 1 : 2, 1);
-                        break;
                     case 9:
-                        // Up to the far corners talajKijeloles priced: one past the end, away from
-                        // the start.
-                        GenerateLevel.talajKiegyenlitesMennyibeKerul((int)epitesKezdete.x, (int)epitesKezdete.y, ex > epitesKezdete.x ? ex + 1 : ex - 1, ey > epitesKezdete.y ? ey + 1 : ey - 1, false);
-                        vasarolIlyet(1, 9, 1, ex, ey);
+                        // The ground moves where tipus 3 lets it (trees give way; buildings, track
+                        // and vehicles do not): the corner's tile, or every tile levelled.
+                        int kx = mitValasztottAJatekos == 9 ? (int)epitesKezdete.x : ex, ky = mitValasztottAJatekos == 9 ? (int)epitesKezdete.y : ey;
+                        egeszEpitesJo = true;
+                        for (int i = Mathf.Min(kx, ex); i <= Mathf.Max(kx, ex); i++) {
+                            for (int j = Mathf.Min(ky, ey); j <= Mathf.Max(ky, ey); j++) {
+                                lehetIdeIlyetEpiteni(true, ref egeszEpitesJo, 3, kx, ky, i, j, 0, mitValasztottAJatekos, false, (Mathf.Abs(ex - kx) + 1) * (Mathf.Abs(ey - ky) + 1));
+                            }
+                        }
+                        if (!egeszEpitesJo) {
+                            break;
+                        }
+                        if (mitValasztottAJatekos == 9) {
+                            // Up to the far corners talajKijeloles priced: one past the end, away
+                            // from the start.
+                            GenerateLevel.talajKiegyenlitesMennyibeKerul(kx, ky, ex > kx ? ex + 1 : ex - 1, ey > ky ? ey + 1 : ey - 1, false);
+                            vasarolIlyet(1, 9, 1, ex, ey);
+                        }
+                        else {
+                            GenerateLevel.talajRendezes(ex, ey, mitValasztottAJatekos == 8 ? 1 : 2, 1);
+                        }
+                        if (tutorialbanVagyunk) tutorialLephet = true;
                         break;
                     case VASUTALLOMASEPITES:
                         vasutallomasMake(1, epitesKezdete, Mathf.Abs(ex - sx), Mathf.Abs(ey - sy), k, VASUTALLOMASEPITES, (int)Mathf.Sign(h), (int)Mathf.Sign(w));
@@ -852,11 +891,11 @@ public partial class NewBehaviourScript : MonoBehaviour {
                 // Station tiles keep the station's index + 1 in talajok, depots the depot's
                 // (GenerateLevel.feliratKiiras); a factory's own station stands on its tiles.
                 int allomas = e > 9999 && e < 50000 || e > 89999 && e < 100000 || e > 399999999 && e < 500000000 ? shortAbs(talajok[x][y]) - 1 : -1;
-                if (mitValasztottAJatekos > -1) {
+                if (!epit && mitValasztottAJatekos > -1) {
                     VelroVex.Station s = allomas > -1 ? allomaspok[allomas] : (e > 89999999 && e < 100000000 ? gyarakTombje[e / 100000 % 100].myLittleStation : null);
                     // A station the vehicle can use: a train type 0, a bus 1, a lorry 2, a ship 3,
                     // 5 or an oil rig's 6, a plane 4, a helicopter 4 or an oil tower's 7.
-                    if (s != null && (s.type == 0 && mitValasztottAJatekos == VASUTALLOMASADD || s.type == 1 && mitValasztottAJatekos == BUSZMEGALLOADD || s.type == 2 && mitValasztottAJatekos == RAKODOADD
+                    if (s != null && (!tutorialbanVagyunk || tutorialRanyomhatAzAllomasra) && (s.type == 0 && mitValasztottAJatekos == VASUTALLOMASADD || s.type == 1 && mitValasztottAJatekos == BUSZMEGALLOADD || s.type == 2 && mitValasztottAJatekos == RAKODOADD
                         || (s.type == 3 || s.type == 5 || s.type == 6) && mitValasztottAJatekos == KIKOTOADD || s.type == 4 && (mitValasztottAJatekos == REPTERADD || mitValasztottAJatekos == HELIKOPTERADD) || s.type == 7 && mitValasztottAJatekos == HELIKOPTERADD)) {
                         vW.Mokus(s);
                     }
@@ -871,7 +910,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
                     jobboldaliElem.uj(29, e / 10 % 1000);
                     GenerateLevel.varosInfokMegjelenitese(e / 10 % 1000, true);
                 }
-                else if (e > 49999 && e < 80000) {
+                // In the tutorial a depot, as a factory, opens only once a step allows it.
+                else if (e > 49999 && e < 80000 && (!tutorialbanVagyunk || tutorialRanyomhatADepora)) {
                     allomas = shortAbs(talajok[x][y]) - 1;
                     jobboldaliElem.uj(new int[] { HELIKOPTERADD, 3, REPTERADD, 1 }[depok[allomas].type], allomas);
                     depoOn(depok[allomas]);

@@ -1356,7 +1356,10 @@ public partial class NewBehaviourScript : MonoBehaviour
 										else if (tutorialLepesAzon == 410 && tutorialTouchVan)
 										{
 											goHirIkonKijeloloValtoztato(0);
+											// The statics are gone from here on (loadscript.load), so
+											// nothing else runs this frame.
 											mainMenubeMegy();
+											return;
 										}
 									}
 								}

@@ -86,9 +86,9 @@ public partial class vehicleWindow{ //vehicleWindow class
 						}else if(popostest.x > 0 && popostest.x < kepernyoSzel && popostest.y < kepernyoMag - jobbMag - 44 - (myLittleVehicle.stationCount >= 6 ? 200 : myLittleVehicle.stationCount * 40) && popostest.y > kepernyoMag - jobbMag - 44 - (myLittleVehicle.stationCount >= 6 ? 240 : (myLittleVehicle.stationCount + 1) * 40) && statOr == false){
 						}else if((popostest.x > 0 && popostest.x < kepernyoSzel / 2 && popostest.y > kepernyoMag - jobbMag - 44 && popostest.y < kepernyoMag - jobbMag && statOr == false)  || (popostest.x > kepernyoSzel / 2 && popostest.x < kepernyoSzel && popostest.y > kepernyoMag - jobbMag - 44 && popostest.y < kepernyoMag - jobbMag && statOr == true)){ //Pic
 							// && binds tighter than ||, so this reads as: not in the tutorial, or
-							// in the tutorial with info shown and the tap inside the 160x44 box at
-							// (0, 292).
-							if((NewBehaviourScript.infoBool == true) && (NewBehaviourScript.tutorialbanVagyunk == true) && (popostest.x > 0) && (popostest.x < 160) && (popostest.y > 292) && (popostest.y < 336) && (statOr == false) || (NewBehaviourScript.tutorialbanVagyunk == false)){  //Side1-0
+							// in the tutorial with info shown and the tap inside the tab's first
+							// 160 pixels.
+							if((NewBehaviourScript.infoBool == true) && (NewBehaviourScript.tutorialbanVagyunk == true) && (popostest.x > 0) && (popostest.x < 160) && (statOr == false) || (NewBehaviourScript.tutorialbanVagyunk == false)){  //Side1-0
 								doTheButtonEvent(0, 4);
 								if(NewBehaviourScript.tutorialbanVagyunk == true){
 									NewBehaviourScript.tutorialLephet = true;
