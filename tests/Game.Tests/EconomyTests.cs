@@ -248,28 +248,27 @@ public class TutorialTests : IDisposable
         Shows(4);
         Assert.Equal(1, NewBehaviourScript.epuletek[248][250] / 10000);   // a rail station tile
         Assert.True(NewBehaviourScript.jatekosPenze < money);
-        // the refinery's station: its direction, then its tiles; the track: the rail tool, its direction, its tiles
-        foreach (var (line, step) in new[] { ("tap 390 655", 50), ("drag 793 353 840 282 10", 60), ("tap 265 733", 80), ("tap 190 655", 90), ("drag 465 516 746 376 12", 100) })
+        // each command, the frames after it, and the step it leads to
+        void Steps(int frames, params (string line, int step)[] lepesek)
         {
-            p.Execute(line);
-            p.Execute("frames 20");
-            Assert.Equal(step, Step);
+            foreach (var (line, step) in lepesek)
+            {
+                p.Execute(line);
+                p.Execute("frames " + frames);
+                Assert.True(step == Step, line + ": " + Step);
+            }
         }
+        // the refinery's station: its direction, then its tiles; the track: the rail tool, its direction, its tiles
+        Steps(20, ("tap 390 655", 50), ("drag 793 353 840 282 10", 60), ("tap 265 733", 80), ("tap 190 655", 90), ("drag 465 516 746 376 12", 100));
         Assert.Equal(1, NewBehaviourScript.epuletek[259][246] / 10000);
         Assert.Equal(100000, NewBehaviourScript.sinek[254][246]);   // rail along x
         // the diagonal track (sub-tool 4, a staircase of corner pieces), the ground lowered and levelled, the wrong build
         // given up, the rest of the track, the map moved with two fingers, the second station and the depot
-        var lepesek = new[] { ("tap 490 655", 110), ("drag 434 531 74 531 12", 120), ("frames 200", 130), ("tap 678 733", 140), ("tap 377 411", 150),
+        Steps(40, ("tap 490 655", 110), ("drag 434 531 74 531 12", 120), ("frames 200", 130), ("tap 678 733", 140), ("tap 377 411", 150),
             ("tap 796 733", 160), ("drag 200 365 200 255 10", 170), ("tap 265 733", 181), ("tap 490 655", 182), ("drag 720 580 520 580 10", 183),
             ("tap 290 655", 184), ("tap 500 400", 184), ("tap 500 400", 184), ("tap 500 400", 200), ("drag 565 565 235 235 15", 210),
             ("pinch 400 200 100 100 20 620 520", 213), ("tap 690 655", 220), ("drag 245 545 245 285 15", 230), ("tap 383 733", 250), ("tap 390 655", 260),
-            ("drag 295 395 328 378 10", 270), ("frames 160", 280), ("tap 324 733", 300), ("tap 340 655", 310), ("tap 447 452", 320), ("tap 464 461", 330) };
-        foreach (var (line, step) in lepesek)
-        {
-            p.Execute(line);
-            p.Execute("frames 40");
-            Assert.True(step == Step, line + ": " + Step);
-        }
+            ("drag 295 395 328 378 10", 270), ("frames 160", 280), ("tap 324 733", 300), ("tap 340 655", 310), ("tap 447 452", 320), ("tap 464 461", 330));
         Assert.Equal(new[] { 100, 1, 100, 1, 100 }, new[] { (250, 246), (250, 247), (249, 247), (249, 248), (248, 248) }.Select(t => NewBehaviourScript.sinek[t.Item1][t.Item2]));
         Assert.Equal(10, NewBehaviourScript.sinek[256][260]);
         // the depot opens on a tap with its tool still chosen; a locomotive and three oil wagons, then the stops
@@ -285,12 +284,7 @@ public class TutorialTests : IDisposable
         Assert.Equal(2, NewBehaviourScript.vonatok[0].stationCount);
         // the info tab, play: the train runs the diagonals to the refinery and earns; a last tap ends the tutorial
         float penz = NewBehaviourScript.jatekosPenze;
-        foreach (var (line, step) in new[] { ("tap 645 535", 380), ("tap 685 698", 390) })
-        {
-            p.Execute(line);
-            p.Execute("frames 10");
-            Assert.Equal(step, Step);
-        }
+        Steps(10, ("tap 645 535", 380), ("tap 685 698", 390));
         for (int i = 0; i < 30 && Step < 410; i++) p.Execute("frames 100");
         Assert.Equal(410, Step);
         Assert.True(NewBehaviourScript.jatekosPenze > penz);
