@@ -44,11 +44,12 @@ namespace GamePlayer
             catch (ArgumentException e) { Console.Error.WriteLine(e.Message); return 2; }
             string line;
             while ((line = input.ReadLine()) != null)
-                if (!p.Execute(line)) break;
+                if (!p.Execute(line)) return 0;
+            p.Execute("quit");
             return 0;
         }
 
-        /// <summary>Runs one command line; false after `quit`. X Y are screen pixels from the top-left.</summary>
+        /// <summary>Runs one command line; false after `quit`, which sends the app's pause first. X Y are screen pixels from the top-left.</summary>
         public bool Execute(string line)
         {
             string[] a = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
@@ -66,7 +67,8 @@ namespace GamePlayer
         {
             switch (a[0])
             {
-                case "quit": return false;
+                // Leaving the program is leaving the app: the phone sends the pause first (the game saves).
+                case "quit": Engine.SendToAll("OnApplicationPause", true); return false;
                 case "frames": Engine.Frames(int.Parse(a[1])); break;
                 case "tap":
                     Input.SetPointer(true, F(1), F(2)); Engine.Frame();

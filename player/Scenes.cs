@@ -57,7 +57,7 @@ namespace GamePlayer
         }
 
         /// <summary>The game: on "Main Camera" (orthographic, looking down at 30 degrees) NewBehaviourScript, InfoScript,
-        /// DepoScript, virtualBankScript (the last three switched on when their screens open) and cameraFix2015; the other
+        /// DepoScript, virtualBankScript (the last three switched on when their screens open) and cameraFix2015; AndroidInApp on its own object; the other
         /// cameras (off until the game switches to them, but the minimap's), the prefabs and the depot's preview models.</summary>
         static void Game()
         {
@@ -104,6 +104,8 @@ namespace GamePlayer
                 // The on/off buttons' two pictures each.
                 foreach (var n in new[] { "nyilkibekapcsoloTexture", "legendkibekapcsoloTexture", "maponmapoff", "towntextkibekapcsoloTexture" })
                     typeof(NewBehaviourScript).GetField(n).SetValue(nbs, new Texture[2]);
+                // One pause button under two names: placed and retextured as pauseTexture, hidden, doubled and slid with the HUD as pauseplayIkon.
+                nbs.pauseplayIkon = nbs.pauseTexture = (GUITexture)Placeholder(typeof(GUITexture), "pauseTexture");
                 Fill(nbs);
                 // The map button and the minimap's frame hang from the screen's top: their insets count down from there.
                 foreach (var t in new[] { nbs.mapgomb, nbs.keret0FentTextrue, nbs.keret1LentTextrue, nbs.keret2BalTextrue, nbs.keret3JobbTextrue, nbs.keret4Textrue, nbs.keret5Textrue, nbs.keret6Textrue, nbs.keret7Textrue })
@@ -118,6 +120,8 @@ namespace GamePlayer
                 depo.repuloP = Model("repuloP", PlaneParts);
                 Fill(depo);
                 var bank = main.AddComponent<virtualBankScript>(); bank.enabled = false; Fill(bank);
+                // The store's script, on its own object so that the store's answers reach it by name.
+                new GameObject("AndroidInApp").AddComponent<AndroidInApp>();
                 foreach (var g in new[] { main, mapCam })
                 {
                     var fix = g.AddComponent<cameraFix2015>();

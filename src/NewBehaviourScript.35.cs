@@ -56,8 +56,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
         // upper-left anchor; the branches below read some of these results back and adjust them
         // further.
         loadingGT.GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(new Rect(-66, -22, 134, 44), mainMenuScript.Anchor.upperleft);
-        pauseTexture.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, 720, 126.88f, 48.8f), mainMenuScript.Anchor.upperleft);
-        settingsIkon.pixelInset = mainMenuScript.transform2015Rect(new Rect(125, 720, 48.8f, 48.8f), mainMenuScript.Anchor.upperleft);
+        pauseTexture.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, mainMenuScript.kutyuMag - 48, 126.88f, 48.8f), mainMenuScript.Anchor.upperleft);
+        settingsIkon.pixelInset = mainMenuScript.transform2015Rect(new Rect(125, mainMenuScript.kutyuMag - 48, 48.8f, 48.8f), mainMenuScript.Anchor.upperleft);
         mapgomb.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, -130, 92.4f, 76.8f), mainMenuScript.Anchor.upperleft);
         mmapZoomBtn.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, 470, 111.0f, 97.5f), mainMenuScript.Anchor.upperleft);
         mmapCenterBtn.pixelInset = mainMenuScript.transform2015Rect(new Rect(100, 435, 60, 60), mainMenuScript.Anchor.upperleft);
@@ -112,10 +112,11 @@ public partial class NewBehaviourScript : MonoBehaviour {
             mmapZoomBtn.pixelInset = mainMenuScript.transform2015Rect(new Rect(0.0f, 272.0f, 57.0f, 115), mainMenuScript.Anchor.middle);
             mmapCenterBtn.pixelInset = mainMenuScript.transform2015Rect(new Rect(0.0f, 210.0f, 57.0f, 57.0f), mainMenuScript.Anchor.middle);
             // pauseTexture.pixelInset already holds the transformed rect from the assignments
-            // above, so its y, width and height are moved and scaled by 1.4, then transformed a
-            // second time with a middle anchor.
-            pauseTexture.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, pauseTexture.pixelInset.y - 140, 1.4f * pauseTexture.pixelInset.width, 1.4f * pauseTexture.pixelInset.height), mainMenuScript.Anchor.middle);
-            settingsIkon.pixelInset = mainMenuScript.transform2015Rect(new Rect(settingsIkon.pixelInset.x + 35, settingsIkon.pixelInset.y - 138, 1.4f * settingsIkon.pixelInset.width, 1.4f * settingsIkon.pixelInset.height), mainMenuScript.Anchor.middle);
+            // above, so its width and height are scaled by 1.4 and its y moved down by the growth,
+            // keeping the top edge at the screen's top, then transformed a second time with a
+            // middle anchor.
+            pauseTexture.pixelInset = mainMenuScript.transform2015Rect(new Rect(0, pauseTexture.pixelInset.y - 0.4f * pauseTexture.pixelInset.height, 1.4f * pauseTexture.pixelInset.width, 1.4f * pauseTexture.pixelInset.height), mainMenuScript.Anchor.middle);
+            settingsIkon.pixelInset = mainMenuScript.transform2015Rect(new Rect(settingsIkon.pixelInset.x + 35, settingsIkon.pixelInset.y - 0.4f * settingsIkon.pixelInset.height, 1.4f * settingsIkon.pixelInset.width, 1.4f * settingsIkon.pixelInset.height), mainMenuScript.Anchor.middle);
             mapgomb.pixelInset = mainMenuScript.transform2015Rect(new Rect(mapgomb.pixelInset.x - 2, -155, 1.4f * mapgomb.pixelInset.width, 1.4f * mapgomb.pixelInset.height), mainMenuScript.Anchor.middle);
             andifak[0].GetComponent<Renderer>().enabled = false;
             andifak[1].GetComponent<Renderer>().enabled = false;

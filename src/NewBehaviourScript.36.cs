@@ -81,19 +81,13 @@ public partial class NewBehaviourScript : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Fetches InfoScript and DepoScript from this object and applies the double-size layout when
-	/// GUIszorzo exceeds 1. It then sets fonts and placements for the top texts and moneyTime, and
+	/// Fetches InfoScript and DepoScript from this object, sets fonts and placements for the top
+	/// texts and moneyTime, then applies the double-size layout when GUIszorzo exceeds 1, and
 	/// starts calling multiThreadMeshing repeatedly with no delay and a 0.01 s period.
 	/// </summary>
 	private void Startutan9(){
 	myInfoScript=GetComponent<InfoScript>();
 	myDepoScript=GetComponent<DepoScript>();
-	// Because this runs first, the lines below overwrite felsoIdo's font and size, the pixelOffset
-	// of felsoIdo and felsoPenz, and moneyTime's pixelInset. Only the other doubled rectangles
-	// keep their doubled values.
-	if (GUIszorzo>1){
-		retinahozAllitgatas();
-	}
 	
 	felsoIdo.GetComponent<GUIText>().font = egyszeresfont2Andinak;
 	// The size is derived by transform2015Font from the font asset's own size.
@@ -104,17 +98,21 @@ public partial class NewBehaviourScript : MonoBehaviour
 	
 	// The transform z orders GUI elements, so the texts at 10001 sit over moneyTime at 1000.
 	felsoIdo.transform.position=new Vector3(0,0,10001);
-	// The offset is given in reference coordinates (612, 760) and converted by
+	// The offset is given from the screen's top middle (612, 760 on 1024x768) and converted by
 	// transform2015Vector2 relative to the upper centre anchor.
-	felsoIdo.pixelOffset=mainMenuScript.transform2015Vector2(new Vector2(612,760),mainMenuScript.Anchor.uppercenter);
+	felsoIdo.pixelOffset=mainMenuScript.transform2015Vector2(new Vector2(mainMenuScript.kutyuSzel/2+100,mainMenuScript.kutyuMag-8),mainMenuScript.Anchor.uppercenter);
 	
 	felsoPenz.transform.position=new Vector3(0,0,10001);
-	felsoPenz.pixelOffset=mainMenuScript.transform2015Vector2(new Vector2(430,760),mainMenuScript.Anchor.uppercenter);
+	felsoPenz.pixelOffset=mainMenuScript.transform2015Vector2(new Vector2(mainMenuScript.kutyuSzel/2-82,mainMenuScript.kutyuMag-8),mainMenuScript.Anchor.uppercenter);
 	
 	
 	moneyTime.transform.position=new Vector3(0,0,1000);
-	moneyTime.pixelInset=mainMenuScript.transform2015Rect(new Rect(316,725,416,43),mainMenuScript.Anchor.middle);
+	moneyTime.pixelInset=mainMenuScript.transform2015Rect(new Rect(mainMenuScript.kutyuSzel/2-196,mainMenuScript.kutyuMag-43,416,43),mainMenuScript.Anchor.middle);
 	
+	// Doubles what was placed above too (the top texts get the doubled font), so it comes last.
+	if (GUIszorzo>1){
+		retinahozAllitgatas();
+	}
 	
 	setKicsuszas();
 	InvokeRepeating("multiThreadMeshing",0f,0.01f);

@@ -55,8 +55,10 @@ public class mainMenuScript : MonoBehaviour {
         milyenNyelv = PlayerPrefs.GetInt("lang");
     }
 
-    // The design canvas: 1024x768, twice that for deviceType 1 (its layouts are written doubled);
-    // types 2..7 lay out in screen pixels, so for them the mappers keep values as they are.
+    // The design canvas: 1024x768, twice that for deviceType 1 (its layouts are written doubled;
+    // its hit tests divide the pointer by GUIszorzo before transformBACK2015*); types 2..7 lay out
+    // in screen pixels (GenerateLevel.kutyuSzelesseg/Magassag, vehicleWindow's eltolx through
+    // Anchor.middle, raw hit bands such as y > 580), so for them the mappers keep values as they are.
     static float vaszonSzel() { return deviceType < 2 ? 1024f * (deviceType + 1) : Screen.width; }
     static float vaszonMag() { return deviceType < 2 ? 768f * (deviceType + 1) : Screen.height; }
     static float arany() { return Mathf.Min(Screen.width / vaszonSzel(), Screen.height / vaszonMag()); }
@@ -111,11 +113,12 @@ public class mainMenuScript : MonoBehaviour {
         }
     }
 
-    // The menu's rects, on the 1024x768 canvas (doubled for deviceType 1, like its GUIszorzo).
+    // The menu's rects, on its own 1024x768 canvas fitted into the middle of any screen (the
+    // mappers keep screen pixels on types 2..7, where the game's own layouts are).
     static Rect r(float x, float y, float w, float h)
     {
-        float g = deviceType == 1 ? 2f : 1f;
-        return transform2015Rect(new Rect(x * g, y * g, w * g, h * g), Anchor.middle);
+        float a = Mathf.Min(Screen.width / 1024f, Screen.height / 768f);
+        return new Rect((Screen.width - 1024f * a) / 2f + x * a, (Screen.height - 768f * a) / 2f + y * a, w * a, h * a);
     }
     static string jel(bool kivalasztva) { return kivalasztva ? "> " : ""; }
     // Start-up cash, as NewBehaviourScript.resetStaticValues gives it.

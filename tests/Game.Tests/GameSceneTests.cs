@@ -115,4 +115,37 @@ public class GameSceneTests
             Assert.Equal((r.x, r.y, r.width, r.height), (MathF.Round(back.x, 3), MathF.Round(back.y, 3), MathF.Round(back.width, 3), MathF.Round(back.height, 3)));
         }
     }
+    [Fact]
+    public void TypedScreensLayTheMenuAndTheMapViewOnTheScreen()
+    {
+        foreach (var size in new[] { "1024x768", "2048x1536", "960x640", "1136x640", "1334x750", "1024x600", "1280x800", "1920x1200" })
+            Fresh(() =>
+            {
+                var p = NewGameForm("--screen", size, "--seed", "1");
+                p.Execute("frames 5"); // the loading screen's last frames are gone
+                int w = Screen.width, h = Screen.height;
+                bool On(DrawRecord d) => d.rect.x >= -1 && d.rect.y >= -2 && d.rect.xMax <= w + 1 && d.rect.yMax <= h + 1;
+                // the form, as the menu before it, on the screen and in its middle (its buttons span 20 to 950 of 1024)
+                var form = Engine.Drawn.Where(d => d.kind == "Button").ToArray();
+                Assert.All(Engine.Drawn, d => Assert.True(On(d), size + " " + d));
+                float a = Math.Min(w / 1024f, h / 768f);
+                Assert.Equal(w / 2f - 27 * a, (form.Min(d => d.rect.x) + form.Max(d => d.rect.xMax)) / 2, 0);
+                Tap(p, languageJajNeMa.strIrdIde[L]);
+                p.Execute("type ACME");
+                Tap(p, languageJajNeMa.strMainMenuUdvozloKepernyoDone[L]);
+                p.Execute("frames 700");
+
+                DrawRecord Tex(string n) => Engine.Drawn.Single(d => d.kind == "GUITexture" && d.text == n);
+                var bar = Tex("moneyTime");
+                Assert.True(On(bar) && bar.rect.y < 1, size + " " + bar);
+                Assert.Contains(Engine.Drawn, d => d.kind == "GUIText" && d.text.Replace(",", "").All(char.IsDigit) && bar.rect.Contains(d.rect.position));
+                foreach (var d in new[] { Tex("pauseTexture"), Tex("settingsIkon") })
+                    Assert.True(On(d) && d.rect.y < 6 && d.rect.x < w / 4, size + " " + d);
+                var bottom = Engine.Drawn.Where(d => d.kind == "GUITexture" && d.text.StartsWith("alsoGUI") && d.text.Length == 8).ToArray();
+                Assert.NotEmpty(bottom);
+                Assert.All(bottom, d => Assert.True(On(d) && d.rect.yMax > h - 10, size + " " + d));
+                var list = Engine.Drawn.Single(d => d.kind == "GUITexture" && d.text.ToLower().Contains("list_button"));
+                Assert.True(On(list) && list.rect.xMax > w - 1 && list.rect.y < 1, size + " " + list);
+            });
+    }
 }

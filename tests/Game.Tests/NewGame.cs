@@ -23,7 +23,7 @@ public class NewGame : IDisposable
     }
 
     /// <summary>Runs t in a fresh data folder (its path passed in), then puts back the folder and the statics a new process starts
-    /// with: launch opens the menu, no name typed, no save to load, the language from before.</summary>
+    /// with: launch opens the menu, no name typed, no save to load, single-size GUI, the language from before.</summary>
     public static void Fresh(Action<string> t)
     {
         string was = Environment.GetEnvironmentVariable("GAME_DATA_PATH"), dir = Path.Combine(Path.GetTempPath(), "fresh-" + Guid.NewGuid().ToString("N"));
@@ -38,6 +38,7 @@ public class NewGame : IDisposable
             mainMenuScript.compNameBeiroka = "";
             NewBehaviourScript.mostBetotleniKell = false;
             NewBehaviourScript.fileNameToLoad = "";
+            NewBehaviourScript.GUIszorzo = 1; // set only on deviceType 0 and 1, so a phone's game keeps what a tablet's left
             NewBehaviourScript.nyelvSet = mainMenuScript.milyenNyelv = nyelv;
             GenerateLevel.nyelv = panelNyelv;
             Engine.ErrorOut = null;

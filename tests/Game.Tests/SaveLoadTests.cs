@@ -113,7 +113,7 @@ public class SaveLoadTests
         var p = Start(dir, NewGame);
         p.Execute(Pause); p.Execute("frames 5");
         string saved = World();
-        Engine.SendToAll("OnApplicationPause", true);
+        p.Execute("quit"); // leaving saves at once, as leaving the app does
         string sav = Directory.GetFiles(dir, "*.sav").Single();
         byte[] first = File.ReadAllBytes(sav);
         // A second save cut short by a restart: the marker stays and the .sav is the first one, which loads.
