@@ -118,7 +118,7 @@ public class GameSceneTests
     [Fact]
     public void TypedScreensLayTheMenuAndTheMapViewOnTheScreen()
     {
-        foreach (var size in new[] { "1024x768", "2048x1536", "960x640", "1136x640", "1334x750", "1024x600", "1280x800", "1920x1200" })
+        foreach (var size in new[] { "1024x768", "2048x1536", "960x640", "1136x640", "1024x600", "1280x800", "1920x1200", "1334x750" }) // the typed sizes, then a scaled one
             Fresh(() =>
             {
                 var p = NewGameForm("--screen", size, "--seed", "1");
@@ -146,6 +146,11 @@ public class GameSceneTests
                 Assert.All(bottom, d => Assert.True(On(d) && d.rect.yMax > h - 10, size + " " + d));
                 var list = Engine.Drawn.Single(d => d.kind == "GUITexture" && d.text.ToLower().Contains("list_button"));
                 Assert.True(On(list) && list.rect.xMax > w - 1 && list.rect.y < 1, size + " " + list);
+                // a tap where the settings icon is drawn opens its panel
+                var settings = Tex("settingsIkon").rect.center;
+                p.Execute(FormattableString.Invariant($"tap {settings.x} {settings.y}"));
+                p.Execute("frames 5");
+                Assert.True(Engine.Drawn.Any(d => d.kind == "GUIText" && d.text == languageJajNeMa.strSettings[L]), size);
             });
     }
 }
