@@ -413,7 +413,7 @@ public partial class DepoScript : MonoBehaviour {
 				// The row starts past the play button, at 60 + 85 + 20 from the left corner.
 				jarmuvekhezGombok[i][0] = balFelsoCsucsokJarmuvek.x + 85f + 20f + 60f;
 				jarmuvekhezGombok[i][1] = balFelsoCsucsokJarmuvek.y + i * jarmuElemMagassag;
-				jarmuvekhezGombok[i][2] = jobbAlsoCsucsokJarmuvek.x - (balFelsoCsucsokJarmuvek.x + 85f + 20f);
+				jarmuvekhezGombok[i][2] = jobbAlsoCsucsokJarmuvek.x - (balFelsoCsucsokJarmuvek.x + 85f + 20f + 60f);
 				jarmuvekhezGombok[i][3] = 60f;
 				
 				playGombok[i] = new float[4];
