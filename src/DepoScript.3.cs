@@ -517,6 +517,12 @@ public partial class DepoScript : MonoBehaviour {
 										jarmuvekListaja[a].szerelvenyElemekTipusai[i] = jarmuvekListaja[a].szerelvenyElemekTipusai[i - 1];
 									}
 									jarmuvekListaja[a].szerelvenyElemekTipusai[j] = kivalasztottTipus;
+									NewBehaviourScript.visszavonasHossza = 0;
+									newFelszalloSzam(buyPos, -1 * jarmuTipusTulajdonsagai[kivalasztottTipus][3]);
+									NewBehaviourScript.jatekosPenze -= jarmuTipusTulajdonsagai[kivalasztottTipus][3];
+									NewBehaviourScript.hangotDepoba(5);
+									NewBehaviourScript.evesKivonatoltAdatok[0][1] -= jarmuTipusTulajdonsagai[kivalasztottTipus][3];
+									penzFeliratFrissit();
 									kivalasztottJarmuIndex = a * maximalisVonatHossz + j;
 								}
 							} else if (jarmuvekListaja.Count != 0 && jarmuTipusTulajdonsagai[kivalasztottTipus][0] == -1) {
@@ -1546,6 +1552,7 @@ public partial class DepoScript : MonoBehaviour {
 				// A source train left with an empty slot 0 is removed from the list, and the
 				// selection and upgrade mode are cleared.
 				if (jarmuvekListaja[megnyomottJarmu / maximalisVonatHossz].szerelvenyElemekTipusai[0] == -1) {
+					myNewBehaviourScript.jarmuvetTorol(jarmuvekListaja[megnyomottJarmu / maximalisVonatHossz], aktualisDepo.type);
 					jarmuvekListaja.RemoveAt(megnyomottJarmu / maximalisVonatHossz);
 					kivalasztottJarmuIndex = -1;
 					upgradelhet = false;

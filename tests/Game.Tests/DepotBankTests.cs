@@ -114,6 +114,52 @@ public class DepotBankTests : IClassFixture<NewGame>
         Leave();
     }
 
+    static object Depo(string field) => typeof(DepoScript).GetField(field, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+    /// <summary>Taps the centre of a depot button (layout units, float2015 screen pixels a unit), shifted as its list is.</summary>
+    void TapButton(float[] b, float dx, float dy)
+    {
+        float f = (float)Depo("float2015");
+        p.Execute(FormattableString.Invariant($"tap {(b[0] + dx + b[2] / 2) * f} {(b[1] + dy + b[3] / 2) * f}"));
+    }
+
+    /// <summary>Taps the first row of the type list whose train type is a head (true) or a car (false); returns the type.</summary>
+    int PickTrainType(bool head)
+    {
+        var tipusok = (System.Collections.Generic.List<VelroVex.vechile>)Depo("tipushozJarmuvekListaja");
+        int j = tipusok.FindIndex(v => (VelroVex.vonat.vonatTipusTulajdonsagai[v.szerelvenyElemekTipusai[0]][0] != -1) == head);
+        TapButton(((float[][])Depo("tipushozGombok"))[j], 0, (float)Depo("teljesEltolasTipus"));
+        return tipusok[j].szerelvenyElemekTipusai[0];
+    }
+
+    void TapCar(int train, int slot)
+    {
+        var eltolas = (Vector2)Depo("teljesEltolasJarmu");
+        TapButton(((float[][])Depo("jarmuvekhezGombok"))[train * DepoScript.maximalisVonatHossz + slot], eltolas.x, eltolas.y);
+    }
+
+    [Fact]
+    public void AHeadPutInFrontOfATrainsCarsIsPaidFor()
+    {
+        Open(0);
+        Money = 10000000;
+        int fej = PickTrainType(true);
+        Tap("DrawTexture", "Depo/Buy");
+        PickTrainType(false);
+        Tap("DrawTexture", "Depo/Buy");                  // the car joins the new train
+        TapCar(0, 0);
+        Tap("DrawTexture", "Depo/SellOne");              // the head sold: the car is left alone
+        var vonat = ((System.Collections.Generic.List<VelroVex.vechile>)Depo("jarmuvekListaja"))[0];
+        Assert.Equal(-1, VelroVex.vonat.vonatTipusTulajdonsagai[vonat.szerelvenyElemekTipusai[0]][0]);
+        TapCar(0, 0);
+        PickTrainType(true);
+        float penz = Money;
+        Tap("DrawTexture", "Depo/Buy");                  // a head goes in front of the selected car
+        Assert.Equal(fej, vonat.szerelvenyElemekTipusai[0]);
+        Assert.Equal(penz - VelroVex.vonat.vonatTipusTulajdonsagai[fej][3], Money);
+        Leave();
+    }
+
     [Fact]
     public void RealMoneyBuyButtonsLeaveTheBalancesUnchanged()
     {
