@@ -665,9 +665,9 @@ public partial class DepoScript : MonoBehaviour
 		{
 			// The error popup needs hibaUzenetAzon to be a valid index into hibaListaDepo for the
 			// current language.
-			GUI.DrawTexture(new Rect((float)((kirajzolasElcsusztatoX + kepernyoSzelesseg - 364) / 2), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2, 364f, 82f), hibaUzenetHatterTexture);
-			GUI.Label(new Rect((float)((kirajzolasElcsusztatoX + kepernyoSzelesseg - 364) / 2), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2, 364f, 26f), languageJajNeMa.strHibaUzenetFejlec[NewBehaviourScript.nyelvSet], mySkin.customStyles[8]);
-			GUI.Label(new Rect((float)((kirajzolasElcsusztatoX + kepernyoSzelesseg - 364) / 2 + 55), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2 + 25, 299f, 55f), languageJajNeMa.hibaListaDepo[NewBehaviourScript.nyelvSet][hibaUzenetAzon], mySkin.customStyles[7]);
+			GUI.DrawTexture(new Rect((float)(kirajzolasElcsusztatoX + (kepernyoSzelesseg - 364) / 2), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2, 364f, 82f), hibaUzenetHatterTexture);
+			GUI.Label(new Rect((float)(kirajzolasElcsusztatoX + (kepernyoSzelesseg - 364) / 2), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2, 364f, 26f), languageJajNeMa.strHibaUzenetFejlec[NewBehaviourScript.nyelvSet], mySkin.customStyles[8]);
+			GUI.Label(new Rect((float)(kirajzolasElcsusztatoX + (kepernyoSzelesseg - 364) / 2 + 55), kirajzolasElcsusztatoY + (kepernyoMagassag - 82) / 2 + 25, 299f, 55f), languageJajNeMa.hibaListaDepo[NewBehaviourScript.nyelvSet][hibaUzenetAzon], mySkin.customStyles[7]);
 		}
 		if (NewBehaviourScript.tutorialbanVagyunk)
 		{
