@@ -268,7 +268,11 @@ public partial class DepoScript : MonoBehaviour {
 		}
 		// The tutorial flag is read again at release time, not at load time.
 		if(NewBehaviourScript.tutorialbanVagyunk){
-			tutDepoTexture[0] = null;
+			int t;
+			for (t = 0; t < tutDepoTexture.Length; t++)
+			{
+				tutDepoTexture[t] = null;
+			}
 		}
 		int y;
 		for (y = 0; y < depoTipusKepTexture.Length; y++)
