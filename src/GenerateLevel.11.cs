@@ -233,22 +233,22 @@ public partial class GenerateLevel : MonoBehaviour {
                 // holds the vehicle whose unique ID is in field 6. A slot now used by a different
                 // vehicle therefore offers no jump.
                 if (int.Parse(aktHirAdatai[5]) == 1) {
-                    if (NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
+                    if (NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
                         goHirSzem[0].GetComponent<GUITexture>().texture = texHirUgro[0];
                         goHirSzem[0].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 1, csusziY + 61 + parTav, 56, 56);
                     }
                 } else if (int.Parse(aktHirAdatai[5]) == 2) {
-                    if (NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
+                    if (NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
                         goHirSzem[0].GetComponent<GUITexture>().texture = texHirUgro[0];
                         goHirSzem[0].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 1, csusziY + 61 + parTav, 56, 56);
                     }
                 } else if (int.Parse(aktHirAdatai[5]) == 3) {
-                    if (NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
+                    if (NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
                         goHirSzem[0].GetComponent<GUITexture>().texture = texHirUgro[0];
                         goHirSzem[0].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 1, csusziY + 61 + parTav, 56, 56);
                     }
                 } else if (int.Parse(aktHirAdatai[5]) == 4) {
-                    if (NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
+                    if (NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6])) {
                         goHirSzem[0].GetComponent<GUITexture>().texture = texHirUgro[0];
                         goHirSzem[0].GetComponent<GUITexture>().pixelInset = newRect(csusziX + 1, csusziY + 61 + parTav, 56, 56);
                     }
