@@ -80,9 +80,9 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
             goHirKekPirosCsik.GetComponent<UnityEngine.GUITexture>().texture = texKekPirosCsik[0];
             goHirSzem[0].GetComponent<UnityEngine.GUITexture>().texture = texHirUgro[0];
             goHirSzem[0].GetComponent<UnityEngine.GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + 1f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 141f) + pluszMagassagCsuszi, 40f, 36f), mainMenuScript.Anchor.middle);
-            // In this type the title ignores pluszMagassagCsuszi, unlike the strip and icon above
+            // In this type the title follows pluszMagassagCsuszi, like the strip and icon above
             // it.
-            goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + mainMenuScript.transformBACK2015Width(csusziSzel) / 2f, (mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 155f), mainMenuScript.Anchor.middle);
+            goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + mainMenuScript.transformBACK2015Width(csusziSzel) / 2f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 155f) + pluszMagassagCsuszi), mainMenuScript.Anchor.middle);
             goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekUjgyar[nyelv][0];
             goHirKozepsFoKepek[0].GetComponent<UnityEngine.GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect((mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + mainMenuScript.transformBACK2015Width(csusziSzel) / 2f) - 44f, (mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 64f, 88f, 88f), mainMenuScript.Anchor.middle);
             goHirKozepsFoKepek[0].GetComponent<UnityEngine.GUITexture>().texture = texGyarInfoGyarKepecskek[NewBehaviourScript.gyarakTombje[int.Parse(aktHirAdatai[4])].type];
@@ -124,7 +124,7 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
         {
             goHirKekPirosCsik.GetComponent<UnityEngine.GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + 1f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 140f) + pluszMagassagCsuszi, mainMenuScript.transformBACK2015Width(csusziSzel) - 2f, 65f), mainMenuScript.Anchor.middle);
             goHirKekPirosCsik.GetComponent<UnityEngine.GUITexture>().texture = texKekPirosCsik[0];
-            // Here the title does follow pluszMagassagCsuszi, while type 1 keeps it fixed.
+            // Here the title follows pluszMagassagCsuszi, as in type 1.
             goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + mainMenuScript.transformBACK2015Width(csusziSzel) / 2f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 155f) + pluszMagassagCsuszi), mainMenuScript.Anchor.middle);
             goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekUjjarmu[nyelv][0];
             goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().material.color = UnityEngine.Color.black;
@@ -438,7 +438,8 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
                 else if (aktHirTipusa == 9)
                 {
                     // Type 9 has the same fields as type 8. The name line is first written with
-                    // field 7, then replaced by the current model name when the slot is occupied.
+                    // field 7, then replaced by the current model name when the slot still holds
+                    // the same vehicle.
                     goHirKekPirosCsik.GetComponent<UnityEngine.GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + 1f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 140f) + pluszMagassagCsuszi, mainMenuScript.transformBACK2015Width(csusziSzel) - 2f, 65f), mainMenuScript.Anchor.middle);
                     goHirKekPirosCsik.GetComponent<UnityEngine.GUITexture>().texture = texKekPirosCsik[1];
                     goHirSzoveg[0].GetComponent<UnityEngine.GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(mainMenuScript.transformBACK2015X(csusziX, mainMenuScript.Anchor.middle) + mainMenuScript.transformBACK2015Width(csusziSzel) / 2f, ((mainMenuScript.transformBACK2015Y(csusziY, mainMenuScript.Anchor.middle) + 0f) + 155f) + pluszMagassagCsuszi), mainMenuScript.Anchor.middle);
@@ -451,11 +452,11 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
                     goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekJarmualacsonymegbihatosagiszint[nyelv][1] + " " + aktHirAdatai[7];
                     if (int.Parse(aktHirAdatai[5]) == 1)
                     {
-                        if (NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])] != null)
+                        if (NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
                         {
                             goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekJarmualacsonymegbihatosagiszint[nyelv][1] + " " + VelroVex.vonat.Types[NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])].szerelvenyElemekTipusai[0]];
-                            // The name is refreshed whenever the slot is occupied, but the jump
-                            // icon still requires a matching egyediAzonosito.
+                            // The name is refreshed only while the slot holds a matching
+                            // egyediAzonosito, which the jump icon also requires.
                             if (NewBehaviourScript.vonatok[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
                             {
                                 goHirSzem[0].GetComponent<UnityEngine.GUITexture>().texture = texHirUgro[0];
@@ -466,7 +467,7 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
                     }
                     else if (int.Parse(aktHirAdatai[5]) == 2)
                     {
-                        if (NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])] != null)
+                        if (NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
                         {
                             goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekJarmualacsonymegbihatosagiszint[nyelv][1] + " " + VelroVex.Bus.Types[NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])].type];
                             if (NewBehaviourScript.buszokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
@@ -479,7 +480,7 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
                     }
                     else if (int.Parse(aktHirAdatai[5]) == 3)
                     {
-                        if (NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])] != null)
+                        if (NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
                         {
                             goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekJarmualacsonymegbihatosagiszint[nyelv][1] + " " + VelroVex.Hajo.Types[NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])].type];
                             if (NewBehaviourScript.hajokTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
@@ -492,7 +493,7 @@ public partial class GenerateLevel : UnityEngine.MonoBehaviour
                     }
                     else if (int.Parse(aktHirAdatai[5]) == 4)
                     {
-                        if (NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])] != null)
+                        if (NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])] != null && NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
                         {
                             goHirSzoveg[1].GetComponent<UnityEngine.GUIText>().text = languageJajNeMa.strHirekJarmualacsonymegbihatosagiszint[nyelv][1] + " " + VelroVex.AirPlane.Types[NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])].type];
                             if (NewBehaviourScript.repcsikTombje[int.Parse(aktHirAdatai[4])].egyediAzonosito == int.Parse(aktHirAdatai[6]))
