@@ -139,7 +139,7 @@ public partial class GenerateLevel : MonoBehaviour {
 				dth = Input.mousePosition;
 				if (!nyomi) {
 					lastscrolly = (int)dth.y;
-					scrolly = lastscrolly;
+					scrolly = 0;
 				} else {
 					if(csusziVanE != true && scrolly != (lastscrolly - (int)dth.y)){
 						csusziVanE = true;
@@ -164,8 +164,8 @@ public partial class GenerateLevel : MonoBehaviour {
 								andiTexEltolasy = -((szovegdb - 5) * 40);
 							}
 						} else if(mainMenuScript.deviceType > 1 && mainMenuScript.deviceType < 5){
-							if(-((szovegdb - 7) * 40) > andiTexEltolasy){
-								andiTexEltolasy = -((szovegdb - 7) * 40);
+							if(-(Mathf.Max(szovegdb - 7, 0) * 40) > andiTexEltolasy){
+								andiTexEltolasy = -(Mathf.Max(szovegdb - 7, 0) * 40);
 							}
 						}
 					}
