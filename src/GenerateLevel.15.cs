@@ -77,6 +77,7 @@ public partial class GenerateLevel : MonoBehaviour
 				bummElemek.RemoveAt(valami);
 				bummSzamlalo.RemoveAt(valami);
 				bummXY.RemoveAt(valami);
+				valami--;
 			}
         }
 
@@ -129,6 +130,7 @@ public partial class GenerateLevel : MonoBehaviour
 				{
 					newBe.matrixokUjaSzamolasa((Vector2)toroltElemek[valami2]);
 					toroltElemek.RemoveAt(valami2);
+					valami2--;
 				}
 			}
 				cc = 0;
