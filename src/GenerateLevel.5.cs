@@ -56,6 +56,7 @@ public partial class GenerateLevel : MonoBehaviour
 			}
 		}
 		int j, k;
+		int[] termelgyarAru = new int[termelgyar.Length];
 		// For each produced good, it lists every factory type (0 to parTav - 1) that accepts it. A
 		// receiver that takes two of the goods is listed twice, so termelgyardb can exceed the
 		// number of distinct types.
@@ -66,6 +67,7 @@ public partial class GenerateLevel : MonoBehaviour
 				if (VelroVex.Factory.mitFogadAGyarTipus[k][mittermel[j]] == true)
 				{
 					termelgyar[termelgyardb] = k;
+					termelgyarAru[termelgyardb] = mittermel[j];
 					termelgyardb++;
 				}
 			}
@@ -91,6 +93,7 @@ public partial class GenerateLevel : MonoBehaviour
 			}
 		}
 		int m, n;
+		int[] fogadgyarAru = new int[fogadgyar.Length];
 		for (m = 0; m < fogaddb; m++)
 		{
 			for (n = 0; n < parTav; n++)
@@ -98,6 +101,7 @@ public partial class GenerateLevel : MonoBehaviour
 				if (VelroVex.Factory.mitTermelAGyarTipus[n][mitfogad[m]])
 				{
 					fogadgyar[fogadgyardb] = n;
+					fogadgyarAru[fogadgyardb] = mitfogad[m];
 					fogadgyardb++;
 				}
 			}
@@ -376,13 +380,12 @@ public partial class GenerateLevel : MonoBehaviour
 				}
 				//itt jon a kepecske
 				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(kezdetx + 20 + 88 + 14, kezdety - pluszy - 50 - (gyarEgyBigyuszMag * o), 18, 25), mainMenuScript.Anchor.middle);
-				// mitfogad[o] is indexed by row, but rows come from fogadgyar, which can hold
-				// several entries per good. A row's goods label therefore matches its factory only
-				// when each good has exactly one supplier.
-				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().texture = texGyarInfoGyarAruKepecskek[mitfogad[o]];
+				// Rows come from fogadgyar, which can hold several entries per good, so each row
+				// shows fogadgyarAru, the good it was listed for.
+				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().texture = texGyarInfoGyarAruKepecskek[fogadgyarAru[o]];
 				kepdb++;
 				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(kezdetx + 20 + 88 + 23, kezdety - pluszy - 80 - (gyarEgyBigyuszMag * o)), mainMenuScript.Anchor.middle);
-				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().text = languageJajNeMa.strProductNames[nyelv][mitfogad[o]];
+				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().text = languageJajNeMa.strProductNames[nyelv][fogadgyarAru[o]];
 				szovegdb++;
 				//aztan a 2. sor
 				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(kezdetx + 20 + 88, kezdety - pluszy - 66 - (gyarEgyBigyuszMag * o), 46, 9), mainMenuScript.Anchor.middle);
@@ -442,10 +445,10 @@ public partial class GenerateLevel : MonoBehaviour
 				}
 				//itt jon a kepecske
 				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(kezdetx + pluszx + 180 - 60 + 14, kezdety - pluszy - 50 - (gyarEgyBigyuszMag * o), 18, 25), mainMenuScript.Anchor.middle);
-				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().texture = texGyarInfoGyarAruKepecskek[mittermel[o]];
+				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().texture = texGyarInfoGyarAruKepecskek[termelgyarAru[o]];
 				kepdb++;
 				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(kezdetx + pluszx + 180 - 60 + 23, kezdety - pluszy - 80 - (gyarEgyBigyuszMag * o)), mainMenuScript.Anchor.middle);
-				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().text = languageJajNeMa.strProductNames[nyelv][mittermel[o]];
+				goGyarInfoTextek[szovegdb].GetComponent<GUIText>().text = languageJajNeMa.strProductNames[nyelv][termelgyarAru[o]];
 				szovegdb++;
 				//aztan a 2. sor
 				goGyarInfoKepecskek[kepdb].GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(kezdetx + pluszx + 180 - 60, kezdety - pluszy - 66 - (gyarEgyBigyuszMag * o), 46, 9), mainMenuScript.Anchor.middle);

@@ -56,6 +56,11 @@ public class WorldTests : System.IDisposable
         Assert.False(Felirat(t => t == s.name));
         Assert.True(Felirat(t => t == finomito.fname + " - " + languageJajNeMa.strGyarNames[GenerateLevel.nyelv][6]));
         Assert.True(Felirat(t => t == languageJajNeMa.strProductNames[GenerateLevel.nyelv][5]));
+        // a coal mine's coal goes to two factory types: both receiver rows name coal, none a good from an earlier panel
+        GenerateLevel.gyarInfokMegjelenitese(System.Array.FindIndex(NB.gyarakTombje, f => f != null && f.type == 2));
+        Engine.Frame();
+        var aruk = languageJajNeMa.strProductNames[GenerateLevel.nyelv];
+        Assert.Equal(new[] { aruk[8], aruk[8] }, Engine.Drawn.Where(d => d.kind == "GUIText" && d.rect.x >= 0 && d.rect.x < Screen.width && d.rect.y >= 0 && d.rect.y < Screen.height && aruk.Contains(d.text)).Select(d => d.text));
     }
 
     [Fact]
