@@ -30,9 +30,8 @@ public partial class GenerateLevel : MonoBehaviour
         xw = mapx + 3;
         yw = mapy + 3;
         gyarhozTermekSzamlalo = 0;
-        // The multiplier starts each pass at 7.4 pixels per character. Once any label in the pass
-        // has fewer than 11 characters it becomes 8.4, and every later label in the same pass uses
-        // 8.4 as well.
+        // The multiplier starts each pass at 7.4 pixels per character. Each label with fewer than
+        // 11 characters uses 8.4 instead, and longer labels use 7.4.
         posHosszSzorzo = 7.4f;
 
         // This scans a 30 by 30 tile window from mapx+30 down to mapx+1, so column mapx and row
@@ -94,7 +93,7 @@ public partial class GenerateLevel : MonoBehaviour
                              // below, so the name, the brackets and the population all add to the
                              // box size.
                              posHossz = (("" + NewBehaviourScript.varosokTombje[mimi].tname + " (" + NewBehaviourScript.varosokTombje[mimi].population + ")")).Length;
-                             if (posHossz < 11) posHosszSzorzo = 8.4f;
+                             posHosszSzorzo = (posHossz < 11) ? 8.4f : 7.4f;
 
                              // The raw half-width is added and then the scaled half-width is
                              // subtracted. With a name of 20 characters at 7.4, that is mix + 77 -
@@ -189,7 +188,7 @@ public partial class GenerateLevel : MonoBehaviour
                              }
 
                              posHossz = ("" + NewBehaviourScript.gyarakTombje[mimi].fname).Length;
-                             if (posHossz < 11) posHosszSzorzo = 8.4f;
+                             posHosszSzorzo = (posHossz < 11) ? 8.4f : 7.4f;
 
                              mix = mix + 3 + posHossz * posHosszSzorzo / 2;
                              mix = mix - mainMenuScript.transform2015Width(3 + posHossz * posHosszSzorzo / 2);
@@ -371,7 +370,7 @@ public partial class GenerateLevel : MonoBehaviour
                              }
 
                              posHossz = ("" + NewBehaviourScript.depok[NewBehaviourScript.shortAbs(NewBehaviourScript.talajok[x][y]) - 1].name).Length;
-                             if (posHossz < 11) posHosszSzorzo = 8.4f;
+                             posHosszSzorzo = (posHossz < 11) ? 8.4f : 7.4f;
 
                              mix = mix + 3 + posHossz * posHosszSzorzo / 2;
                              mix = mix - mainMenuScript.transform2015Width(3 + posHossz * posHosszSzorzo / 2);
@@ -508,7 +507,7 @@ public partial class GenerateLevel : MonoBehaviour
                                  posHossz = ("" + NewBehaviourScript.allomaspok[mimi].name).Length;
                              }
 
-                             if (posHossz < 11) posHosszSzorzo = 8.4f;
+                             posHosszSzorzo = (posHossz < 11) ? 8.4f : 7.4f;
 
                              mix = mix + 3 + posHossz * posHosszSzorzo / 2;
                              mix = mix - mainMenuScript.transform2015Width(3 + posHossz * posHosszSzorzo/2);
