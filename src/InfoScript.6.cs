@@ -236,6 +236,7 @@ public partial class InfoScript : MonoBehaviour
                 if (touchNow == false)
                 {
 
+                    fleetScrollozhat = true;
                     // While the sort dropdown is open, a press either picks a sort key or just
                     // closes the dropdown. Either way the press then falls through to the filter
                     // buttons and page bar below.
@@ -303,7 +304,7 @@ public partial class InfoScript : MonoBehaviour
                         // The row rectangles are in unscrolled list coordinates. Subtracting the
                         // (non-positive) scroll offset turns the touch into list coordinates.
                         megnyomott = gombotKeres(oldalonSzemGombok, new Vector2(touchPosNow.x, touchPosNow.y - teljesEltolas));
-                        if (megnyomott != -1)
+                        if (megnyomott != -1 && megnyomott < mutatottListaDb)
                         {
                             // The row index is used directly as an index into teljesFlotta. The
                             // jump then targets that fleet entry.
@@ -314,10 +315,10 @@ public partial class InfoScript : MonoBehaviour
                         }
                     }
                 }
-                else
+                else if (fleetScrollozhat == true)
                 {
                     // Fleet and list pages scroll along y and update the offset on every held
-                    // frame. Pressing buttons happens only on the first frame.
+                    // frame while scrolling is allowed. Pressing buttons happens only on the first frame.
                     touchMoveVector = touchPosNow - touchPosition;
                     eltolas = touchMoveVector.y;
                     teljesEltolas += eltolas;
