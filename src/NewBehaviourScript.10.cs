@@ -422,7 +422,7 @@ public partial class NewBehaviourScript : MonoBehaviour
             // piece. Some of these rules also need a flag on a diagonal neighbour of the source.
             if (a1 && b1 && b22 && (b4 || b5 || b3 || b6) && irany == 1) lephet[5] = 2;
             if (a1 && b22 && b3 && (i_5 || i_2) && irany == 1) lephet[5] = 2;
-            if (a1 && b22 && b6 && (i_4 || i_2) && irany == 1) lephet[5] = 2;
+            if (a1 && b22 && b6 && (j_4 || j_2) && irany == 1) lephet[5] = 2;
             // Trains on orientations 3 to 6 leave only through the matching curve pieces. A few of
             // them also need a second source flag or a diagonal-neighbour flag.
             if (a4 && b1 && irany == 4) lephet[0] = 1;
