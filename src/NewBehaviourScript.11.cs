@@ -24,8 +24,8 @@ public partial class NewBehaviourScript : MonoBehaviour
       int kivalaszottAlmenupont, int mitValasztottAJatekos = 12, int aplus = 1, int bplus = 1)
   {
 
-    // Owner 1 needs a free station slot up front; other owners reach the slot check only after the
-    // tiles are written.
+    // Owner 1 needs a free station slot up front; other owners are checked for a free slot after
+    // the scan, only when no existing station is joined.
     if (ujAllomasSorszama() == -1 && tulajdonjog == 1)
     {
       hibaKod = 40;
@@ -139,6 +139,8 @@ public partial class NewBehaviourScript : MonoBehaviour
       // Same limits as above, but failures only clear the local flag and leave hibaKod alone.
       if (meret.x > 9 || meret.y > 9)
         egeszEpitesJo_ = false;
+      if (kell == -1 && ujAllomasSorszama() == -1)
+        egeszEpitesJo_ = false;
       if (kell != -1)
         if (kieEzASzarItt[(int)allomaspok[kell].position.x][(int)allomaspok[kell].position.z] != tulajdonjog)
           egeszEpitesJo_ = false;
@@ -148,7 +150,7 @@ public partial class NewBehaviourScript : MonoBehaviour
               10000 + (kivalaszottAlmenupont + 2) % 4, mitValasztottAJatekos, tulajdonjog > 1, (xKul + 1) * (yKul + 1));
     }
     // Owner 1 starts a fresh undo record, so it holds exactly this station's tiles.
-    if (tulajdonjog == 1)
+    if (tulajdonjog == 1 && egeszEpitesJo)
     {
       visszavonasHossza = 0;
       visszavonandopenz = 0;
@@ -370,13 +372,13 @@ public partial class NewBehaviourScript : MonoBehaviour
 
             if (tulajdonjog == 1)
             {
-              visszavonashozKoordinatak[0] = new Vector2(xxx + i * iii, yyy + i * adjo);
-              visszavonashozEpuletek[0] = epuletek[xxx + i * iii][yyy + i * adjo];
-              visszavonashozSinek[0] = sinek[xxx + i * iii][yyy + i * adjo];
+              visszavonashozKoordinatak[i] = new Vector2(xxx + i * iii, yyy + i * adjo);
+              visszavonashozEpuletek[i] = epuletek[xxx + i * iii][yyy + i * adjo];
+              visszavonashozSinek[i] = sinek[xxx + i * iii][yyy + i * adjo];
               visszavonasHossza = (mitValasztottAJatekos != BOJAEPITES ? (mitValasztottAJatekos != HAJODEPOEPITES ? 3 : 2) : 1);
-              visszavonashozKieEzASzarItt[0] = kieEzASzarItt[xxx + i * iii][yyy + i * adjo];
-              visszavonashozTalajok[0] = talajok[xxx + i * iii][yyy + i * adjo];
-              visszavonashozMagassag[0] = heig[xxx + i * iii][yyy + i * adjo];
+              visszavonashozKieEzASzarItt[i] = kieEzASzarItt[xxx + i * iii][yyy + i * adjo];
+              visszavonashozTalajok[i] = talajok[xxx + i * iii][yyy + i * adjo];
+              visszavonashozMagassag[i] = heig[xxx + i * iii][yyy + i * adjo];
             }
 
             // Buoy: a type 5 station at (xxx, yyy). The extra 10000000 marks a tile that had no
