@@ -435,7 +435,11 @@ public partial class NewBehaviourScript : MonoBehaviour
 		// Clears every slot, so a later ertekelesAblakFeldob builds fresh objects. This needs the
 		// array to already hold the seven elements, so this method must only follow
 		// ertekelesAblakFeldob.
-		for(int i = 0; i < ertekelesAblakGui.Length; i++) ertekelesAblakGui[i] = null;
+		for(int i = 0; i < ertekelesAblakGui.Length; i++)
+		{
+			if(ertekelesAblakGui[i] != null) Destroy(ertekelesAblakGui[i]);
+			ertekelesAblakGui[i] = null;
+		}
 
 		
 		
