@@ -27,6 +27,8 @@ public partial class NewBehaviourScript : MonoBehaviour
         // The working directory is global to the process, so any other code that resolves relative
         // paths while this runs also sees datapath.
         Directory.SetCurrentDirectory(datapath);
+        try
+        {
 
         // The three using blocks dispose innermost first: the tar archive is finished, then the
         // gzip stream, then the file, so each layer is closed before the layer under it.
@@ -39,7 +41,11 @@ public partial class NewBehaviourScript : MonoBehaviour
             AddDirectoryFilesToTar(tarArchive, sourceDirectory, true);
         }
 
-        Directory.SetCurrentDirectory(currentDirectory);
+        }
+        finally
+        {
+            Directory.SetCurrentDirectory(currentDirectory);
+        }
     }
 
     /// <summary>
@@ -71,13 +77,18 @@ public partial class NewBehaviourScript : MonoBehaviour
     {
         Stream inStream = File.OpenRead(source);
         Stream gzipStream = new GZipInputStream(inStream);
-
-        TarArchive tarArchive = TarArchive.CreateInputTarArchive(gzipStream);
-        tarArchive.ExtractContents(dest);
-        // Closes in reverse order of opening: tar archive, then gzip stream, then the file stream.
-        tarArchive.Close();
-        gzipStream.Close();
-        inStream.Close();
+        try
+        {
+            TarArchive tarArchive = TarArchive.CreateInputTarArchive(gzipStream);
+            tarArchive.ExtractContents(dest);
+            // Closes in reverse order of opening: tar archive, then gzip stream, then the file stream.
+            tarArchive.Close();
+        }
+        finally
+        {
+            gzipStream.Close();
+            inStream.Close();
+        }
     }
 
     /// <summary>
