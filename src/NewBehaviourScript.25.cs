@@ -528,8 +528,8 @@ public partial class NewBehaviourScript : MonoBehaviour
 			}
 		}
 		// After all rows are laid out, the frame is parked at 999999 if its y is below
-		// 112*GUIszorzo - pluszJobbBigyo*2. This value is compared without transform2015Y.
-		if(goJobbOldalWelvazoKijelolo.GetComponent<GUITexture>().pixelInset.y<112*GUIszorzo-pluszJobbBigyo*2)
+		// 112*GUIszorzo - pluszJobbEltunesBigyo*2. This value is compared through transform2015Y.
+		if(goJobbOldalWelvazoKijelolo.GetComponent<GUITexture>().pixelInset.y<mainMenuScript.transform2015Y(112*GUIszorzo-pluszJobbEltunesBigyo*2,mainMenuScript.Anchor.upperright))
 		{
 			goJobbOldalWelvazoKijelolo.GetComponent<GUITexture>().pixelInset=newRect(999999,999999,46,46);
 		}
