@@ -406,7 +406,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                             }
                         }
                     }
-                    else if (j + 2 < mapsize && heig[i + 2][j + 1] >= 0 && heig[i + 2][j] == -1) {
+                    else if (i + 2 < mapsize && j + 2 < mapsize && heig[i + 2][j + 1] >= 0 && heig[i + 2][j] == -1) {
                         // Second top-level case: in row i+2 only heig[i+2][j] is -1. The results
                         // lean to elforg 2 and 3 here, against 0 and 1 in the fully non-negative
                         // row i+2 case above.
@@ -512,7 +512,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                             }
                         }
                     }
-                    else if (j + 2 < mapsize && heig[i + 2][j + 1] == -1 && heig[i + 2][j] >= 0) {
+                    else if (i + 2 < mapsize && j + 2 < mapsize && heig[i + 2][j + 1] == -1 && heig[i + 2][j] >= 0) {
                         // Third top-level case: in row i+2 only heig[i+2][j+1] is -1. The first
                         // inner block repeats the previous top-level case exactly. Several later
                         // blocks differ from it, so the two cases are not mirror copies.
