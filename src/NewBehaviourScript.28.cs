@@ -584,7 +584,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 		{
 			if (alsoGUI4[i] != null)
 			{
-				alsoGUI4[i].pixelInset = new Rect(alsoGUI4[i].pixelInset.x, 5f + 1000f * guiKicsuszas, alsoGUI4[i].pixelInset.width, alsoGUI4[i].pixelInset.height);
+				alsoGUI4[i].pixelInset = new Rect(alsoGUI4[i].pixelInset.x, -3f + 1000f * guiKicsuszas, alsoGUI4[i].pixelInset.width, alsoGUI4[i].pixelInset.height);
 			}
 		}
 

@@ -48,8 +48,8 @@ public partial class NewBehaviourScript : MonoBehaviour
                 this.jobbOldalGuiTexture[i].pixelInset = new Rect(-1000F * guiKicsuszas, this.jobbOldalGuiTexture[i].pixelInset.y, this.jobbOldalGuiTexture[i].pixelInset.width, this.jobbOldalGuiTexture[i].pixelInset.height);
             }
         }
-        // The four bottom-bar arrays all get the same y, 5 + 1000 × offset, so they slide together
-        // as one bar.
+        // The four bottom-bar arrays get y 5 + 1000 × offset, or -3 for alsoGUI4, so they slide
+        // together as one bar.
         for (int i = 0; i < this.alsoGUI.Length; i++)
         {
             if (this.alsoGUI[i] != null)
@@ -75,7 +75,7 @@ public partial class NewBehaviourScript : MonoBehaviour
         {
             if (this.alsoGUI4[i] != null)
             {
-                this.alsoGUI4[i].pixelInset = new Rect(this.alsoGUI4[i].pixelInset.x, 5F + 1000F * guiKicsuszas, this.alsoGUI4[i].pixelInset.width, this.alsoGUI4[i].pixelInset.height);
+                this.alsoGUI4[i].pixelInset = new Rect(this.alsoGUI4[i].pixelInset.x, -3F + 1000F * guiKicsuszas, this.alsoGUI4[i].pixelInset.width, this.alsoGUI4[i].pixelInset.height);
             }
         }
         // Runs once, on the call after the first step, because the counter is only decremented
