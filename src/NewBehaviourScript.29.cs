@@ -150,11 +150,11 @@ public partial class NewBehaviourScript : MonoBehaviour
         if (b != null) {
             FPSbus = (VelroVex.vechile)b;
         }
-        FPSCamera.transform.parent = b.vechileObject.transform;
+        FPSCamera.transform.parent = FPSbus.vechileObject.transform;
         FPSCamera.transform.localPosition = new Vector3(-0.3F, 0.18F, 0F);
         // Train objects (vonat) get the camera turned +90° on the +0.3 side. All other vehicle
         // types get -90° on the -0.3 side. This overrides the position set just above.
-        if (b.GetType() == typeof(VelroVex.vonat))
+        if (FPSbus.GetType() == typeof(VelroVex.vonat))
         {
             FPSCamera.transform.localRotation = Quaternion.Euler(0F, 90F, 0F);
             FPSCamera.transform.localPosition = new Vector3(0.3F, 0.18F, 0F);
