@@ -169,12 +169,12 @@ public partial class NewBehaviourScript : MonoBehaviour  {
 
 			// Labels sit to the right of their icon and add HAJODEPOEPITES to the row height. The
 			// PC branch starts from NAPHOSSZA with a 33-pixel step, the phone branches from 48
-			// with a 35-pixel step.
+			// with the same step as their icons.
 			if (mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5)	// letolto ikonnal telefonra/tabletre
 				legendsText[j].GetComponent<GUIText>().pixelOffset = newVector2(805+mobileXoffset, 48 + j * 35 + HAJODEPOEPITES + mobileDownOffset);
 				else
 			if (mainMenuScript.deviceType >= 5)	// uj grafika telefonra
-				legendsText[j].GetComponent<GUIText>().pixelOffset = newVector2(GenerateLevel.kutyuSzelesseg+37+mobileXoffset, 48 + j * 35 + HAJODEPOEPITES + mobileDownOffset);
+				legendsText[j].GetComponent<GUIText>().pixelOffset = newVector2(GenerateLevel.kutyuSzelesseg+37+mobileXoffset, 48 + j * 33 + HAJODEPOEPITES + mobileDownOffset);
 			else 
 				legendsText[j].GetComponent<GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(newVector2(805+mobileXoffset, NAPHOSSZA + j * 33 + HAJODEPOEPITES + mobileDownOffset), mainMenuScript.Anchor.lowerright);
 			
@@ -305,12 +305,12 @@ public partial class NewBehaviourScript : MonoBehaviour  {
 	public	void	createOneArrow(int	i, int j)
 	{
 
-	// The arrow is skipped when, in any of the 6 slots, both factories hold the same non-negative
-	// arrow index at that same slot position. Slots are compared position by position, not across
-	// positions.
+	// The arrow is skipped when both factories hold the same non-negative arrow index in any of
+	// their 6 slots. Slots are compared across positions.
 	for (int t = 0 ; t < 6 ; t++)
 		if	(gyarakTombje[i].myArrows[t] > -1)
-			if	(gyarakTombje[i].myArrows[t] == gyarakTombje[GenerateLevel.gyarakhozKozeliekTombIndex[i][j]].myArrows[t])
+			for (int u = 0 ; u < 6 ; u++)
+			if	(gyarakTombje[i].myArrows[t] == gyarakTombje[GenerateLevel.gyarakhozKozeliekTombIndex[i][j]].myArrows[u])
 				{
 				return;
 				}
@@ -369,19 +369,20 @@ public partial class NewBehaviourScript : MonoBehaviour  {
 	farrows[farrowC][1].GetComponent<Renderer>().enabled	= arrowsOn && ujZoomNumber > 29;
 
 
-	// Every slot still at -1 in both factories receives farrowC, so after one arrow a factory has
-	// no free slot and later arrows leave its slots unchanged. The duplicate check above reads
-	// these values.
+	// The first slot still at -1 in each factory receives farrowC, so each arrow takes one slot.
+	// The duplicate check above reads these values.
 	for (int m = 0 ; m < 6 ; m++)
 		if	(gyarakTombje[i].myArrows[m] == -1)
 			{
 			gyarakTombje[i].myArrows[m] = farrowC;
+			break;
 			}
 
 	for (int m = 0 ; m < 6 ; m++)
 		if	(gyarakTombje[GenerateLevel.gyarakhozKozeliekTombIndex[i][j]].myArrows[m] == -1)
 			{
 			gyarakTombje[GenerateLevel.gyarakhozKozeliekTombIndex[i][j]].myArrows[m] = farrowC;
+			break;
 			}
 
 	farrowC++;
