@@ -119,7 +119,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 								int f = zsilipekTombje[epuletMSZDB / gyarSzam % gyarSzam];
 								// Renderers may not exist yet, so each pose changes a transform
 								// only when the renderers it moves are present.
-								if (f < 25 && instatiatedEpuletekRenderer[i][j][114] != null && instatiatedEpuletekRenderer[i][j][113] != null) {
+								if (f <= 25 && instatiatedEpuletekRenderer[i][j][114] != null && instatiatedEpuletekRenderer[i][j][113] != null) {
 									instatiatedEpuletekRenderer [i] [j] [114].transform.localRotation = Quaternion.Euler (0f, 0f, 90f);
 									instatiatedEpuletekRenderer [i] [j] [113].transform.localRotation = Quaternion.Euler (0f, 0f, -90f);
 								} else if (f > 25 && f <= 50 && instatiatedEpuletekRenderer [i] [j] [114] != null && instatiatedEpuletekRenderer [i] [j] [113] != null) {
@@ -207,7 +207,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 								else instatiatedEpuletekLatszodik [i] [j] [135] = true;break;
 							case 0: if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [107] = true; else if (alMSZDB == 2) instatiatedEpuletekLatszodik [i] [j] [108] = true; else if (alMSZDB == 6) instatiatedEpuletekLatszodik [i] [j] [109] = true;
 								else instatiatedEpuletekLatszodik [i] [j] [135] = true;break;
-							case 1: if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [103] = true; else if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [104] = true; else if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [105] = true; else if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [106] = true;
+							case 1: if (alMSZDB == 0) instatiatedEpuletekLatszodik [i] [j] [103] = true; else if (alMSZDB == 1) instatiatedEpuletekLatszodik [i] [j] [104] = true; else if (alMSZDB == 2) instatiatedEpuletekLatszodik [i] [j] [105] = true; else if (alMSZDB == 3) instatiatedEpuletekLatszodik [i] [j] [106] = true;
 								else instatiatedEpuletekLatszodik [i] [j] [135] = true;break;
 							}
 						} else if (epuletMSZDB > 399999999) {
