@@ -90,10 +90,12 @@ public partial class NewBehaviourScript : MonoBehaviour
 	myDepoScript=GetComponent<DepoScript>();
 	
 	felsoIdo.GetComponent<GUIText>().font = egyszeresfont2Andinak;
+	felsoIdo.GetComponent<GUIText>().material = egyszeresfont2Andinak.material;
 	// The size is derived by transform2015Font from the font asset's own size.
 	felsoIdo.GetComponent<GUIText>().fontSize = mainMenuScript.transform2015Font( (int)egyszeresfont2Andinak.fontSize );
 	
 	felsoPenzNemStatic.GetComponent<GUIText>().font = egyszeresfont2Andinak;
+	felsoPenzNemStatic.GetComponent<GUIText>().material = egyszeresfont2Andinak.material;
 	felsoPenzNemStatic.GetComponent<GUIText>().fontSize = mainMenuScript.transform2015Font( (int)egyszeresfont2Andinak.fontSize );
 	
 	// The transform z orders GUI elements, so the texts at 10001 sit over moneyTime at 1000.
@@ -311,7 +313,7 @@ public partial class NewBehaviourScript : MonoBehaviour
 						// touchozTempErtek1 runs from 0 at converted y 440 to mapsize at 778, and
 						// touchozTempErtek2 from 0 at converted x 235 to mapsize at 685.
 						touchozTempErtek1 = (1f - (778-mainMenuScript.transformBACK2015Y(MOUSEPOSITION.y,mainMenuScript.Anchor.upperleft))/338)*mapsize;
-						touchozTempErtek2 = (	mainMenuScript.transformBACK2015Y(MOUSEPOSITION.x,mainMenuScript.Anchor.upperleft)-235)/450*mapsize;
+						touchozTempErtek2 = (	mainMenuScript.transformBACK2015X(MOUSEPOSITION.x,mainMenuScript.Anchor.upperleft)-235)/450*mapsize;
 					}
 				}
 				// Sum and difference turn the two minimap axes into map x and y. Example: 60 and

@@ -14,6 +14,8 @@ namespace UnityEngine
         public Font(string name) { this.name = name; }
         /// <summary>The font's size as imported (the host sets it on its placeholders).</summary>
         public int fontSize { get; set; } = 16;
+        /// <summary>The material that draws the font's glyphs.</summary>
+        public Material material { get; set; } = new Material();
     }
 
     public class GUIStyleState
