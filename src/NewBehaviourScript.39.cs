@@ -1068,11 +1068,11 @@ public partial class NewBehaviourScript : MonoBehaviour
 												meshing(true);
 												if (mainMenuScript.deviceType == 2 || mainMenuScript.deviceType == 3)
 												{
-													tutorialAutoScroll = new Vector2((kovetkezoMapScroll.x - 244.8f) / 50f, (kovetkezoMapScroll.y - 239.5f) / 50f);
+													tutorialAutoScroll = new Vector2((kovetkezoMapScroll.x - 244.8f - scrollKorrekcioX) / 50f, (kovetkezoMapScroll.y - 239.5f - scrollKorrekcioY) / 50f);
 												}
 												else
 												{
-													tutorialAutoScroll = new Vector2((kovetkezoMapScroll.x - 240f - scrollKorrekcioX) / 50f, (kovetkezoMapScroll.y - 234f - scrollKorrekcioY) / 50f);
+													tutorialAutoScroll = new Vector2((kovetkezoMapScroll.x - 240f) / 50f, (kovetkezoMapScroll.y - 234f) / 50f);
 												}
 											}
 										}
