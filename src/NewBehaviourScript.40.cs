@@ -207,9 +207,9 @@ public partial class NewBehaviourScript : MonoBehaviour
                         // i - i % 2), so corners sharing an anchor are treated alike. An epuletek
                         // value of 210001 or 210002 gives the anchor's height, and 210000 or
                         // 210003 gives the height of the cell diagonally past the anchor. Any
-                        // other value keeps the corner at its own height t. All heights are scaled
-                        // by 0.4.
-                        verts[jujsizeeei].y = epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] == 210002 || epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] == 210001 ?
+                        // other value, or an anchor off the map, keeps the corner at its own
+                        // height t. All heights are scaled by 0.4.
+                        verts[jujsizeeei].y = mapscrollx + j - j % 2 < 0 || mapscrolly + i - i % 2 < 0 ? t : epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] == 210002 || epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] == 210001 ?
                          0.4f * heig[mapscrollx + j - j % 2][mapscrolly + i - i % 2] : epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] != 210000 &&
                           epuletek[mapscrollx + j - j % 2][mapscrolly + i - i % 2] != 210003 ? t :
                           0.4f * heig[mapscrollx + j - j % 2 + 1][mapscrolly + i - i % 2 + 1];
@@ -231,7 +231,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                     if (!felulrolNezzuk)
                     {
                         verts[jujsizeeei].x = j;
-                        verts[jujsizeeei].y = epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] == 210002 || epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] == 210001 ?
+                        verts[jujsizeeei].y = mapscrollx + j - j % 2 < 0 || mapscrolly + i - (1 - i % 2) < 0 ? t : epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] == 210002 || epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] == 210001 ?
                       0.4f * heig[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] : epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] != 210000 &&
                        epuletek[mapscrollx + j - j % 2][mapscrolly + i - (1 - i % 2)] != 210003 ? t :
                        0.4f * heig[mapscrollx + j - j % 2 + 1][mapscrolly + i - (1 - i % 2) + 1];
@@ -252,7 +252,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                     if (!felulrolNezzuk)
                     {
                         verts[jujsizeeei].x = j;
-                        verts[jujsizeeei].y = epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] == 210002 || epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] == 210001 ?
+                        verts[jujsizeeei].y = mapscrollx + j - (1 - j % 2) < 0 || mapscrolly + i - i % 2 < 0 ? t : epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] == 210002 || epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] == 210001 ?
                       0.4f * heig[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] : epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] != 210000 &&
                        epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - i % 2] != 210003 ? t :
                        0.4f * heig[mapscrollx + j - (1 - j % 2) + 1][mapscrolly + i - i % 2 + 1];
@@ -272,7 +272,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                     if (!felulrolNezzuk)
                     {
                         verts[jujsizeeei].x = j;
-                        verts[jujsizeeei].y = epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] == 210002 || epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] == 210001 ?
+                        verts[jujsizeeei].y = mapscrollx + j - (1 - j % 2) < 0 || mapscrolly + i - (1 - i % 2) < 0 ? t : epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] == 210002 || epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] == 210001 ?
                       0.4f * heig[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] : epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] != 210000 &&
                        epuletek[mapscrollx + j - (1 - j % 2)][mapscrolly + i - (1 - i % 2)] != 210003 ? t :
                        0.4f * heig[mapscrollx + j - (1 - j % 2) + 1][mapscrolly + i - (1 - i % 2) + 1];
@@ -306,10 +306,18 @@ public partial class NewBehaviourScript : MonoBehaviour
                     int ham = (mapscrollx + j + i + mapscrolly) % 3;
                     int mapjmapscrollx = mapscrollx + j;
                     u2 = i + mapscrolly;
-                    // Map coordinates are clamped to 503 at most before heig is read.
+                    // Map coordinates are clamped to 0 through 503 before heig is read.
                     if (mapjmapscrollx > 503)
                     {
                         mapjmapscrollx = 503;
+                    }
+                    if (mapjmapscrollx < 0)
+                    {
+                        mapjmapscrollx = 0;
+                    }
+                    if (u2 < 0)
+                    {
+                        u2 = 0;
                     }
                     if (u2 > 503)
                     {
@@ -392,8 +400,10 @@ public partial class NewBehaviourScript : MonoBehaviour
                     u2 = i + mapscrolly;
                     // Only epuletek values from 2000000 to 2999999 carry item codes. ui, ui2 and
                     // ui3 are each taken modulo gyarSzam from the value divided by 10000, by
-                    // gyarSzam and by 1. Any other value sets all three to 0.
-                    if (epuletek[mapjmapscrollx][u2] >= 2000000 && epuletek[mapjmapscrollx][u2] <= 2999999)
+                    // gyarSzam and by 1. Any other value, or a cell outside the map, sets all
+                    // three to 0.
+                    if (mapjmapscrollx > -1 && mapjmapscrollx < mapsize && u2 > -1 && u2 < mapsize &&
+                        epuletek[mapjmapscrollx][u2] >= 2000000 && epuletek[mapjmapscrollx][u2] <= 2999999)
                     {
                         ui = (epuletek[mapjmapscrollx][u2] / 10000 % gyarSzam);
                         ui2 = (epuletek[mapjmapscrollx][u2] / gyarSzam % gyarSzam);
