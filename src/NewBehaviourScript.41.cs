@@ -130,11 +130,11 @@ public partial class NewBehaviourScript : MonoBehaviour {
 			// a22 alone, 0 for neither.
 			ttt = 0;
 			if (a1 && a22) {
-				ttt = 6+eltolas;
+				ttt = 6;
 			} else if (a1) {
-				ttt = 4+eltolas;
+				ttt = 4;
 			} else if (a22) {
-				ttt = 2+eltolas;
+				ttt = 2;
 			}
 			// These two full patterns must be tested before the generic cases. Otherwise all six
 			// flags would match the a3–a6 test below and give (ttt+2+eltolas, 1) instead of
