@@ -141,7 +141,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                 (mitEpitunk / VASUTIHIDEPITES % VASUTIHIDEPITES <= 2) || (mitEpitunk / VASUTIHIDEPITES % VASUTIHIDEPITES >= 7))
             {
                 // The computer opponent (AIepiti true) skips the ownership checks entirely.
-                if (AIepiti == false)
+                if ((AIepiti == false) && (positionX >= 0) && (positionY >= 0) && (positionX <= mapsize - 1) && (positionY <= mapsize - 1))
                 {
                     // An empty tile, with no building and no rail, that still has a nonzero
                     // kieEzASzarItt entry is refused. Unlike most checks, code 36 is set here even
@@ -392,6 +392,17 @@ public partial class NewBehaviourScript : MonoBehaviour
         // (code 3), and flat, with no building of class 7 or 8 around it.
         if (mitValasztottAJatekos == HAJODEPOEPITES)
         {
+            // A tile on the last row or column has no corner heights past it, so it is refused
+            // as off the map.
+            if ((positionX >= mapsize - 1) || (positionY >= mapsize - 1))
+            {
+                if (hibuzenet)
+                {
+                    hibaKod = 49;
+                }
+                egeszEpitesJo = false;
+                return false;
+            }
             if (((epuletek[positionX][positionY] > 0) && (epuletek[positionX][positionY] < 2000000)) ||
                 (epuletek[positionX][positionY] >= 3000000))
             {
@@ -443,26 +454,26 @@ public partial class NewBehaviourScript : MonoBehaviour
                 egeszEpitesJo = false;
                 return false;
             }
-            // The eight surrounding tiles are read directly, so the tile must not lie on the map
-            // edge. Dividing by 10000 takes the building class; for example, 80005 / 10000 = 8. A
+            // The eight surrounding tiles are read, and neighbours outside the map are skipped.
+            // Dividing by 10000 takes the building class; for example, 80005 / 10000 = 8. A
             // class 7 or 8 building on any neighbour refuses with code 6.
-            if ((epuletek[positionX - 1][positionY] / 10000 == 8) ||
-                (epuletek[positionX - 1][positionY - 1] / 10000 == 8) ||
-                (epuletek[positionX][positionY - 1] / 10000 == 8) ||
-                (epuletek[positionX + 1][positionY - 1] / 10000 == 8) ||
-                (epuletek[positionX + 1][positionY] / 10000 == 8) ||
-                (epuletek[positionX + 1][positionY + 1] / 10000 == 8) ||
-                (epuletek[positionX][positionY + 1] / 10000 == 8) ||
-                (epuletek[positionX - 1][positionY + 1] / 10000 == 8) ||
+            if ((epuletOsztaly(positionX - 1, positionY) == 8) ||
+                (epuletOsztaly(positionX - 1, positionY - 1) == 8) ||
+                (epuletOsztaly(positionX, positionY - 1) == 8) ||
+                (epuletOsztaly(positionX + 1, positionY - 1) == 8) ||
+                (epuletOsztaly(positionX + 1, positionY) == 8) ||
+                (epuletOsztaly(positionX + 1, positionY + 1) == 8) ||
+                (epuletOsztaly(positionX, positionY + 1) == 8) ||
+                (epuletOsztaly(positionX - 1, positionY + 1) == 8) ||
 
-                (epuletek[positionX - 1][positionY] / 10000 == 7) ||
-                (epuletek[positionX - 1][positionY - 1] / 10000 == 7) ||
-                (epuletek[positionX][positionY - 1] / 10000 == 7) ||
-                (epuletek[positionX + 1][positionY - 1] / 10000 == 7) ||
-                (epuletek[positionX + 1][positionY] / 10000 == 7) ||
-                (epuletek[positionX + 1][positionY + 1] / 10000 == 7) ||
-                (epuletek[positionX][positionY + 1] / 10000 == 7) ||
-                (epuletek[positionX - 1][positionY + 1] / 10000 == 7))
+                (epuletOsztaly(positionX - 1, positionY) == 7) ||
+                (epuletOsztaly(positionX - 1, positionY - 1) == 7) ||
+                (epuletOsztaly(positionX, positionY - 1) == 7) ||
+                (epuletOsztaly(positionX + 1, positionY - 1) == 7) ||
+                (epuletOsztaly(positionX + 1, positionY) == 7) ||
+                (epuletOsztaly(positionX + 1, positionY + 1) == 7) ||
+                (epuletOsztaly(positionX, positionY + 1) == 7) ||
+                (epuletOsztaly(positionX - 1, positionY + 1) == 7))
             {
                 if (hibuzenet)
                 {
@@ -477,6 +488,17 @@ public partial class NewBehaviourScript : MonoBehaviour
         // later terrain errors are reported as 37 for KIKOTOEPITES and as 4 for 25.
         if ((mitValasztottAJatekos == 25) || (mitValasztottAJatekos == KIKOTOEPITES))
         {
+            // A tile on the last row or column has no corner heights past it, so it is refused
+            // as off the map.
+            if ((positionX >= mapsize - 1) || (positionY >= mapsize - 1))
+            {
+                if (hibuzenet)
+                {
+                    hibaKod = 49;
+                }
+                egeszEpitesJo = false;
+                return false;
+            }
             if (((epuletek[positionX][positionY] > 0) && (epuletek[positionX][positionY] < 2000000)) ||
                 (epuletek[positionX][positionY] >= 3000000))
             {
@@ -581,21 +603,21 @@ public partial class NewBehaviourScript : MonoBehaviour
             // is accepted without it.
             if (mitValasztottAJatekos == 25)
             {
-                if ((epuletek[positionX - 1][positionY] / 10000 == 8) || (epuletek[positionX - 1][positionY - 1] / 10000 == 8) ||
-                    (epuletek[positionX][positionY - 1] / 10000 == 8) ||
-                    (epuletek[positionX + 1][positionY - 1] / 10000 == 8) ||
-                    (epuletek[positionX + 1][positionY] / 10000 == 8) ||
-                    (epuletek[positionX + 1][positionY + 1] / 10000 == 8) ||
-                    (epuletek[positionX][positionY + 1] / 10000 == 8) ||
-                    (epuletek[positionX - 1][positionY + 1] / 10000 == 8) ||
+                if ((epuletOsztaly(positionX - 1, positionY) == 8) || (epuletOsztaly(positionX - 1, positionY - 1) == 8) ||
+                    (epuletOsztaly(positionX, positionY - 1) == 8) ||
+                    (epuletOsztaly(positionX + 1, positionY - 1) == 8) ||
+                    (epuletOsztaly(positionX + 1, positionY) == 8) ||
+                    (epuletOsztaly(positionX + 1, positionY + 1) == 8) ||
+                    (epuletOsztaly(positionX, positionY + 1) == 8) ||
+                    (epuletOsztaly(positionX - 1, positionY + 1) == 8) ||
 
-                    (epuletek[positionX - 1][positionY] / 10000 == 7) || (epuletek[positionX - 1][positionY - 1] / 10000 == 7) ||
-                    (epuletek[positionX][positionY - 1] / 10000 == 7) ||
-                    (epuletek[positionX + 1][positionY - 1] / 10000 == 7) ||
-                    (epuletek[positionX + 1][positionY] / 10000 == 7) ||
-                    (epuletek[positionX + 1][positionY + 1] / 10000 == 7) ||
-                    (epuletek[positionX][positionY + 1] / 10000 == 7) ||
-                    (epuletek[positionX - 1][positionY + 1] / 10000 == 7))
+                    (epuletOsztaly(positionX - 1, positionY) == 7) || (epuletOsztaly(positionX - 1, positionY - 1) == 7) ||
+                    (epuletOsztaly(positionX, positionY - 1) == 7) ||
+                    (epuletOsztaly(positionX + 1, positionY - 1) == 7) ||
+                    (epuletOsztaly(positionX + 1, positionY) == 7) ||
+                    (epuletOsztaly(positionX + 1, positionY + 1) == 7) ||
+                    (epuletOsztaly(positionX, positionY + 1) == 7) ||
+                    (epuletOsztaly(positionX - 1, positionY + 1) == 7))
                 {
                     if (hibuzenet)
                     {
@@ -628,14 +650,25 @@ public partial class NewBehaviourScript : MonoBehaviour
         // is flat after truncation.
         if (tipus == 2 && mitEpitunk / 10000 == 4)
         {
-            if ((epuletek[positionX - 1][positionY] / 10000 == 4) ||
-                (epuletek[positionX - 1][positionY - 1] / 10000 == 4) ||
-                (epuletek[positionX][positionY - 1] / 10000 == 4) ||
-                (epuletek[positionX + 1][positionY - 1] / 10000 == 4) ||
-                (epuletek[positionX + 1][positionY] / 10000 == 4) ||
-                (epuletek[positionX + 1][positionY + 1] / 10000 == 4) ||
-                (epuletek[positionX][positionY + 1] / 10000 == 4) ||
-                (epuletek[positionX - 1][positionY + 1] / 10000 == 4))
+            // A tile on the last row or column has no corner heights past it, so it is refused
+            // as off the map.
+            if ((positionX >= mapsize - 1) || (positionY >= mapsize - 1))
+            {
+                if (hibuzenet)
+                {
+                    hibaKod = 49;
+                }
+                egeszEpitesJo = false;
+                return false;
+            }
+            if ((epuletOsztaly(positionX - 1, positionY) == 4) ||
+                (epuletOsztaly(positionX - 1, positionY - 1) == 4) ||
+                (epuletOsztaly(positionX, positionY - 1) == 4) ||
+                (epuletOsztaly(positionX + 1, positionY - 1) == 4) ||
+                (epuletOsztaly(positionX + 1, positionY) == 4) ||
+                (epuletOsztaly(positionX + 1, positionY + 1) == 4) ||
+                (epuletOsztaly(positionX, positionY + 1) == 4) ||
+                (epuletOsztaly(positionX - 1, positionY + 1) == 4))
             {
                 if (hibuzenet)
                 {
@@ -1283,5 +1316,15 @@ public partial class NewBehaviourScript : MonoBehaviour
         }
         // This is also reached by any tipus not handled above once the common checks pass.
         return true;
+    }
+
+    // Returns the building class of a tile, or -1 when the tile lies outside the map.
+    private int epuletOsztaly(int x, int y)
+    {
+        if ((x < 0) || (y < 0) || (x > mapsize - 1) || (y > mapsize - 1))
+        {
+            return -1;
+        }
+        return epuletek[x][y] / 10000;
     }
 }
