@@ -342,12 +342,9 @@ public partial class NewBehaviourScript : MonoBehaviour {
 					// by 10000 and the running counter is added, e.g. random 3 and counter 12 give
 					// 30012.
 					v.egyediAzonosito = UnityEngine.Random.Range (1, VASUTIHIDEPITES) * 10000 + jarmuEgyediAzonosito;
-					// The count rises only when the filled slot equals the current count, e.g.
-					// slots 0-2 filled and vonatSzam 3: the new train goes to 3 and vonatSzam
-					// becomes 4.
-					if (f == vonatSzam) {
-						vonatSzam++;
-					}
+					// The count rises with every filled slot, e.g. slots 0-2 filled and vonatSzam
+					// 3: the new train goes to 3 and vonatSzam becomes 4.
+					vonatSzam++;
 					return f;
 				}
 			}
