@@ -391,7 +391,7 @@ public partial class vehicleWindow{
 			elmenteniNyamvadtYilonokatSzoveg[szovegdb]=mainMenuScript.transformBACK2015Y(prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().pixelOffset.y,mainMenuScript.Anchor.lowerright);
 			elmenteniNyamvadtXeketSzoveg[szovegdb]=300f;
 			prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().alignment=TextAlignment.Right;
-			prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().anchor=TextAnchor.LowerRight;
+			prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().anchor=TextAnchor.MiddleRight;
 			prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().text=""+mimennyi+" / ";
 		}else{
 			prinotorGoVehicleInfoTextek[szovegdb].GetComponent<GUIText>().pixelOffset=newVector2(eltolx+212,eltoly+86-infoSorDb*66-prinotorTexEltolasy);
