@@ -178,11 +178,11 @@ public partial class vehicleWindow{ //vehicleWindow class
 			grabbedOrigPosi2 = grabbedOrigPosi2 + scrolly;
 			
 			// The offset is kept between 0 (top) and the point where the last stop reaches the
-			// bottom row. Example: 8 stops, row height 40 gives -(3 * 40 - 7) = -113.
+			// bottom row. Example: 8 stops, four rows, row height 40 gives -(4 * 40 - 7) = -153.
 			if (grabbedOrigPosi2 > 0) { //1 jobbra 
 				grabbedOrigPosi2 = 0;
-			} else if (grabbedOrigPosi2 < -((myLittleVehicle.stationCount - 5) * whiteStatHeight - 7)) { //hátulra
-				grabbedOrigPosi2 = -((myLittleVehicle.stationCount - 5) * whiteStatHeight - 7);
+			} else if (grabbedOrigPosi2 < -((myLittleVehicle.stationCount - (4 + (mainMenuScript.deviceType < 2 || mainMenuScript.deviceType >= 5 ? 0 : 1))) * whiteStatHeight - 7)) { //hátulra
+				grabbedOrigPosi2 = -((myLittleVehicle.stationCount - (4 + (mainMenuScript.deviceType < 2 || mainMenuScript.deviceType >= 5 ? 0 : 1))) * whiteStatHeight - 7);
 			}
 			
 			reArrange(-1);
