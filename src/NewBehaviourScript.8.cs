@@ -55,7 +55,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 			// |counter| = 10 it is 179. It is centred on the middle of the tutorialhozRanyomhat
 			// rect, 30 units higher; the -102 is half of 204, and adding half the shrink keeps the
 			// centre fixed.
-			tutorialGui2Texture.pixelInset = new Rect((tutorialhozRanyomhatX+(tutorialhozRanyomhatSz/2) - 102 + (Math.Abs(alfahozErtek)*2.5f)/2) * GUIszorzo, (tutorialhozRanyomhatY+(tutorialhozRanyomhatM/2) + 30 - (Math.Abs(alfahozErtek)*2.5f)/2) * GUIszorzo, (204 - Math.Abs(alfahozErtek)*2.5f) * GUIszorzo, (204 - Math.Abs(alfahozErtek)*2.5f) * GUIszorzo);
+			tutorialGui2Texture.pixelInset = new Rect((tutorialhozRanyomhatX+(tutorialhozRanyomhatSz/2) - 102 + (Math.Abs(alfahozErtek)*2.5f)/2) * GUIszorzo, (tutorialhozRanyomhatY+(tutorialhozRanyomhatM/2) + 30 - 102 + (Math.Abs(alfahozErtek)*2.5f)/2) * GUIszorzo, (204 - Math.Abs(alfahozErtek)*2.5f) * GUIszorzo, (204 - Math.Abs(alfahozErtek)*2.5f) * GUIszorzo);
 			if(alfahozErtek == VASUTIDEPOEPITES) {
 				alfahozErtek = -11;
 			}
