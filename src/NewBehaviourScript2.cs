@@ -301,8 +301,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
 			}
 		}
 		z[2].mesh.triangles=ys;
-		// All flat vertices face straight up. The z[2] normal array has 12n² entries, but only the
-		// first 4n² are set and the rest stay zero vectors.
+		// All flat vertices face straight up. The z[2] normal array has 12n² entries, and all of
+		// them are set.
 		Vector3[] n=new Vector3[s*4];
 		for (int i=0;i<s*4;i++) {
 			n[i]=Vector3.up;
@@ -311,7 +311,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 		z[0].mesh.normals=n;
 		asdf2.normals=n;
 		n=new Vector3[asdf3*4];
-		for (int i=0;i<s*4;i++) {
+		for (int i=0;i<asdf3*4;i++) {
 			n[i]=Vector3.up;
 		}
 		z[2].mesh.normals=n;
