@@ -1549,7 +1549,7 @@ namespace VelroVex
                     }
                 }
             }
-            if (latszodnomKell && NewBehaviourScript.felulrolNezzuk)
+            if (latszodnomKell && !NewBehaviourScript.felulrolNezzuk)
             {
                 if (mainMenuScript.deviceType >= 2 || !(sp.x - mapscroll.x > 0 && sp.x - mapscroll.x < 30 && sp.z - mapscroll.y > 0 && sp.z - mapscroll.y < 30))
                 {
