@@ -282,7 +282,7 @@ public partial class vonat : vechile {
 				if (NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] % 100 / 10 == 0 || NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] % 100 / 10 == 7) {
 				hidMagassagMegjegyzem = Mathf.Min(new float[]{NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]+1],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]+1]});
 				utMutato--;
-				while (NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] < 200000 || NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] >= 300000 || (int)hidMagassagMegjegyzem != (int)Mathf.Min(new float[]{NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]+1],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]+1]}))
+				while (utMutato > -1 && (NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] < 200000 || NewBehaviourScript.epuletek[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]] >= 300000 || (int)hidMagassagMegjegyzem != (int)Mathf.Min(new float[]{NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]],NewBehaviourScript.heig[eddigiUunkX[utMutato]][eddigiUunkY[utMutato]+1],NewBehaviourScript.heig[eddigiUunkX[utMutato]+1][eddigiUunkY[utMutato]+1]})))
 				utMutato--;
 				utMutato--;
 				}

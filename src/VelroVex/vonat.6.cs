@@ -752,7 +752,7 @@ namespace VelroVex
 					if (vonat.utMutato > -1 && (NewBehaviourScript.epuletek[vonat.eddigiUunkX[vonat.utMutato]][vonat.eddigiUunkY[vonat.utMutato]] / 10000 == 21 || (NewBehaviourScript.epuletek[vonat.eddigiUunkX[vonat.utMutato]][vonat.eddigiUunkY[vonat.utMutato]] > 199999 && NewBehaviourScript.epuletek[vonat.eddigiUunkX[vonat.utMutato]][vonat.eddigiUunkY[vonat.utMutato]] < 210000 && (NewBehaviourScript.epuletek[vonat.eddigiUunkX[vonat.utMutato]][vonat.eddigiUunkY[vonat.utMutato]] % 100 / 10 == 1 || NewBehaviourScript.epuletek[vonat.eddigiUunkX[vonat.utMutato]][vonat.eddigiUunkY[vonat.utMutato]] % 100 / 10 == 2))))
 					{
 						vonat.utMutato = checked(vonat.utMutato - 1);
-						while (vonat.hidonMegyunke[vonat.utMutato] && vonat.utMutato > 0)
+						while (vonat.utMutato > 0 && vonat.hidonMegyunke[vonat.utMutato])
 						{
 							vonat.utMutato = checked(vonat.utMutato - 1);
 						}
