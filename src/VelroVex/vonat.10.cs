@@ -3,7 +3,7 @@ using ICSharpCode.SharpZipLib.Zip;
 
 namespace VelroVex
 {
-    public class vonat : vechile
+    public partial class vonat : vechile
     {
         private const float hidmagassag = 0.2f;
         public Vector3[] kocsikHelyzete;
@@ -77,7 +77,7 @@ namespace VelroVex
                     // next tile's direction. This reads the route entry one ahead.
                     if ((kepKocka + (a % 5 == 1 ? 20 : 0) + (a % 5 == 2 ? 40 : 0)) % 50 > 39)
                     {
-                        float csuszas = ((kepKocka + (a % 5 == 1 ? 20 : 0) + (a % 5 == 2 ? 40 : 0) - 39) % 50) / 100F;
+                        float csuszas = ((kepKocka + (a % 5 == 1 ? 20 : 0) + (a % 5 == 2 ? 40 : 0) - 39) % 50) / 10F;
                         // Directions are 0..7 in 45° steps, with yaw -90+45*dir. A difference of
                         // +1, or 7 to 0, is a one-step turn the other way round from -1 or 0 to 7.
                         // Example: phase 45 adds (45-39)/10 = 0.6 steps, 27°.
