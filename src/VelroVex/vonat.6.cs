@@ -380,6 +380,7 @@ namespace VelroVex
 			vonat.atmentunkAKetPiroson = false;
 			vonat.legrovidebbAtmentunkAKetPiroson = false;
 			vonat.utolsomagassag = ((this.vagonokHelyzete[0] > -1) ? this.magassagAzUton[this.vagonokHelyzete[0]] : 0f);
+			int elsoVagonHelye = this.vagonokHelyzete[0];
 			vonat.tulrovidsin = false;
 			this.utolsolepes = 0;
 			// hossza is how many path entries the current train body covers; it is capped so it
@@ -426,12 +427,12 @@ namespace VelroVex
 			}
 			this.honnanKezdtukEztAzUtatLalalalalalalala = this.holVagyunkAzUtunkon;
 			vonat.melyiksin = this.melyikSinenMegyunk;
-			if (this.iranyokAzUton != null && this.vagonokHelyzete != null && this.vagonokHelyzete.Length > 0 && this.vagonokHelyzete[0] < this.iranyokAzUton.Length)
+			if (this.iranyokAzUton != null && elsoVagonHelye > -1 && elsoVagonHelye < this.iranyokAzUton.Length)
 			{
 				// Turns a stored 8-way heading into 0 to 7 through the same degree formula used
 				// for the wagon's rotation, then flips it by 4 so the search starts behind the
 				// lead wagon's facing.
-				vonat.nyolcIrany = checked((int)unchecked(-90f + 45f * (float)this.iranyokAzUton[this.vagonokHelyzete[0]] + 387f) / 45 + 86) % 8;
+				vonat.nyolcIrany = checked((int)unchecked(-90f + 45f * (float)this.iranyokAzUton[elsoVagonHelye] + 387f) / 45 + 86) % 8;
 			}
 			else
 			{
@@ -465,6 +466,8 @@ namespace VelroVex
 					vonat.nyolcIranyok[vonat.iiiiii] = this.iranyokAzUton[vonat.uz];
 					vonat.melyiksinek[vonat.iiiiii] = this.sinekAzUton[vonat.uz];
 					vonat.hidonMegyunke[vonat.iiiiii] = this.elozoHidonMegyunke[vonat.uz];
+					vonat.atmentunkAPirosonTomb[vonat.iiiiii] = false;
+					vonat.atmentunkAKetPirosonTomb[vonat.iiiiii] = false;
 					vonat.uz++;
 					if (vonat.uz < 0)
 					{
@@ -555,6 +558,8 @@ namespace VelroVex
 							}
 							vonat.oook[vonat.utMutato] = vonat.o;
 							vonat.legutobbifordulas = (vonat.legutobbifordulasok[vonat.utMutato] = vonat.utMutato);
+							vonat.atmentunkAPirosonTomb[vonat.utMutato] = false;
+							vonat.atmentunkAKetPirosonTomb[vonat.utMutato] = false;
 							vonat.utMutato = checked(vonat.utMutato + 1);
 							// After a reverse the new entry copies the tile hz + 1 entries back
 							// with its heading flipped by 4 of 8, so the train's rear becomes its
