@@ -315,9 +315,8 @@ public class languageJajNeMa : MonoBehaviour
 	
 	/// <summary>
 	/// Unit labels indexed [language][product]. The trailing comments name the product slot for
-	/// each position, in the same order as strProductNames. Unlike the other rows, the German row
-	/// lists its units in a different slot order, so index-based lookups there do not match the
-	/// product comments.
+	/// each position, in the same order as strProductNames. The German row uses the same slot
+	/// order as the other rows.
 	/// </summary>
 	public static string[][] termekekhezMertekegyseg = new string[][]{
 		new string[] {"fő",//SZEMELY
@@ -369,16 +368,16 @@ public class languageJajNeMa : MonoBehaviour
 			"t",		//OLAJ
 		},
 		new string[] {"Stück",//SZEMELY
-			"t",		//LEVEL
-			"Kiste",		//HULLADEK
-			"t",		//ALLAT
+			"Stück",		//LEVEL
+			"t",		//HULLADEK
+			"Stück",		//ALLAT
 			"t",		//GABONA
 			"t",		//ARU
 			"t",		//ACEL
 			"t",		//VASERC
-			"Stück",		//SZEN
+			"t",		//SZEN
 			"t",		//FA
-			"Kiste",		//OLAJ
+			"t",		//OLAJ
 		},
 	};
 	
@@ -3179,10 +3178,10 @@ public class languageJajNeMa : MonoBehaviour
 	/// </summary>
 	public static string[] strHibaUzenetXjarmuNemTudELjutniYallomasra1 = new string[]{
 		"A ",
-		"The vehicle named",
+		"The vehicle named ",
 		"El vehículo ",
-		"Véhicle",
-		"Das",
+		"Véhicle ",
+		"Das ",
 		"",
 		"",
 		"",
@@ -3194,10 +3193,10 @@ public class languageJajNeMa : MonoBehaviour
 	
 	public static string[] strHibaUzenetXjarmuNemTudELjutniYallomasra2 = new string[]{
 		" nevű jármű nem tudott eljutni a ",
-		"couldn't reach the station named",
+		" couldn't reach the station named ",
 		"no ha podido lograr",
-		"n'a pas pu arriver",
-		"Fahrzeug mit diesem Namen konnte",
+		" n'a pas pu arriver ",
+		" Fahrzeug mit diesem Namen konnte ",
 		"",
 		"",
 		"",
@@ -3211,8 +3210,8 @@ public class languageJajNeMa : MonoBehaviour
 		" nevű állomásra.",
 		".",
 		"la estación",
-		"à la station ",
-		"die Station mit diesem Namen nicht erreichen. ",
+		" à la station ",
+		" die Station mit diesem Namen nicht erreichen. ",
 		"",
 		"",
 		"",
@@ -3227,10 +3226,10 @@ public class languageJajNeMa : MonoBehaviour
 	/// </summary>
 	public static string[] strHibaUzenetXjarmuNemTudDepobaMenni1 = new string[]{
 		"A ",
-		"The vehicle named",
+		"The vehicle named ",
 		"El vehículo ",
-		"Véhicule",
-		"Das",
+		"Véhicule ",
+		"Das ",
 		"",
 		"",
 		"",
@@ -3242,10 +3241,10 @@ public class languageJajNeMa : MonoBehaviour
 	
 	public static string[] strHibaUzenetXjarmuNemTudDepobaMenni2 = new string[]{
 		" nevű jarmű nem tud depóba menni.",
-		"can't enter the depot.",
-		"no puede pasar al depósito.",
-		"n'a pas pu arriver au dépôt.",
-		"Fahrzeug mit diesem Namen  kann nicht ins Depot fahren.",
+		" can't enter the depot.",
+		" no puede pasar al depósito.",
+		" n'a pas pu arriver au dépôt.",
+		" Fahrzeug mit diesem Namen  kann nicht ins Depot fahren.",
 		"",
 		"",
 		"",
@@ -4266,8 +4265,7 @@ public class languageJajNeMa : MonoBehaviour
 	
 	/// <summary>
 	/// Yearly statement row labels, 14 per language, indexed as in the comments. The French row
-	/// uses a different order, so index-based lookups there give different labels than the comments
-	/// state.
+	/// uses the same order as the other rows.
 	/// </summary>
 	public static string[][] evesKivonatoltAdatokMegnevezese = new string[][] {
 		new string[] {"Építkezés",	//0
@@ -4315,20 +4313,20 @@ public class languageJajNeMa : MonoBehaviour
 			"Total",			//12
 			"Saldo bancario",		//13
 		},
-		new string[] {"Nouveaux véhicules",	//0
-			"Remise du train",		//1
-			"Remise des véhicules",		//2
-			"Remise des avions",		//3
-			"Remise du bateau",		//4
-			"Réception des trains",		//5
-			"Réception des véhicules",		//6
-			"Réception des avions",		//7
-			"Réception des bateaux",		//8
-			"Impôt annuel",			//9
-			"Construction",			//10
-			"En total",			//11
-			"Solde bancaire",		//12
-			"Nouveaux véhicules",	//13
+		new string[] {"Construction",	//0
+			"Nouveaux véhicules",		//1
+			"Remise du train",		//2
+			"Remise des véhicules",		//3
+			"Remise des avions",		//4
+			"Remise du bateau",		//5
+			"Réception des trains",		//6
+			"Réception des véhicules",		//7
+			"Réception des avions",		//8
+			"Réception des bateaux",		//9
+			"Impôt annuel",			//10
+			"Divers",			//11
+			"En total",			//12
+			"Solde bancaire",		//13
 		},
 		new string[] {"Baumaßnahmen",		//0
 			"Neufahrzeuge",			//1
@@ -4667,7 +4665,7 @@ public class languageJajNeMa : MonoBehaviour
 			"Vehicle type",
 			"ID",
 			"Reliability",
-			"Expenditure",
+			"Income",
 			"For further details have a look the following link:",
 		},new string[]{".",
 			"Total",
