@@ -51,7 +51,7 @@ public class mainLoading : MonoBehaviour {
                 if (go[i] != gameObject)
                 {
                     Destroy(go[i]);
-                    go[i] = new GameObject();
+                    go[i] = null;
                 }
             }
         }
