@@ -585,8 +585,8 @@ public class mainMenuPortrait : MonoBehaviour {
     for (int szam7 = 0; szam7 < 7; szam7++) {
       texPortraitSzemoldok[szam7] = null;
     }
-    // Only five of the six hair slots are cleared by this loop.
-    for (int szam8 = 0; szam8 < 5; szam8++) {
+    // All six hair slots are cleared by this loop.
+    for (int szam8 = 0; szam8 < 6; szam8++) {
       texPortraitHaj[szam8] = null;
     }
     texPortraitRuha = null;
@@ -768,7 +768,7 @@ public class mainMenuPortrait : MonoBehaviour {
     texPortraitSzemalap = null;
     texPortraitRuha = null;
     texPortraitAlapfej = null;
-    // Unlike osszesTextureKidob, this also clears the sixth hair slot and the earrings. After it
+    // Unlike osszesTextureKidob, this also clears the earrings. After it
     // runs, texPortraitIrisz[0] is null, so the next emberKepetBetolt reloads.
     for (int szam2 = 0; szam2 < 5; szam2++) {
       texPortraitIrisz[szam2] = null;
