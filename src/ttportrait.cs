@@ -91,9 +91,8 @@ public class ttportrait : MonoBehaviour {
 	/// </summary>
 	public static void adjRandomEmbert(){ //uj random portrait kesziteshez...
 		megVannakAzArcDarabok=false;
-		// Random.Range with ints excludes its maximum, so this picks a type from 1 to 3 and never
-		// 4.
-		portaritMilyenTipusu=Random.Range(1, 4);
+		// Random.Range with ints excludes its maximum, so this picks a type from 1 to 4.
+		portaritMilyenTipusu=Random.Range(1, 5);
 		hanyadikIrisz=Random.Range(0, 5);
 		hanyadikSzemforma=Random.Range(0, 3);
 		hanyadikSzaj=Random.Range(0, 5);
@@ -226,9 +225,9 @@ public class ttportrait : MonoBehaviour {
 		for(int l=0;l<7;l++){
 			texPortraitSzemoldok[l]=null;
 		}
-		// Only hair slots 0..4 are cleared here, and earrings are left untouched.
-		// dropStaticObjects clears all of them.
-		for(int l=0;l<5;l++){
+		// All six hair slots are cleared here, but earrings are left untouched.
+		// dropStaticObjects clears them too.
+		for(int l=0;l<6;l++){
 			texPortraitHaj[l]=null;
 		}
 		texPortraitRuha=null;
