@@ -66,8 +66,8 @@ public partial class NewBehaviourScript : MonoBehaviour
         VelroVex.Station addStat;
         int addMover;
 
-        public GameObject addStationGT = new GameObject();
-        public GameObject addStationGT2 = new GameObject();
+        public GameObject addStationGT;
+        public GameObject addStationGT2;
 
         Font ft;
 
@@ -291,7 +291,7 @@ public partial class NewBehaviourScript : MonoBehaviour
             // Labels sit at z 101, in front of the buttons at z 100 that they label.
             routingTxt.transform.position = new Vector3(0, 0, 101);
             if (mainMenuScript.deviceType < 2 || mainMenuScript.deviceType > 4)
-                routingTxt.GetComponent<GUIText>().pixelOffset = new Vector2(((eltolx + 47 + 199 + 49)) * GUIszorzo, ((eltoly + 40 + 220 - 8)) * GUIszorzo);
+                routingTxt.GetComponent<GUIText>().pixelOffset = mainMenuScript.transform2015Vector2(new Vector2(((eltolx + 47 + 199 + 49)) * GUIszorzo, ((eltoly + 40 + 220 - 8)) * GUIszorzo), mainMenuScript.Anchor.middle);
             else
                 routingTxt.GetComponent<GUIText>().pixelOffset = new Vector2(eltolx + kepernyoSzel / 2 + jobbMag, eltoly + (kepernyoMag - jobbMag - 44) + HAJODEPOEPITES + 7);
             // The label text comes from row 8 of vWLang, picked by nyelvSet. Info uses row 7 and
