@@ -4,7 +4,7 @@ using VelroVex;
 using Xunit;
 using NB = NewBehaviourScript;
 
-/// <summary>Rival companies (issue 13): AiPlayer on a small generated world, driven as NewBehaviourScript2's tick drives it.</summary>
+/// <summary>Rival companies: AiPlayer on a small generated world, driven as NewBehaviourScript2's tick drives it.</summary>
 public class AiTests : System.IDisposable
 {
     const int N = 204, Seed = 2;

@@ -7,7 +7,7 @@ using UnityEngine;
 using VelroVex;
 using Xunit;
 
-/// <summary>The game running (issue 9) in a new game from the start (one game for the class): a bus line in a town, its
+/// <summary>The game running in a new game from the start (one game for the class): a bus line in a town, its
 /// bus earning, breaking down and sent to the depot, and the missions' reward.</summary>
 public class EconomyTests : IClassFixture<NewGame>
 {

@@ -4,7 +4,7 @@ using VelroVex;
 using Xunit;
 using NB = NewBehaviourScript;
 
-/// <summary>Vehicles (issues 4, 9) on a flat 48×48 map or a generated world, driven tick by tick as NewBehaviourScript2.FixedUpdate drives them.</summary>
+/// <summary>Vehicles on a flat 48×48 map or a generated world, driven tick by tick as NewBehaviourScript2.FixedUpdate drives them.</summary>
 public class VehicleTests : System.IDisposable
 {
     public void Dispose() => TestWorld.Vege();

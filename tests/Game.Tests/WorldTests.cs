@@ -4,7 +4,7 @@ using VelroVex;
 using Xunit;
 using NB = NewBehaviourScript;
 
-/// <summary>World generation, map panels and terraforming (issue 5); towns, factories and supply chains (issue 6).</summary>
+/// <summary>World generation, map panels and terraforming; towns, factories and supply chains.</summary>
 public class WorldTests : System.IDisposable
 {
     public void Dispose() => TestWorld.Vege();
