@@ -110,7 +110,7 @@ namespace GamePlayer
                 // The map button and the minimap's frame hang from the screen's top: their insets count down from there.
                 foreach (var t in new[] { nbs.mapgomb, nbs.keret0FentTextrue, nbs.keret1LentTextrue, nbs.keret2BalTextrue, nbs.keret3JobbTextrue, nbs.keret4Textrue, nbs.keret5Textrue, nbs.keret6Textrue, nbs.keret7Textrue })
                     t.transform.position = new Vector3(0, 1, 0);
-                // The tutorial's texts hang from the screen's top middle (offsets 82 down, 234 left for the left-hand window: NewBehaviourScript.6).
+                // The tutorial's texts hang from the screen's top middle (offsets 82 down, 234 left for the left-hand window: NewBehaviourScript.TutorialOverlay).
                 nbs.tutorialAblakText1.transform.position = nbs.tutorialAblakText2.transform.position = new Vector3(0.5f, 1, 0);
 
                 var info = main.AddComponent<InfoScript>(); info.enabled = false; Fill(info);

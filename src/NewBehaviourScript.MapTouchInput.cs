@@ -697,8 +697,8 @@ public partial class NewBehaviourScript : MonoBehaviour {
             sy = ey;
         }
         int w = ey - sy + (ey < sy ? -1 : 1), h = ex - sx + (ex < sx ? -1 : 1);
-        // The piece code and tipus the builders test the tiles with (NewBehaviourScript.9, .11,
-        // .12). talajKijeloles moves a tipus 3 origin back one corner.
+        // The piece code and tipus the builders test the tiles with (NewBehaviourScript.BridgeTunnelBuilding, .RailWaterBuilding,
+        // .BusAirportBuilding). talajKijeloles moves a tipus 3 origin back one corner.
         int tipus = 2, kod = 0;
         switch (mitValasztottAJatekos) {
             case 0: tipus = 1; kod = xMenten ? 1100000 : 1010000; break;
@@ -901,7 +901,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
                     }
                 }
                 // What is tapped goes to the top of the right-hand list under the kind its
-                // builder gives it (NewBehaviourScript.11, .12), and its panel opens.
+                // builder gives it (NewBehaviourScript.RailWaterBuilding, .BusAirportBuilding), and its panel opens.
                 else if (allomas > -1 && allomaspok[allomas] != null && allomaspok[allomas].type < 6 && allomaspok[allomas].type != 4) {
                     jobboldaliElem.uj(new int[] { RAKODOADD, 2, VASUTIHIDEPITES, 6, 0, 28 }[allomaspok[allomas].type], allomas);
                     GenerateLevel.allomasInfokMegjelenitese(allomas, true, true);
@@ -917,7 +917,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
                     depoOn(depok[allomas]);
                 }
                 // A factory opens its panel; in the tutorial only once a step allows it, and that lets the step go on.
-                // Its list kind is one of the 13 the right-hand list draws as a factory (NewBehaviourScript.25), by land type 0 to 12.
+                // Its list kind is one of the 13 the right-hand list draws as a factory (NewBehaviourScript.RightPanelRefresh), by land type 0 to 12.
                 else if (e > 89999999 && e < 100000000 && (!tutorialbanVagyunk || tutorialRanyomhatAGyarra)) {
                     jobboldaliElem.uj(new int[] { 4, 7, 8, 9, VASUTALLOMASEPITES, SINEPITES, VASUTIALAGUTEPITES, VASUTIJELZOEPITES, BUSZMEGALLOADD, VASUTALLOMASADD, KIKOTOEPITES, BOJAEPITES, 30 }[gyarakTombje[e / 100000 % 100].type], e / 100000 % 100);
                     GenerateLevel.gyarInfokMegjelenitese(e / 100000 % 100, true);

@@ -574,20 +574,20 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	public static bool neKezeljukEztATouchotLalalalalalalalalalalalalalalalalaJajirdmaratnormalisralegyszives = false;
 
 	// Build ids and other numbers named in the code: each value is pinned by the two inverse code tables of
-	// NewBehaviourScript.10.cs (181 <-> VASUTIHIDEPITES ... 260 <-> HELIKOPTERADD, 100 <-> gyarSzam); AiPlayer.cs has 21 to 24 too.
+	// NewBehaviourScript.SignalTrackCheck.cs (181 <-> VASUTIHIDEPITES ... 260 <-> HELIKOPTERADD, 100 <-> gyarSzam); AiPlayer.cs has 21 to 24 too.
 	const int VASUTIHIDEPITES = 10, VASUTIDEPOEPITES = 11, VASUTALLOMASEPITES = 12, SINEPITES = 13, VASUTIALAGUTEPITES = 14, VASUTIJELZOEPITES = 15;
 	const int BUSZMEGALLOADD = 16, VASUTALLOMASADD = 17, KIKOTOADD = 18, REPTERADD = 19, KIKOTOEPITES = 21, HAJODEPOEPITES = 22, BOJAEPITES = 23, BACONEPITES = 24;
 	const int REPTEREPITES = 26, HELIKOPTERADD = 27, gyarSzam = 100;
-	// jelzokTombje is new Vector2[1000] above and new Vector2[maxJelzoSzam] in NewBehaviourScript.4.cs.
+	// jelzokTombje is new Vector2[1000] above and new Vector2[maxJelzoSzam] in NewBehaviourScript.TutorialSetup.cs.
 	const int maxJelzoSzam = 1000;
-	// Building meshes and slots run 59, NAPHOSSZA, 61 / 79, jobbMag, 81 / 87, jobbSzel, 89 (NewBehaviourScript.31.cs, .33.cs);
-	// the tutorial steps run 90, sizeeFelulrol, gyarSzam (NewBehaviourScript.39.cs).
+	// Building meshes and slots run 59, NAPHOSSZA, 61 / 79, jobbMag, 81 / 87, jobbSzel, 89 (NewBehaviourScript.BuildingMeshFilter.cs, .BuildingVisibility.cs);
+	// the tutorial steps run 90, sizeeFelulrol, gyarSzam (NewBehaviourScript.UpdateLoop.cs).
 	const int NAPHOSSZA = 60, jobbMag = 80, jobbSzel = 88, sizeeFelulrol = 95;
-	// The tutorial target 7..8 x 13..mcP is one tile like the others (NewBehaviourScript.5.cs); the minimap frame is 20 x mcP.
+	// The tutorial target 7..8 x 13..mcP is one tile like the others (NewBehaviourScript.TutorialTargetMarker.cs); the minimap frame is 20 x mcP.
 	const int mcP = 14;
 
 	// Save files. versionNumber is written into each save; it closes the 1990s price band (evszam < versionNumber,
-	// NewBehaviourScript.3.cs) and passes the save format checks (> 1120).
+	// NewBehaviourScript.SaveLoadMissions.cs) and passes the save format checks (> 1120).
 	public static string datapath = "";
 	public static string fileNameToLoad = "";
 	public static int loadedVersion = 0;

@@ -459,10 +459,10 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	public Texture2D mapTexture, mapTexture2;
 	public Texture[] trainWindow = new Texture[29], legendIcons = new Texture[16], jobbOldalIkonok = new Texture[31], texJobbOldalIkonokMitSzallit = new Texture[11];
 	public Texture[] viztexturak = new Texture[20], buildingsonandoff = new Texture[2], benyomott = new Texture[7], nembenyomott = new Texture[7];
-	// Sized by the loops of loadGuiElemnts (NewBehaviourScript.17.cs).
+	// Sized by the loops of loadGuiElemnts (NewBehaviourScript.ToolbarTaps.cs).
 	Texture[] buszBenyomott = new Texture[10], buszNembenyomott = new Texture[10], sihuhuciBenyomott = new Texture[10], sihuhuciNembenyomott = new Texture[10];
 	Texture[] hajcsiBenyomott = new Texture[9], hajcsiNembenyomott = new Texture[9], repcsiBenyomott = new Texture[5], repcsiNembenyomott = new Texture[5];
-	// Loading screen scenery (NewBehaviourScript.15.cs).
+	// Loading screen scenery (NewBehaviourScript.LoadingScreenHelpers.cs).
 	public GameObject andiallomas1, andiallomas2, andivonat, andifold, andisinprefab, prinotorGoKisVarosCuccok, prinotorGoKisVarosUt;
 	public GameObject[] andifak = new GameObject[3];
 	GameObject[] andisinek;
@@ -515,7 +515,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	bool needsChange, needsMeshing, forceDraw, kovFforceDraw, needDrawBuildinmgs, buildingsOn, buildingsOnMASIKSZALdrawBuildings, iPad3;
 	int valtottKirajzolas, guitextekszama, farrowC;
 	bool createdFactoryArrows;
-	// Building pool (NewBehaviourScript.31-33).
+	// Building pool (NewBehaviourScript.BuildingMeshFilter, .BuildingInstancing, .BuildingVisibility).
 	GameObject[][] instatiatedEpuletekGameObject;
 	Collider[][] instatiatedEpuletekCollider;
 	Renderer[][][] instatiatedEpuletekRenderer;
@@ -523,7 +523,7 @@ public partial class NewBehaviourScript : MonoBehaviour {
 	bool[][][] instatiatedEpuletekLatszodik, instatiatedEpuletekLatszodott;
 	int elcsusztatasAMaterialMiatt, filteri, myPumpCount, myAirportsCount, myAirportsCountM, myAirportsCountL, myAirportsCountB, bummbummbammbammpiffpuff;
 	int createAllBuildings2A, createAllBuildings2I, ij, epuletMSZDB, foMSZDB, alMSZDB, mapscrollXPluszI, mapscrollYPluszJ;
-	// Tile atlas choice in talajszamito (NewBehaviourScript.27.cs) and water.
+	// Tile atlas choice in talajszamito (NewBehaviourScript.TerrainCellCalc.cs) and water.
 	int u, elforg, felosztas, fo, al, tmpx1, tmpx2, tmpx3, tmpx4, tmpy1, tmpy2, tmpy3, tmpy4, uAjatekosSzineAlapjan;
 	int vizKeszitesI, vizKeszitesJ, vizKeszitesT, vizz;
 	// Rail joins (convertToRailRoad).

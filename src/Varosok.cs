@@ -11,7 +11,7 @@ using VelroVex;
 public class Varosok {
 
 	public static int hanyadikPar = 0;		// rows of osszetartozoGyarakTombIndexei in use
-	public static int gyarSorszam = 0;		// factories placed, at most 100 (GenerateLevel.9)
+	public static int gyarSorszam = 0;		// factories placed, at most 100 (GenerateLevel.MessagePanels)
 	public static int[][] lancokAzonGyar;	// 7 chains of 4 factory types, -1 = empty
 
 	static bool generalunk = false;
@@ -21,7 +21,7 @@ public class Varosok {
 	static readonly int[] faHelyek = { 10000, 100, 1 };
 
 	// Footprint per factory type, [x][y] = part * 10 + facing, -1 = empty: the parts that
-	// NewBehaviourScript.27/.33 draw (oil well and refinery as in the tutorial's matrices).
+	// NewBehaviourScript.TerrainCellCalc/.BuildingVisibility draw (oil well and refinery as in the tutorial's matrices).
 	static readonly int[][][] gyarMintak = {
 		new int[][] { new int[] {0, 10}, new int[] {20, 40}, new int[] {60, 20} },
 		new int[][] { new int[] {0, 0, -1, -1, -1}, new int[] {-1, 0, 0, -1, -1}, new int[] {-1, 0, 0, 0, 0} },
@@ -49,7 +49,7 @@ public class Varosok {
 	/// Each raw producer starts a chain, in type order: a type that makes a good it does not take,
 	/// and takes only goods no other factory type makes (what towns send). The chain goes on with
 	/// the first type that takes a product of the previous one. A type gets at most 5 partners over
-	/// all its chains (GenerateLevel.9 collects 5).
+	/// all its chains (GenerateLevel.MessagePanels collects 5).
 	/// </summary>
 	public static void lancokAzonBeallit() {
 		bool[][] termel = Factory.mitTermelAGyarTipus, fogad = Factory.mitFogadAGyarTipus;

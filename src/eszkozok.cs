@@ -1,6 +1,6 @@
 /// <summary>
-/// News type codes as hirekBeirasaTombbe stores them (GenerateLevel.10), and the bus models the
-/// news card treats apart (GenerateLevel.12 compares the same numbers).
+/// News type codes as hirekBeirasaTombbe stores them (GenerateLevel.NewsQueue), and the bus models the
+/// news card treats apart (GenerateLevel.NewsCardsTablet compares the same numbers).
 /// </summary>
 public static class eszkozok
 {

@@ -30,7 +30,7 @@ public class mainMenuScript : MonoBehaviour {
 
     // Screens with layouts of their own, deviceType 1..7: the double-size 2048x1536 tablet
     // (GUIszorzo 2), the 960x640 and 1136x640 phones (3 is 176 wider, mainMenuPortrait.sStart),
-    // the 1024x600 Kindle and the 1280x800 and 1920x1200 Android tablets (NewBehaviourScript.5.cs
+    // the 1024x600 Kindle and the 1280x800 and 1920x1200 Android tablets (NewBehaviourScript.TutorialTargetMarker.cs
     // tutorial rects). Type 4 has no size: its code (the y 580-640 hit bands, the minimap, the
     // portrait at type 2's place) is a second 960x640 phone, which a size cannot tell from type 2.
     // Any other screen is 0, the scaled 1024x768 layout.

@@ -287,14 +287,14 @@ namespace VelroVex
 			if (szamlalo < rakjLe)
 				return;
 			szamlalo = 0;
-			// the same span NewBehaviourScript.4 starts the countdown with
+			// the same span NewBehaviourScript.TutorialSetup starts the countdown with
 			rakjLe = UnityEngine.Random.Range(1825 * 60, 1825 * 2 * 60);
-			// chains 1-5 are the ones NewBehaviourScript.35 builds on land
+			// chains 1-5 are the ones NewBehaviourScript.StartupStages builds on land
 			hanyadikLanc = UnityEngine.Random.Range(1, 6);
 			int[] lancDb = new int[7];
 			lancDb[hanyadikLanc] = 1;
 			int elotte = Varosok.gyarSorszam;
-			// distances 10..20, 30 from the edge, 15 tries: as NewBehaviourScript.35 generates
+			// distances 10..20, 30 from the edge, 15 tries: as NewBehaviourScript.StartupStages generates
 			Varosok.gyarGeneralashozAdatokatOdaAd(NewBehaviourScript.mapsize, NewBehaviourScript.epuletek, NewBehaviourScript.heig, NewBehaviourScript.sinek, lancDb, 10, 20, 30, 15);
 			if (Varosok.gyarSorszam == elotte)
 			{

@@ -360,8 +360,8 @@ namespace VelroVex
 			if (mozgasbanVan)
 			{
 				int kod = NewBehaviourScript.epuletek[(int)tilePos.x][(int)tilePos.y];
-				// in a lock (80000 + 100 * slot, NewBehaviourScript.11) the ship waits while the lock
-				// works (pose 0..75, NewBehaviourScript.33)
+				// in a lock (80000 + 100 * slot, NewBehaviourScript.RailWaterBuilding) the ship waits while the lock
+				// works (pose 0..75, NewBehaviourScript.BuildingVisibility)
 				megallotLeptethet = kod / 10000 != 8 || NewBehaviourScript.zsilipekTombje[kod / 100 % 100] >= 75;
 				if (!megallotLeptethet)
 				{

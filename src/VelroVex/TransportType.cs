@@ -1,5 +1,5 @@
 /// <summary>
-/// Vehicle kind as Station.AddVechileToList/deleteVechile number it (NewBehaviourScript.51).
+/// Vehicle kind as Station.AddVechileToList/deleteVechile number it (NewBehaviourScript.StopList).
 /// </summary>
 public enum TransportType
 {

@@ -95,7 +95,7 @@ namespace VelroVex
 		/// <summary>
 		/// One row per languageJajNeMa.vonatTypes name: 0-15 and 29-39 locomotives, 16-28 wagons. Columns as
 		/// vonatTulajdonsagokNevei: 0 speed (-1 = wagon), 1 capacity, 2 reliability, 3 price, 4 year, 5 weight,
-		/// 6 power, 7 yearly running cost, 8 lifetime; 9 the cargo slot (DepoScript.4), -1 = not used.
+		/// 6 power, 7 yearly running cost, 8 lifetime; 9 the cargo slot (DepoScript.Drawing), -1 = not used.
 		/// </summary>
 		public static int[][] vonatTipusTulajdonsagai = {
 			new[]{96,-1,82,42000,1950,80,1100,3900,20,-1},

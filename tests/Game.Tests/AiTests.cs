@@ -16,7 +16,7 @@ public class AiTests : System.IDisposable
         TestWorld.Vege();
     }
 
-    /// <summary>One easy rival as NewBehaviourScript.29 creates it, entered in its year (1955).</summary>
+    /// <summary>One easy rival as NewBehaviourScript.CameraAndZoom creates it, entered in its year (1955).</summary>
     static AiPlayer Rival(int seed = Seed)
     {
         TestWorld.Generated(N, seed);

@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>The map view of a new game from the start (one game for the class: its world takes ~700 frames): building through the
-/// bottom bar and drags on the map (NewBehaviourScript.38 touchKezeles), the error box, the panels, the right-hand list and the scroll.
+/// bottom bar and drags on the map (NewBehaviourScript.MapTouchInput touchKezeles), the error box, the panels, the right-hand list and the scroll.
 /// Each test lays out the ground it builds on near the middle of the view.</summary>
 public class BuildTests : IClassFixture<NewGame>
 {

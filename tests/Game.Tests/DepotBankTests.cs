@@ -25,7 +25,7 @@ public class DepotBankTests : IClassFixture<NewGame>
         p.Execute(FormattableString.Invariant($"tap {d.rect.center.x} {d.rect.center.y}"));
     }
 
-    /// <summary>Opens a new depot (0 train, 1 road) as a tap on it on the map does (NewBehaviourScript.38): its right-hand list
+    /// <summary>Opens a new depot (0 train, 1 road) as a tap on it on the map does (NewBehaviourScript.MapTouchInput): its right-hand list
     /// entry, then depoOn; depoOn2 hands it to DepoScript on the next step.</summary>
     void Open(int type)
     {

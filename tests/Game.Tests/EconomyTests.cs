@@ -24,7 +24,7 @@ public class EconomyTests : IClassFixture<NewGame>
     static void SetField(string n, object v) { var f = typeof(NewBehaviourScript).GetField(n, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public); f.SetValue(f.IsStatic ? null : Nbs, v); }
 
     /// <summary>Two bus stops on a straight town road nine tiles apart and a road depot beside its far end, as the build tools
-    /// make them (NewBehaviourScript.12, .11); the view jumps there.</summary>
+    /// make them (NewBehaviourScript.BusAirportBuilding, .RailWaterBuilding); the view jumps there.</summary>
     void BusLine()
     {
         if (depot != null && Array.IndexOf(NewBehaviourScript.depok, depot) >= 0) return;
@@ -50,7 +50,7 @@ public class EconomyTests : IClassFixture<NewGame>
     }
 
     /// <summary>A bus bought in the depot (DepoScript's purchase), the depot left with it: its window opens waiting for stops;
-    /// the two stops given as a tap on them does (NewBehaviourScript.38), then the window's play button.</summary>
+    /// the two stops given as a tap on them does (NewBehaviourScript.MapTouchInput), then the window's play button.</summary>
     Bus NewBus()
     {
         BusLine();
@@ -157,7 +157,7 @@ public class EconomyTests : IClassFixture<NewGame>
     }
 }
 
-/// <summary>The year end (NewBehaviourScript.19, .13, GenerateLevel.13) in a new game of its own: the result news, the
+/// <summary>The year end (NewBehaviourScript.CalendarTick, .PricesAndPurchases, GenerateLevel.NewsSliding) in a new game of its own: the result news, the
 /// auto-save, and with money short the bank's bankruptcy window, whose confirmation ends the game.</summary>
 public class YearEndTests
 {
@@ -198,7 +198,7 @@ public class YearEndTests
     }
 }
 
-/// <summary>The tutorial from the main menu (NewBehaviourScript.4 map, NewBehaviourScript.39 steps) on taps, to its end: stations,
+/// <summary>The tutorial from the main menu (NewBehaviourScript.TutorialSetup map, NewBehaviourScript.UpdateLoop steps) on taps, to its end: stations,
 /// straight and diagonal track, ground work, depot, a train with its stops that carries oil, back to the menu.</summary>
 public class TutorialTests : IDisposable
 {

@@ -173,7 +173,7 @@ public class InfoScreenTests : IClassFixture<NewGame>
     [Fact]
     public void ABoughtBusIsListedAndItsRowClosesTheScreenAtIt()
     {
-        // a road depot opened as a tap on it on the map does (NewBehaviourScript.38), a bus bought in it
+        // a road depot opened as a tap on it on the map does (NewBehaviourScript.MapTouchInput), a bus bought in it
         var nbs = UnityEngine.Object.FindObjectsOfType<NewBehaviourScript>()[0];
         int i = Array.IndexOf(NewBehaviourScript.depok, null), m = NewBehaviourScript.mapsize / 2;
         var depo = NewBehaviourScript.depok[i] = VelroVex.Depo.create(new Vector3(m, 0, m), 1, 1, i);

@@ -155,7 +155,7 @@ public class LexiTests
         Assert.Equal("mainLoading", Engine.CurrentScene);
         Assert.Equal(0, mainLoading.spock);
         Assert.True(NewBehaviourScript.mostBetotleniKell);
-        // the top bar shows the date from the first day step after the load on (NewBehaviourScript.19.cs): the saved day's next
+        // the top bar shows the date from the first day step after the load on (NewBehaviourScript.CalendarTick.cs): the saved day's next
         Until(p, () => Engine.CurrentScene == "sihuhuci" && Date() != null, 1);
         Assert.Equal((ev, honap, nap + 1), (NewBehaviourScript.ev, NewBehaviourScript.honap, NewBehaviourScript.nap));
         Assert.Equal(NewBehaviourScript.adjDatumot(ev + 1900, honap, nap + 1), Date());

@@ -5,7 +5,7 @@ using UnityEngine;
 
 /// <summary>
 /// The game state the tests start from: the game scene the start registers, laid out by the game's own
-/// start stages (NewBehaviourScript.35, .36) run one by one.
+/// start stages (NewBehaviourScript.StartupStages, .HudAndMinimap) run one by one.
 /// </summary>
 static class TestWorld
 {
@@ -32,7 +32,7 @@ static class TestWorld
         Game.enabled = false;   // the tests drive the game themselves, not through the frame loop
         Minimap = Game.mapTexture; Minimap2 = Game.mapTexture2;
         NewBehaviourScript.enMagam = Game;
-        // the start stages that lay out a new world (NewBehaviourScript.39 Update)
+        // the start stages that lay out a new world (NewBehaviourScript.UpdateLoop Update)
         Stage("resetStaticValues");
         Stage("Startutan1");
         Stage("Startutan2");
@@ -64,7 +64,7 @@ static class TestWorld
         Engine.Reset();
     }
 
-    /// <summary>One game day as NewBehaviourScript.19 idoLeptetes counts it (30-day months here): every factory's daily update.</summary>
+    /// <summary>One game day as NewBehaviourScript.CalendarTick idoLeptetes counts it (30-day months here): every factory's daily update.</summary>
     public static void Day()
     {
         if (++NewBehaviourScript.nap == 30) { NewBehaviourScript.nap = 0; NewBehaviourScript.honap = (NewBehaviourScript.honap + 1) % 12; }

@@ -45,7 +45,7 @@ public class WorldTests : System.IDisposable
         int si = NB.ujAllomasSorszama();
         var s = NB.allomaspok[si] = Station.create(finomito.pos, 2);
         s.hanyadikVagyokAStationTombben = si;
-        // what was tapped goes to the right-hand list before its panel opens (NewBehaviourScript.38, .29)
+        // what was tapped goes to the right-hand list before its panel opens (NewBehaviourScript.MapTouchInput, .CameraAndZoom)
         NB.jobboldaliElem.uj(20, si);
         GenerateLevel.allomasInfokMegjelenitese(si, true, true);
         Engine.Frame();
@@ -132,7 +132,7 @@ public class WorldTests : System.IDisposable
         TestWorld.Generated(N, Seed);
         var varosok = NB.varosokTombje.Take(NB.varosokSzama).ToArray();
         int nepesseg = varosok.Sum(t => t.population), hazak = Hazak();
-        // a game day is 150 ticks (3 s at 50 a second, NewBehaviourScript.19); each town tries to grow every 900..1800 ticks
+        // a game day is 150 ticks (3 s at 50 a second, NewBehaviourScript.CalendarTick); each town tries to grow every 900..1800 ticks
         for (int tick = 0; tick < 365 * 150; tick++)
             foreach (var t in varosok) Town.terjeszkedes(t, NB.epuletek, NB.sinek, NB.heig, NB.kieEzASzarItt);
         Assert.True(varosok.Sum(t => t.population) > nepesseg);
