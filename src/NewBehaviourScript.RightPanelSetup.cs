@@ -29,18 +29,16 @@ public partial class NewBehaviourScript : MonoBehaviour
         Directory.SetCurrentDirectory(datapath);
         try
         {
-
-        // The three using blocks dispose innermost first: the tar archive is finished, then the
-        // gzip stream, then the file, so each layer is closed before the layer under it.
-        using (FileStream outputStream = new FileStream(outputTarFilename, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
-        using (Stream gzoStream = new GZipOutputStream(outputStream))
-        using (TarArchive tarArchive = TarArchive.CreateOutputTarArchive(gzoStream))
-        {
-            // The archive is written entirely inside this call; once the using blocks end the file
-            // is complete.
-            AddDirectoryFilesToTar(tarArchive, sourceDirectory, true);
-        }
-
+            // The three using blocks dispose innermost first: the tar archive is finished, then the
+            // gzip stream, then the file, so each layer is closed before the layer under it.
+            using (FileStream outputStream = new FileStream(outputTarFilename, FileMode.Create, FileAccess.Write, FileShare.ReadWrite))
+            using (Stream gzoStream = new GZipOutputStream(outputStream))
+            using (TarArchive tarArchive = TarArchive.CreateOutputTarArchive(gzoStream))
+            {
+                // The archive is written entirely inside this call; once the using blocks end the
+                // file is complete.
+                AddDirectoryFilesToTar(tarArchive, sourceDirectory, true);
+            }
         }
         finally
         {
