@@ -571,9 +571,9 @@ public class AiPlayer {
                     }
                 } else if (n.parent.parent == null) {
                     if ((int)n.getPos().x == (int)c.getPos().x) {
-                        stationAndDepoTrain(new Vector2(n.getPos().x+1, n.getPos().y), 1, true);
+                        stationAndDepoTrain(new Vector2(n.getPos().x+1, n.getPos().y), 1, false);
                     } else {
-                        stationAndDepoTrain(new Vector2(n.getPos().x, n.getPos().y+1), 2, true);
+                        stationAndDepoTrain(new Vector2(n.getPos().x, n.getPos().y+1), 2, false);
                     }
                 }
             } else if ((i == 1 && j == 0 && k == 0 && l == 1) ||

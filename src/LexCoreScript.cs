@@ -1027,7 +1027,7 @@ public class LexCoreScript : MonoBehaviour
 			scrollBarY.y = Mathf.Clamp(scrollBarY.y+(!Pressed?-1:1),138*Width/2048,152*Width/2048);	
 		}
 		
-		if(Mathf.Abs(scrollBarY.y*2048/Width-138)<1)
+		if(Mathf.Abs(scrollBarY.y-(Width/(float)1024 > Height/(float)768?138*Height/1536:138*Width/2048))<1)
 		{
 			WorkingScrollBar=false;
 		}

@@ -280,10 +280,10 @@ public partial class NewBehaviourScript : MonoBehaviour
                         uAzMISzineAlapjan[i] = 735;
                         break;
                     case 2:
-                        uAzMISzineAlapjan[i] = 734;
+                        uAzMISzineAlapjan[i] = 766;
                         break;
                     case 3:
-                        uAzMISzineAlapjan[i] = 766;
+                        uAzMISzineAlapjan[i] = 734;
                         break;
                     case 4:
                         uAzMISzineAlapjan[i] = 765;
@@ -1399,7 +1399,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                         }
                         if (betoltott[j] == "NULL")
                         {
-                            b.routeTonextStation = null;
+                            b.allomasLista = null;
                             j++;
                         }
                         else

@@ -176,9 +176,9 @@ public partial class NewBehaviourScript : MonoBehaviour {
             masikSizee = 35;
         }
 
-        sizee3 = sizee4 * sizee4;
         // sizee4 is one less than masikSizee; with 35 it is 34.
         sizee4 = masikSizee - 1;
+        sizee3 = sizee4 * sizee4;
         // The value grows with the square of sizee divided by VASUTIHIDEPITES; with sizee = 35 the
         // numerator is 1225.
         sizeesizee1016 = sizee * sizee / VASUTIHIDEPITES + 489; //minimap zoomolt
@@ -587,10 +587,10 @@ public partial class NewBehaviourScript : MonoBehaviour {
                     uAzMISzineAlapjan[sincsitt] = 735;
                     break;
                 case 2:
-                    uAzMISzineAlapjan[sincsitt] = 734;
+                    uAzMISzineAlapjan[sincsitt] = 766;
                     break;
                 case 3:
-                    uAzMISzineAlapjan[sincsitt] = 766;
+                    uAzMISzineAlapjan[sincsitt] = 734;
                     break;
                 case 4:
                     uAzMISzineAlapjan[sincsitt] = 765;

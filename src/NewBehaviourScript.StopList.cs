@@ -163,9 +163,10 @@ public partial class NewBehaviourScript : MonoBehaviour {
 				if(myLittleVehicle.stationCount <= arrow || (myLittleVehicle.depobaMegyek && myLittleVehicle.GetType() != typeof(VelroVex.AirPlane)) || myLittleVehicle.isInDepo()){
 					arrow = -1;
 				}
-				// With arrow -1 the row formula uses factor 0, so the move control is still
-				// positioned, but it is hidden below.
+				// With arrow -1 the row formula uses factor 0, so the move and trash controls are
+				// still positioned, but they are hidden below.
 				moveBtn.GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(eltolx,eltoly+300-70-whiteStatHeight*(arrow+1)-grabbedOrigPosi2+grey_eltoly,38,whiteStatHeight),mainMenuScript.Anchor.lowerright);
+				trashCover.GetComponent<GUITexture>().pixelInset = mainMenuScript.transform2015Rect(newRect(eltolx+(mainMenuScript.deviceType >= 2 && mainMenuScript.deviceType < 5 ? 40 : 355), eltoly+300-70-whiteStatHeight*(arrow+1)-grabbedOrigPosi2+grey_eltoly,30,whiteStatHeight-5),mainMenuScript.Anchor.lowerright);
 				if(arrow >= 0 && !statOr){
 					moveBtn.GetComponent<GUITexture>().enabled = whiteStat[arrow].GetComponent<GUITexture>().enabled;
 					trashCover.GetComponent<GUITexture>().enabled = whiteStat[arrow].GetComponent<GUITexture>().enabled;

@@ -136,7 +136,7 @@ public partial class NewBehaviourScript : MonoBehaviour
                 eltoly = 75;
                 whiteStatHeight = 40;
             }
-            else if (mainMenuScript.deviceType == 3)
+            else if (mainMenuScript.deviceType == 3 || mainMenuScript.deviceType == 4)
             {
                 kepernyoSzel = 320;
                 kepernyoMag = 436;
@@ -146,8 +146,7 @@ public partial class NewBehaviourScript : MonoBehaviour
             }
             else
             {
-                // Type 4 and every type above it share these 400×300 sizes. Elsewhere, though,
-                // type 4 takes the raw-pixel branch together with types 2 and 3.
+                // Every type above 4 shares these 400×300 sizes.
                 kepernyoSzel = 400;
                 kepernyoMag = 300;
                 eltolx = GenerateLevel.kutyuSzelesseg - kepernyoSzel - NAPHOSSZA;

@@ -1741,8 +1741,9 @@ namespace VelroVex
 			eddigiIranyok[0] = 0;
 			int irany = 0;
 			// The loop is bounded by 1000 steps and 100 stations; the search state (utmutato,
-			// visszaLepunk) is shared static and is not reset here, so it carries over from the
-			// previous search.
+			// visszaLepunk) is shared static, so it is reset here as findRouteToNextStation does.
+			utmutato = 0;
+			visszaLepunk = false;
 			for(int ii = 0; utmutato > -1 && menetrendHossza < 100 && ii < 1000; ii++)
 			{
 				if(!hidonMegyunk)

@@ -79,6 +79,8 @@ public class EconomyTests : IClassFixture<NewGame>
     public void ABusUnloadingPassengersEarnsWithAFloatingAmount()
     {
         var bus = NewBus();
+        // the window's move and trash controls both stand at the row of the stop the bus heads for
+        Assert.Equal(NewBehaviourScript.vehicleWindow.moveBtn.GetComponent<GUITexture>().pixelInset.y, NewBehaviourScript.vehicleWindow.trashCover.GetComponent<GUITexture>().pixelInset.y);
         FastForward();
         var books = NewBehaviourScript.evesKivonatoltAdatok[0];
         float money = NewBehaviourScript.jatekosPenze, income = books[7], costs = books[3];

@@ -58,6 +58,9 @@ public class GameSceneTests
             Assert.All(towns, t => Assert.True(t.tname != "" && t.pos.x > 0 && t.pos.x < NewBehaviourScript.mapsize && t.pos.y > 0 && t.pos.y < NewBehaviourScript.mapsize));
             Assert.All(factories, f => Assert.True(f.fname != "" && f.pos.x > 0 && f.pos.x < NewBehaviourScript.mapsize && f.pos.z > 0 && f.pos.z < NewBehaviourScript.mapsize));
             Assert.Equal((2, 2, 1), (mainMenuScript.ellenfelekSzama, mainMenuScript.ellenfelekNehezsegiSzintje, NewBehaviourScript.jatekosSzine));
+            // the rivals take the colours left, 0, 2, 3 and 4, each with the land colour the player's own table gives it
+            var rivalLand = typeof(NewBehaviourScript).GetField("uAzMISzineAlapjan", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+            Assert.Equal(new[] { 767, 766, 734, 765 }, (int[])rivalLand.GetValue(null));
 
             // hard: 600,000 less 200,000 a level
             Assert.Equal(200000f, NewBehaviourScript.jatekosPenze);

@@ -11,11 +11,11 @@ public class LexiTests
 {
     const int En = 1;
 
-    static Player OpenLexi()
+    static Player OpenLexi(params string[] args)
     {
         Environment.SetEnvironmentVariable("GAME_DATA_PATH", Path.Combine(Path.GetTempPath(), "lexi-tests"));
         LexCoreScript.LanguageType = En;
-        var p = Player.Start(new string[0], TextWriter.Null);
+        var p = Player.Start(args, TextWriter.Null);
         Engine.LoadScene("Lexi");
         p.Execute("frames 1");
         return p;
@@ -67,6 +67,15 @@ public class LexiTests
         Tap(p, "Button", LexLanguage.SubMenuText[En][1][1]);
         Tap(p, Screen.width - 25, Screen.height / 2);
         Assert.True(Shows(2, 0));
+
+        // on a screen wider than 4:3 the submenu bar, dragged and let go, lets the pages swipe again
+        p = OpenLexi("--screen", "2048x1024");
+        p.Execute("drag 1500 80 1000 80 10");
+        p.Execute("frames 30");
+        int page = Enumerable.Range(0, LexLanguage.PageTextDescription[En][0].Length).First(i => Shows(0, i));
+        p.Execute("drag 1400 600 400 600 10");
+        p.Execute("frames 30");
+        Assert.True(Shows(0, page + 1));
     }
 
     [Fact]

@@ -123,8 +123,8 @@ public class VehicleTests : System.IDisposable
         Assert.Contains(GenerateLevel.tombEddigiHirek.ToArray(), o => ((string)o).StartsWith("8,"));
     }
 
-    // a diesel engine and two coal wagons standing at (8, y) on a line from station (6, y) to station (36, y)
-    static vonat VonatVonalon(int hanyadik, int y)
+    // a diesel engine and two coal wagons (or the cars given) standing at (8, y) on a line from station (6, y) to station (36, y)
+    static vonat VonatVonalon(int hanyadik, int y, params int[] kocsiTipusok)
     {
         for (int x = 4; x <= 42; x++) NB.sinek[x][y] = 100000;
         var a = Allomas(0, 10001, 3, 6, y);
@@ -132,6 +132,7 @@ public class VehicleTests : System.IDisposable
         int[] kocsik = new int[18];
         System.Array.Fill(kocsik, -1);
         kocsik[0] = 0; kocsik[1] = kocsik[2] = 17;
+        kocsiTipusok.CopyTo(kocsik, 1);
         var v = NB.vonatok[hanyadik] = vonat.create(kocsik, new Vector3(8, 0, y), true, null);
         v.hanyadikVagyokATombben = hanyadik;
         v.vonatTombertekekBeallitasa(new Vector3(8, 0, y));
@@ -177,6 +178,43 @@ public class VehicleTests : System.IDisposable
         }
         Assert.True(b.aktualisHonapbanOsszesenKaptam[8] + b.elozoHonapbanOsszesenKaptam[8] > 0);
         Assert.True(NB.evesKivonatoltAdatok[0][6] > 0);
+
+        // a little of one accepted cargo ahead of a full load of another: each unloads at its own pace, all before the train leaves
+        Gyar(2, 8, 37, 23);
+        var w = VonatVonalon(1, 20, 25, 17, 17, 17, 17, 17, 17, 17, 17);
+        w.mennyitSzallitunk[7] = 1; w.mennyitSzallitunk[8] = 320;
+        w.play();
+        bool pakolt = false;
+        for (int tick = 0; tick < 40000 && !(pakolt && w.pakolunk == 0); tick++)
+        {
+            if (tick % 2 == 0) vonat.utvonalAKovetkezoAllomasigUJ();
+            w.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
+            pakolt |= w.pakolunk > 0;
+        }
+        Assert.True(pakolt);
+        Assert.Equal(0, w.mennyitSzallitunk[7] + w.mennyitSzallitunk[8]);
+    }
+
+    [Fact]
+    public void ATrainAtARedSignalWhoseTileAnotherHoldsWaitsThenPlansAnew()
+    {
+        TestWorld.Empty(48);
+        var v = VonatVonalon(0, 10);
+        VonatVonalon(1, 20);
+        // a signal at (20, 10), red for the way east; train 1's mark on its tile, the tile beyond it free
+        NB.epuletek[20][10] = 300000100;
+        v.play();
+        int ott = 0;
+        for (int tick = 0; tick < 20000 && (ott == 0 || (int)v.aktualisUt[v.holVagyunkAzUtunkon].x == 19); tick++)
+        {
+            if (tick % 2 == 0) vonat.utvonalAKovetkezoAllomasigUJ();
+            NB.jarmuvekATerkepen[20][10] = 1002;
+            v.updateVonat(NB.mapscroll, NB.sinek, NB.epuletek, NB.heig, true);
+            if (v.aktualisUt != null && (int)v.aktualisUt[v.holVagyunkAzUtunkon].x == 19) ott++;
+        }
+        // it stood before the signal, planned anew and went on
+        Assert.True(ott > 0);
+        Assert.NotEqual(19, (int)v.aktualisUt[v.holVagyunkAzUtunkon].x);
     }
 
     [Fact]
