@@ -524,16 +524,12 @@ namespace VelroVex
 				{
 					for (int i = 0; i < 11; i++)
 					{
-						this.pakoloBB = 0;
 						if (NewBehaviourScript.allomaspok[vonat.aa].fogadunkEIlyet[i] && this.mennyitSzallitunk[i] > 0)
 						{
-							if (this.pakoloBB == 0)
-							{
-								// Unloading moves a 120th of the cargo's capacity plus one per
-								// step, so a full unload takes at most 120 steps; each cargo gets
-								// its own step size.
-								this.pakoloBB = this.mennyitTudunkEbbolSzallitani[i] / 120 + 1;
-							}
+							// Unloading moves a 120th of the cargo's capacity plus one per step, so
+							// a full unload takes at most 120 steps; each cargo gets its own step
+							// size.
+							this.pakoloBB = this.mennyitTudunkEbbolSzallitani[i] / 120 + 1;
 							if (this.pakoloBB > this.mennyitSzallitunk[i])
 							{
 								this.pakoloBB = this.mennyitSzallitunk[i];
@@ -554,14 +550,10 @@ namespace VelroVex
 				{
 					for (int j = 0; j < 11; j++)
 					{
-						this.pakoloBB = 0;
 						// Each step loads at most what the station holds and what room is left.
 						if (NewBehaviourScript.allomaspok[vonat.aa].nalamVan[j] >= 1f && this.mennyitTudunkEbbolSzallitani[j] > this.mennyitSzallitunk[j])
 						{
-							if (this.pakoloBB == 0)
-							{
-								this.pakoloBB = this.mennyitTudunkEbbolSzallitani[j] / 120 + 1;
-							}
+							this.pakoloBB = this.mennyitTudunkEbbolSzallitani[j] / 120 + 1;
 							if (this.pakoloBB > (int)NewBehaviourScript.allomaspok[vonat.aa].nalamVan[j])
 							{
 								this.pakoloBB = (int)NewBehaviourScript.allomaspok[vonat.aa].nalamVan[j];
